@@ -1,0 +1,261 @@
+namespace S10_BaoCao
+{
+    partial class S10F_BC_CongNoPhaiThuTheoChungTu
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_CongNoPhaiThuTheoChungTu));
+            this.txtHienThiHD = new PrineVo.AdaTextBox();
+            this.lbldienGiai = new System.Windows.Forms.Label();
+            this.txtSoPhieu = new PrineVo.AdaTextBox();
+            this.txtSoHoaDon = new PrineVo.AdaTextBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
+            this.pnlToolbar.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
+            this.pnlFilter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnF6
+            // 
+            this.btnF6.Click += new System.EventHandler(this.btnF6_Click);
+            // 
+            // btnF9
+            // 
+            this.btnF9.Click += new System.EventHandler(this.btnF9_Click);
+            // 
+            // btnF8
+            // 
+            this.btnF8.Click += new System.EventHandler(this.btnF8_Click);
+            // 
+            // btnF2
+            // 
+            this.btnF2.Visible = false;
+            // 
+            // btnF3
+            // 
+            this.btnF3.Visible = false;
+            // 
+            // g
+            // 
+            this.g.Rows.DefaultSize = 20;
+            // 
+            // btnF5
+            // 
+            this.btnF5.Visible = false;
+            // 
+            // dtpDenNgay
+            // 
+            this.dtpDenNgay.aaSeSelectionRange = new System.Windows.Forms.SelectionRange(new System.DateTime(2015, 7, 19, 0, 0, 0, 0), new System.DateTime(2015, 7, 19, 0, 0, 0, 0));
+            // 
+            // dtpTuNgay
+            // 
+            this.dtpTuNgay.aaSeSelectionRange = new System.Windows.Forms.SelectionRange(new System.DateTime(2015, 7, 19, 0, 0, 0, 0), new System.DateTime(2015, 7, 19, 0, 0, 0, 0));
+            // 
+            // pnlFilter
+            // 
+            this.pnlFilter.Controls.Add(this.txtSoPhieu);
+            this.pnlFilter.Controls.Add(this.txtSoHoaDon);
+            this.pnlFilter.Controls.Add(this.cboMaKH);
+            this.pnlFilter.Controls.Add(this.lbldienGiai);
+            this.pnlFilter.Controls.Add(this.txtHienThiHD);
+            this.pnlFilter.Location = new System.Drawing.Point(0, 94);
+            // 
+            // txtTimKiem
+            // 
+            // 
+            // 
+            // 
+            this.txtTimKiem.CustomButton.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image")));
+            this.txtTimKiem.CustomButton.Location = new System.Drawing.Point(276, 2);
+            this.txtTimKiem.CustomButton.Name = "";
+            this.txtTimKiem.CustomButton.Size = new System.Drawing.Size(21, 21);
+            this.txtTimKiem.CustomButton.Style = MetroFramework.MetroColorStyle.Teal;
+            this.txtTimKiem.CustomButton.TabIndex = 1;
+            this.txtTimKiem.CustomButton.Theme = MetroFramework.MetroThemeStyle.Light;
+            this.txtTimKiem.CustomButton.UseSelectable = true;
+            this.txtTimKiem.Lines = new string[0];
+            // 
+            // txtHienThiHD
+            // 
+            this.txtHienThiHD.aaAcceptNextControl = true;
+            this.txtHienThiHD.aaAllowNull = true;
+            this.txtHienThiHD.aaBorderLine = false;
+            this.txtHienThiHD.aaCharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.txtHienThiHD.aaCharNotNull = "*";
+            this.txtHienThiHD.aaErrorMessage = "Required input";
+            this.txtHienThiHD.aaFontText = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
+            this.txtHienThiHD.aaForeColor = System.Drawing.SystemColors.WindowText;
+            this.txtHienThiHD.aaForeColorLabel = System.Drawing.Color.Black;
+            this.txtHienThiHD.aaLabel = "Số chứng từ";
+            this.txtHienThiHD.aaLabelSize = 10;
+            this.txtHienThiHD.aaLabelWidth = 100;
+            this.txtHienThiHD.aaMaxLength = 32767;
+            this.txtHienThiHD.aaMultiline = false;
+            this.txtHienThiHD.aaNegative = true;
+            this.txtHienThiHD.aaOnlyNumber = false;
+            this.txtHienThiHD.aaReadOnly = false;
+            this.txtHienThiHD.aaSelectAllFocus = true;
+            this.txtHienThiHD.Text = "0";
+            this.txtHienThiHD.aaTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtHienThiHD.aaVisibleText = true;
+            this.txtHienThiHD.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.txtHienThiHD.BackColor = System.Drawing.Color.White;
+            this.txtHienThiHD.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.txtHienThiHD.Location = new System.Drawing.Point(149, 98);
+            this.txtHienThiHD.Name = "txtHienThiHD";
+            this.txtHienThiHD.NumValue = 0D;
+            this.txtHienThiHD.Size = new System.Drawing.Size(184, 25);
+            this.txtHienThiHD.TabIndex = 102;
+            // 
+            // lbldienGiai
+            // 
+            this.lbldienGiai.AutoSize = true;
+            this.lbldienGiai.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.lbldienGiai.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
+            this.lbldienGiai.Location = new System.Drawing.Point(339, 104);
+            this.lbldienGiai.Name = "lbldienGiai";
+            this.lbldienGiai.Size = new System.Drawing.Size(392, 16);
+            this.lbldienGiai.TabIndex = 103;
+            this.lbldienGiai.Text = "0: hiển thị hóa đơn đã thanh toán xong - 1: Hiển thị tất cả hóa đơn";
+            // 
+            // txtSoPhieu
+            // 
+            this.txtSoPhieu.aaAcceptNextControl = true;
+            this.txtSoPhieu.aaAllowNull = true;
+            this.txtSoPhieu.aaBorderLine = false;
+            this.txtSoPhieu.aaCharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.txtSoPhieu.aaCharNotNull = "*";
+            this.txtSoPhieu.aaErrorMessage = "Required input";
+            this.txtSoPhieu.aaFontText = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
+            this.txtSoPhieu.aaForeColor = System.Drawing.SystemColors.WindowText;
+            this.txtSoPhieu.aaForeColorLabel = System.Drawing.Color.Black;
+            this.txtSoPhieu.aaLabel = "Số chứng từ";
+            this.txtSoPhieu.aaLabelSize = 10;
+            this.txtSoPhieu.aaLabelWidth = 100;
+            this.txtSoPhieu.aaMaxLength = 32767;
+            this.txtSoPhieu.aaMultiline = false;
+            this.txtSoPhieu.aaNegative = true;
+            this.txtSoPhieu.aaOnlyNumber = false;
+            this.txtSoPhieu.aaReadOnly = false;
+            this.txtSoPhieu.aaSelectAllFocus = true;
+            this.txtSoPhieu.Text = "";
+            this.txtSoPhieu.aaTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtSoPhieu.aaVisibleText = true;
+            this.txtSoPhieu.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.txtSoPhieu.BackColor = System.Drawing.Color.White;
+            this.txtSoPhieu.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.txtSoPhieu.Location = new System.Drawing.Point(149, 69);
+            this.txtSoPhieu.Name = "txtSoPhieu";
+            this.txtSoPhieu.NumValue = 0D;
+            this.txtSoPhieu.Size = new System.Drawing.Size(451, 25);
+            this.txtSoPhieu.TabIndex = 109;
+            // 
+            // txtSoHoaDon
+            // 
+            this.txtSoHoaDon.aaAcceptNextControl = true;
+            this.txtSoHoaDon.aaAllowNull = true;
+            this.txtSoHoaDon.aaBorderLine = false;
+            this.txtSoHoaDon.aaCharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.txtSoHoaDon.aaCharNotNull = "*";
+            this.txtSoHoaDon.aaErrorMessage = "Required input";
+            this.txtSoHoaDon.aaFontText = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(163)));
+            this.txtSoHoaDon.aaForeColor = System.Drawing.SystemColors.WindowText;
+            this.txtSoHoaDon.aaForeColorLabel = System.Drawing.Color.Black;
+            this.txtSoHoaDon.aaLabel = "Số hóa đơn";
+            this.txtSoHoaDon.aaLabelSize = 10;
+            this.txtSoHoaDon.aaLabelWidth = 100;
+            this.txtSoHoaDon.aaMaxLength = 32767;
+            this.txtSoHoaDon.aaMultiline = false;
+            this.txtSoHoaDon.aaNegative = true;
+            this.txtSoHoaDon.aaOnlyNumber = false;
+            this.txtSoHoaDon.aaReadOnly = false;
+            this.txtSoHoaDon.aaSelectAllFocus = true;
+            this.txtSoHoaDon.Text = "";
+            this.txtSoHoaDon.aaTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.txtSoHoaDon.aaVisibleText = true;
+            this.txtSoHoaDon.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.txtSoHoaDon.BackColor = System.Drawing.Color.White;
+            this.txtSoHoaDon.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.txtSoHoaDon.Location = new System.Drawing.Point(149, 45);
+            this.txtSoHoaDon.Name = "txtSoHoaDon";
+            this.txtSoHoaDon.NumValue = 0D;
+            this.txtSoHoaDon.Size = new System.Drawing.Size(451, 25);
+            this.txtSoHoaDon.TabIndex = 110;
+            // 
+            // cboMaKH
+            // 
+            this.cboMaKH.aaCodeWidth = 100;
+            this.cboMaKH.aaLabel = "Khách hàng";
+            this.cboMaKH.aaLabelWidth = 100;
+            this.cboMaKH.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.cboMaKH.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.cboMaKH.Location = new System.Drawing.Point(148, 23);
+            this.cboMaKH.Margin = new System.Windows.Forms.Padding(5, 5, 7, 5);
+            this.cboMaKH.Name = "cboMaKH";
+            this.cboMaKH.Size = new System.Drawing.Size(452, 25);
+            this.cboMaKH.TabIndex = 108;
+            // 
+            // S10F_BC_CongNoPhaiThuTheoChungTu
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.ClientSize = new System.Drawing.Size(1216, 486);
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "S10F_BC_CongNoPhaiThuTheoChungTu";
+            this.Text = "S10F_BC_CongNoPhaiThuTheoChungTu";
+            this.aaSaveFormatGrids += new System.EventHandler(this.S10F_BC_CongNoPhaiThuTheoChungTu_aaSaveFormatGrids);
+            this.Load += new System.EventHandler(this.S10F_BC_CongNoPhaiThuTheoChungTu_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MyFrom_KeyDown);
+            this.Controls.SetChildIndex(this.btnF2, 0);
+            this.Controls.SetChildIndex(this.btnF3, 0);
+            this.Controls.SetChildIndex(this.btnF8, 0);
+            this.Controls.SetChildIndex(this.pnlToolbar, 0);
+            this.Controls.SetChildIndex(this.btnF9, 0);
+            this.Controls.SetChildIndex(this.g, 0);
+            this.Controls.SetChildIndex(this.btnESC, 0);
+            this.Controls.SetChildIndex(this.pnlFilter, 0);
+            this.Controls.SetChildIndex(this.btnF5, 0);
+            this.Controls.SetChildIndex(this.btnMoRong, 0);
+            this.Controls.SetChildIndex(this.lblLine, 0);
+            this.pnlToolbar.ResumeLayout(false);
+            this.pnlToolbar.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.g)).EndInit();
+            this.pnlFilter.ResumeLayout(false);
+            this.pnlFilter.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private PrineVo.AdaTextBox txtHienThiHD;
+        private System.Windows.Forms.Label lbldienGiai;
+        private PrineVo.AdaTextBox txtSoPhieu;
+        private PrineVo.AdaTextBox txtSoHoaDon;
+        private PrineVo.AdalineComboBox cboMaKH;
+    }
+}
