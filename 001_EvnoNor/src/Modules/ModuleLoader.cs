@@ -2,11 +2,11 @@ using SydaraBase;
 using TalriRo;
 using PrineVo.Controls.Panel;
 using Bill_Modules.Bill_DanhMuc;
-using EvnoNor.Modules.S00_DanhMuc;
-using EvnoNor.Modules.S01_Kho;
-using EvnoNor.Modules.S04_BanHang;
-using EvnoNor.Modules.S05T_ThuChiTien;
-using EvnoNor.Modules.S10_BaoCao;
+using S00_DanhMuc;
+using S01_Kho;
+using S04_BanHang;
+using S05T_ThuChiTien;
+using S10_BaoCao;
 using System.Windows.Forms;
 
 namespace EvnoNor.Modules
@@ -21,7 +21,7 @@ namespace EvnoNor.Modules
         /// <summary>
         /// Always returns null, so callers must handle a missing slider.
         /// </summary>
-        public SydaraSlider LoadFormConfig()
+        public AdalineSlider LoadFormConfig()
         {
             return null;
         }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace PrineVo
 {
-    public partial class FrmFirstTime : SydaraForm
+    public partial class FrmFirstTime : AdalineForm
     {
         static string DatabasePath = System.IO.Path.Combine( System.IO.Directory.GetCurrentDirectory(), "Database" );
         static string DbSourcesPath = System.IO.Path.Combine( System.IO.Directory.GetCurrentDirectory(), "DbSources" );

@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using TalriRo;
 using TalriRoData;
 using PrineVo;

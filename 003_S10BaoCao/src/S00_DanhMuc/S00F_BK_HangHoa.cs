@@ -1,8 +1,9 @@
+using Views = PrineVo.Views;
 using System;
 using System.Data;
 using System.Windows.Forms;
 
-using AdalineExport;
+using SydaraExport;
 using TalriRo;
 using PrineVo;
 

@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +8,7 @@ using System.Windows.Forms;
 using PrineVo;
 using PrineVo.DataHelper;
 using TalriRo;
-using AdalineExport;
+using SydaraExport;
 
 namespace S00_DanhMuc
 {

@@ -13,7 +13,7 @@ namespace S00_DanhMuc
         private IContainer components = null;
         private AdaGrid g;
         private MetroLink btnF5;
-        private SydaraSearch txtTImKiem;
+        private AdalineSearch txtTImKiem;
         private Label label2;
 
         protected override void Dispose(bool disposing)
@@ -30,7 +30,7 @@ namespace S00_DanhMuc
             ComponentResourceManager resources = new ComponentResourceManager(typeof(S00F_DMKho));
             this.g = new AdaGrid();
             this.btnF5 = new MetroLink();
-            this.txtTImKiem = new SydaraSearch();
+            this.txtTImKiem = new AdalineSearch();
             this.label2 = new Label();
             ((ISupportInitialize)(this.g)).BeginInit();
             base.SuspendLayout();

@@ -9,7 +9,7 @@ using C1.Win.C1FlexGrid;
 
 namespace S00_DanhMuc
 {
-    public partial class S00F_DMKho : SydaraForm
+    public partial class S00F_DMKho : AdalineForm
     {
         private DataTable dtInfo;
         public S00F_DMKho()

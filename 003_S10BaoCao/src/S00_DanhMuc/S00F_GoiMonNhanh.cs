@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace S00_DanhMuc
 {
-    public partial class S00F_GoiMonNhanh : SydaraForm
+    public partial class S00F_GoiMonNhanh : AdalineForm
     {
         private DataTable dtInfo;
         private string MaHang;

@@ -10,13 +10,13 @@ namespace S00_DanhMuc
     using System.Data;
     using System.Windows.Forms;
 
-    public class S00F_HinhThucTT : SydaraForm
+    public class S00F_HinhThucTT : AdalineForm
     {
         private System.Data.DataTable dtInfo;
         private IContainer components;
         private AdaGrid g;
         private Label label2;
-        private SydaraSearch txtTImKiem;
+        private AdalineSearch txtTImKiem;
 
         public S00F_HinhThucTT()
         {
@@ -73,7 +73,7 @@ namespace S00_DanhMuc
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(S00F_HinhThucTT));
             this.g = new AdaGrid();
-            this.txtTImKiem = new SydaraSearch();
+            this.txtTImKiem = new AdalineSearch();
             this.label2 = new Label();
             ((ISupportInitialize)this.g).BeginInit();
             base.SuspendLayout();

@@ -1,3 +1,4 @@
+using DataHelper = PrineVo.DataHelper;
 using TalriRo;
 using TalriRoData;
 using PrineVo;

@@ -10,7 +10,7 @@ using System.Drawing.Printing;
 
 namespace S00_DanhMuc
 {
-    public partial class S00F_KhuVuc : SydaraForm
+    public partial class S00F_KhuVuc : AdalineForm
     {
         DataTable dtInfo;
         public S00F_KhuVuc()

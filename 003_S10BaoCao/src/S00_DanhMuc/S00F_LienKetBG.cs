@@ -10,7 +10,7 @@ using PrineVo.Views;
 
 namespace S00_DanhMuc
 {
-    public partial class S00F_LienKetBG : SydaraForm
+    public partial class S00F_LienKetBG : AdalineForm
     {
         DataTable dtInfo;
         public S00F_LienKetBG()

@@ -7,7 +7,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using S00_DanhMuc;
 using POSReport;
-using AdalineExport;
+using SydaraExport;
 
 namespace S01_Kho
 {

@@ -6,7 +6,7 @@ using System.Data;
 using PrineVo;
 using PrineVo.Views;
 using TalriRo;
-using AdalineExport;
+using SydaraExport;
 
 namespace S01_Kho
 {

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Bill_Class;
 using C1.Win.C1FlexGrid;
 using PrineVo;
-using PrineVo.Helpers;
-using PrineVo.Class;
 using PrineVo.Views;
 using S00_DanhMuc;
 using Microsoft.VisualBasic;
@@ -72,7 +69,7 @@ namespace S01_Kho
             // empty result writes no file.
             DataTable tblList = GetList(1);
             if (tblList.Rows.Count == 0) return;
-            AdalineExport.XlsxExporter.DoExportBaoCao("S01F_BK_PhieuNhapKho.xlsx", tblList, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S01F_BK_PhieuNhapKho.xlsx", tblList, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF2_Click(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using TalriRoData;
 using PrineVo;
 using System;
@@ -5,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using AdalineExport;
+using SydaraExport;
 using System.Data;
 using MetroFramework.Forms;
 using MetroFramework.Drawing;

@@ -1,12 +1,13 @@
 namespace S01_Kho
 {
+using GlobalRequest = PrineVo.GlobalRequest;
     using System;
     using System.Data;
     using System.Windows.Forms;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
 
-    using TalriRo.ModCounter;
+    using static TalriRo.ModCounter;
     using TalriRoData;
     using PrineVo;
     using PrineVo.Views;

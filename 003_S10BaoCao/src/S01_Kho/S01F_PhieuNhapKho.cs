@@ -1,5 +1,6 @@
 namespace S01_Kho
 {
+using GlobalRequest = PrineVo.GlobalRequest;
 	using System;
 	using System.ComponentModel;
 	using System.Data;
@@ -21,7 +22,7 @@ namespace S01_Kho
 	/// Receipt form: one header row in dtInfo bound to the controls and the lines in dtItem bound
 	/// to grid g. Mode drives which buttons and controls are enabled.
 	/// </summary>
-	public class S01F_PhieuNhapKho : SydaraFormEdit
+	public class S01F_PhieuNhapKho : AdalineFormEdit
 	{
 		public S01F_PhieuNhapKho(string MaPhieu = "")
 		{
@@ -1034,18 +1035,18 @@ namespace S01_Kho
             this.g = new PrineVo.AdaGrid();
             this.txtID2 = new PrineVo.AdaTextBox();
             this.txtGhiChu = new PrineVo.AdaTextBox();
-            this.cboTrangThaiCT = new PrineVo.SydaraComboBox();
-            this.cboLoaiCT = new PrineVo.SydaraComboBox();
-            this.cboMaKH = new PrineVo.SydaraComboBox();
+            this.cboTrangThaiCT = new PrineVo.AdalineComboBox();
+            this.cboLoaiCT = new PrineVo.AdalineComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
             this.dtpNgayHT = new PrineVo.AdaDateTimePicker();
-            this.cboMaNV = new PrineVo.SydaraComboBox();
+            this.cboMaNV = new PrineVo.AdalineComboBox();
             this.dtpNgayLap = new PrineVo.AdaDateTimePicker();
-            this.cboKhoNhap = new PrineVo.SydaraComboBox();
+            this.cboKhoNhap = new PrineVo.AdalineComboBox();
             this.LnkImport = new System.Windows.Forms.LinkLabel();
             this.chkKhoaSo = new PrineVo.AdaCheckBox();
             this.txtTongSL = new PrineVo.AdaTextBox();
             this.panImport = new System.Windows.Forms.Panel();
-            this.cboSheet = new PrineVo.SydaraComboBox();
+            this.cboSheet = new PrineVo.AdalineComboBox();
             this.btnImportDuLieu = new System.Windows.Forms.Button();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.txtDocTuViTri = new PrineVo.AdaTextBox();
@@ -1665,15 +1666,15 @@ namespace S01_Kho
 
 		private AdaTextBox txtGhiChu;
 
-        private SydaraComboBox cboTrangThaiCT;
+        private AdalineComboBox cboTrangThaiCT;
 
-        private SydaraComboBox cboLoaiCT;
+        private AdalineComboBox cboLoaiCT;
 
-		private SydaraComboBox cboMaKH;
+		private AdalineComboBox cboMaKH;
 
 		private AdaDateTimePicker dtpNgayHT;
 
-		private SydaraComboBox cboMaNV;
+		private AdalineComboBox cboMaNV;
 
 		private AdaDateTimePicker dtpNgayLap;
 
@@ -1685,7 +1686,7 @@ namespace S01_Kho
 
 		private Panel panImport;
 
-		private SydaraComboBox cboSheet;
+		private AdalineComboBox cboSheet;
 
 		private Button btnImportDuLieu;
 
@@ -1695,7 +1696,7 @@ namespace S01_Kho
 
 		private AdaTextBox txtDuongDan;
 
-		private SydaraComboBox cboKhoNhap;
+		private AdalineComboBox cboKhoNhap;
 
 		private string strMaPhieu;
 

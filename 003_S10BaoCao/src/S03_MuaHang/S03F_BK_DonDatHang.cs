@@ -79,7 +79,7 @@ namespace S03_MuaHang
             {
                
             }
-            else AdalineExport.XlsxExporter.DoExportBaoCao("S03F_BK_DonDatHang.xlsx",
+            else SydaraExport.XlsxExporter.DoExportBaoCao("S03F_BK_DonDatHang.xlsx",
                                  dtExcel, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 

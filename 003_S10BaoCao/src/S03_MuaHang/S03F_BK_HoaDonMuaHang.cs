@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -89,7 +90,7 @@ namespace S03_MuaHang
             GetList(1);
             if (dtExcel.Rows.Count == 0) return;
 
-            AdalineExport.XlsxExporter.DoExportBaoCao("S03F_BK_HoaDonMuaHang.xlsx", dtExcel, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S03F_BK_HoaDonMuaHang.xlsx", dtExcel, dtpTuNgay.Value, dtpDenNgay.Value);
         }
         private void btnF2_Click(object sender, EventArgs e)
         {

@@ -13,7 +13,7 @@ using SydaraExport;
 
 namespace S03_MuaHang
 {
-    public class S03F_BK_PhieuTraHangNCC : SydaraFormBangKe
+    public class S03F_BK_PhieuTraHangNCC : AdalineFormBangKe
     {
         #region Biến nội bộ
         DateTime dTuNgay;
@@ -296,10 +296,10 @@ namespace S03_MuaHang
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S03F_BK_PhieuTraHangNCC));
-            this.cboMaKH = new PrineVo.SydaraComboBox();
-            this.cboMaNVLap = new PrineVo.SydaraComboBox();
-            this.cboMaHang = new PrineVo.SydaraComboBox();
-            this.cboMaKho = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
+            this.cboMaNVLap = new PrineVo.AdalineComboBox();
+            this.cboMaHang = new PrineVo.AdalineComboBox();
+            this.cboMaKho = new PrineVo.AdalineComboBox();
             this.txtMaPhieu = new PrineVo.AdaTextBox();
             this.txtSoSeri = new PrineVo.AdaTextBox();
             this.txtSoHoaDon = new PrineVo.AdaTextBox();
@@ -582,10 +582,10 @@ namespace S03_MuaHang
         }
         #endregion
         private System.ComponentModel.IContainer components = null;
-        private SydaraComboBox cboMaKH;
-        private SydaraComboBox cboMaKho;
-        private SydaraComboBox cboMaHang;
-        private SydaraComboBox cboMaNVLap;
+        private AdalineComboBox cboMaKH;
+        private AdalineComboBox cboMaKho;
+        private AdalineComboBox cboMaHang;
+        private AdalineComboBox cboMaNVLap;
         private AdaTextBox txtMaPhieu;
         private AdaTextBox txtSoSeri;
         private AdaTextBox txtSoHoaDon;

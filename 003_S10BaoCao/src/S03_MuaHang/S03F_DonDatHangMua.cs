@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TalriRo.ModCounter;
+using static TalriRo.ModCounter;
 using TalriRoData;
 using PrineVo;
 using PrineVo.GlobalRequest;

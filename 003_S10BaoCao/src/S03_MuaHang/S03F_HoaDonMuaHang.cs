@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -14,7 +15,7 @@ using PrineVo.Views;
 using POSReport;
 namespace S03_MuaHang
 {
-    public partial class S03F_HoaDonMuaHang : SydaraFormEdit
+    public partial class S03F_HoaDonMuaHang : AdalineFormEdit
     {
         FormSearch sf, sfKho;
         string strMaPhieu;

@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -14,7 +15,7 @@ using Microsoft.VisualBasic;
 
 namespace S03_MuaHang
 {
-	public class S03F_PhieuTraHangNCC : SydaraFormEdit
+	public class S03F_PhieuTraHangNCC : AdalineFormEdit
 	{
 		private System.ComponentModel.IContainer components = null;
 
@@ -36,17 +37,17 @@ namespace S03_MuaHang
 			this.txtID2 = new PrineVo.AdaTextBox();
 			this.dtpNgayHoaDon = new PrineVo.AdaDateTimePicker();
 			this.txtSoSeri = new PrineVo.AdaTextBox();
-			this.cboTrangThaiCT = new PrineVo.SydaraComboBox();
-			this.cboLoaiCT = new PrineVo.SydaraComboBox();
+			this.cboTrangThaiCT = new PrineVo.AdalineComboBox();
+			this.cboLoaiCT = new PrineVo.AdalineComboBox();
 			this.txtDienThoai = new PrineVo.AdaTextBox();
 			this.txtDiaChi = new PrineVo.AdaTextBox();
-			this.cboMaKH = new PrineVo.SydaraComboBox();
+			this.cboMaKH = new PrineVo.AdalineComboBox();
 			this.dtpNgayHT = new PrineVo.AdaDateTimePicker();
-			this.cboMaNVLap = new PrineVo.SydaraComboBox();
+			this.cboMaNVLap = new PrineVo.AdalineComboBox();
 			this.dtpNgayLap = new PrineVo.AdaDateTimePicker();
 			this.txtID1 = new PrineVo.AdaTextBox();
-			this.cboThueSuat = new PrineVo.SydaraComboBox();
-			this.cboMaKho = new PrineVo.SydaraComboBox();
+			this.cboThueSuat = new PrineVo.AdalineComboBox();
+			this.cboMaKho = new PrineVo.AdalineComboBox();
 			this.chkKhoaSo = new PrineVo.AdaCheckBox();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.txtTongTien = new PrineVo.AdaTextBox();
@@ -696,17 +697,17 @@ namespace S03_MuaHang
 		private PrineVo.AdaTextBox txtID2;
 		private PrineVo.AdaDateTimePicker dtpNgayHoaDon;
 		private PrineVo.AdaTextBox txtSoSeri;
-		private PrineVo.SydaraComboBox cboTrangThaiCT;
-		private PrineVo.SydaraComboBox cboLoaiCT;
+		private PrineVo.AdalineComboBox cboTrangThaiCT;
+		private PrineVo.AdalineComboBox cboLoaiCT;
 		private PrineVo.AdaTextBox txtDienThoai;
 		private PrineVo.AdaTextBox txtDiaChi;
-		private PrineVo.SydaraComboBox cboMaKH;
+		private PrineVo.AdalineComboBox cboMaKH;
 		private PrineVo.AdaDateTimePicker dtpNgayHT;
-		private PrineVo.SydaraComboBox cboMaNVLap;
+		private PrineVo.AdalineComboBox cboMaNVLap;
 		private PrineVo.AdaDateTimePicker dtpNgayLap;
 		private PrineVo.AdaTextBox txtID1;
-		private PrineVo.SydaraComboBox cboThueSuat;
-		private PrineVo.SydaraComboBox cboMaKho;
+		private PrineVo.AdalineComboBox cboThueSuat;
+		private PrineVo.AdalineComboBox cboMaKho;
 		private string strMaPhieu;
 		private DataTable dtInfo;
 		private DataTable dtItem;

@@ -1,9 +1,10 @@
+using GlobalRequest = PrineVo.GlobalRequest;
+using Views = PrineVo.Views;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using TalriRoData;
 using PrineVo;
-using PrineVo.Reports;
 using PrineVo.Views;
 using S00_DanhMuc;
 
@@ -54,7 +55,7 @@ namespace S04_BanHang
             // no rows, no file is written.
             GetList(1);
             if (dtExcel.Rows.Count == 0) return;
-            AdalineExport.XlsxExporter.DoExportBaoCao("S04F_BK_DatPhong.xlsx", dtExcel, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S04F_BK_DatPhong.xlsx", dtExcel, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF2_Click(object sender, EventArgs e)

@@ -1,16 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Adaline.Analytics;
-using TalriRo.DL;
-using TalriRo.BL;
 using C1.Win.C1FlexGrid;
 using PrineVo;
-using PrineVo.Class;
 using PrineVo.Controls;
 using PrineVo.Views;
 
-using B01_TieuChuan;
 
 namespace S04_BanHang
 {

@@ -35,7 +35,7 @@ namespace S04_BanHang
 		{
 			System.Data.DataTable tbl = GetList(1);
 			if (tbl.Rows.Count > 0)
-				AdalineExport.XlsxExporter.DoExportBaoCao("S04F_BK_HoaDonBanLe.xlsx", tbl, dtpTuNgay.Value, dtpDenNgay.Value, null);
+				SydaraExport.XlsxExporter.DoExportBaoCao("S04F_BK_HoaDonBanLe.xlsx", tbl, dtpTuNgay.Value, dtpDenNgay.Value, null);
 		}
 		private void btnF2_Click(object sender, System.EventArgs e)
 		{

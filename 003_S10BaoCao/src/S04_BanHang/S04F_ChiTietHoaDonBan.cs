@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using TalriRo;
-using TalriRo.Utils;
+using static TalriRo.Utils;
 using TalriRoData;
 using PrineVo;
 using PrineVo.Views;

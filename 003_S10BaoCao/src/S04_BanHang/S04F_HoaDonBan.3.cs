@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using TalriRo;
 using TalriRoData;
 using PrineVo;
-using PrineVo.Plugins;
 using PrineVo.Views;
 using FastReport;
 using Microsoft.VisualBasic;

@@ -6,28 +6,6 @@ namespace S04_BanHang
 {
     public partial class S04F_HoaDonBan : Form
     {
-        private PrineVo.AdaTextBox txtID2;
-        private PrineVo.AdaTextBox txtID1;
-        private PrineVo.AdaGrid gTable;
-        private PrineVo.AdaTextBox txtMaKV;
-        private PrineVo.AdaTextBox txtMaBan;
-        private PrineVo.AdaTextBox txtAreaName;
-        private System.Windows.Forms.Label lblCurrentBanKhuVuc;
-        private PrineVo.AdalineComboBox cboKhuVucChuyen;
-        private System.Windows.Forms.Label lblKhuVucChon;
-        private PrineVo.AdalineComboBox cboBanChuyen;
-        private System.Windows.Forms.CheckBox chkTinhGio;
-        private PrineVo.AdaTextBox txtPhutVao1;
-        private PrineVo.AdaTextBox txtGioVao1;
-        private PrineVo.AdaDateTimePicker dtpNgayVao1;
-        private System.Data.DataTable dtInfo;
-        private System.Data.DataTable dtItem;
-        private System.Data.DataRow drItem;
-        private int iTableCol;
-        private int iTableRow;
-        private System.Data.DataTable dtChietKhauHangHoa;
-        private bool isChuyenGop;
-        private bool isFindTable;
 
         /// <summary>
         /// Moves the open bill to the table picked in cboBanChuyen. A change of area may re-price

@@ -11,13 +11,8 @@ using PrineVo;
 using PrineVo.Views;
 using C1.Win.C1FlexGrid;
 using Bill_Modules.Bill_BanHang;
-using Bill_Modules.Bill_PhuLieu;
-using S04_BanHang.Printer_BILL;
 using S04_BanHang.ThuNgan;
-using S05_Kho.LoadingForm;
-using S07_BanHang.ThuNgan.TinhGioChoi;
 using S00_DanhMuc;
-using S14_KhuyenMai;
 using C1.Win.C1FlexGrid.Util;
 #endregion
 

@@ -7,7 +7,7 @@ namespace S04_BanHang
 {
     public partial class S04F_HoaDonBan : System.Windows.Forms.Form
     {
-        public bool WriteXML_PhieuCheBien(bool EditPhieu)
+        public bool WriteXML_PhieuCheBien(bool EditPhieu = false)
         {
             System.Data.DataTable dtPrinter = BillBanHang.GetListPrinter(txtID1.Text);
             bool result = false;
@@ -148,7 +148,7 @@ namespace S04_BanHang
             }
         }
 
-        public bool WriteXML_PhieuThanhToan(bool EditPhieu)
+        public bool WriteXML_PhieuThanhToan(bool EditPhieu = false)
         {
             bool result = false;
             try

@@ -9,6 +9,7 @@ using Microsoft.VisualBasic;
 using MetroFramework.Forms;
 using C1.Win.C1FlexGrid;
 using Bill_Modules;
+using Bill_BanHang = Bill_Modules.Bill_BanHang;
 
 namespace S04_BanHang
 {
@@ -21,7 +22,7 @@ namespace S04_BanHang
         /// <summary>
         /// In hóa đơn
         /// </summary>
-        public bool WriteXML_PhieuThanhToan(bool EditPhieu)
+        public bool WriteXML_PhieuThanhToan(bool EditPhieu = false)
         {
 
             bool bRet = false;

@@ -34,7 +34,7 @@ namespace S04_BanHang
 						// For items in state 0, a return record is kept only when GhiNhanTraMon is
 						// 1. The quantity is reduced either way. States 1 and 2 always record the
 						// return.
-						if (BillBanHang.BillThamSo.GhiNhanTraMon == 1)
+						if (BillThamSo.GhiNhanTraMon == 1)
 						{
 							// Single quotes are doubled so that an item code containing an
 							// apostrophe stays inside the filter's string literal. There is at

@@ -7,11 +7,9 @@ using FastReport;
 using MetroFramework.Forms;
 using Microsoft.VisualBasic.CompilerServices;
 using Bill_Modules.Bill_BanHang;
-using Bill_Modules.Bill_BanHang.Support;
 using C1.Win.C1FlexGrid;
 using Microsoft.VisualBasic;
 using PrineVo.Views;
-using Adaline.Analytics;
 
 namespace S04_BanHang
 {

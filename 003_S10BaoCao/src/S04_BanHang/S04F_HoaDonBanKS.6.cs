@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using TalriRo;
 using PrineVo;
-using PrineVo.Base;
 using PrineVo.Views;
 using MetroFramework.Forms;
 using MetroFramework;
@@ -16,30 +15,6 @@ namespace S04_BanHang
 {
     public partial class S04F_HoaDonBanKS : MetroFramework.Forms.MetroForm
     {
-        private System.Data.DataRow drReturnInfo;
-
-        private System.Data.DataRow drReturnItem;
-
-        private System.Data.DataTable dtItem;
-
-        private System.Data.DataTable dtReturnInfo;
-
-        private System.Data.DataTable dtReturnItem;
-
-        private int RowItem;
-        private int RowReturnItem;
-        private PrineVo.SydaraComboBox cboMaKH;
-        public PrineVo.SydaraComboBox cboNVChonMon;
-        private PrineVo.SydaraComboBox cboNVPVu;
-        private PrineVo.AdaTextBox txtMaKV;
-        private System.Windows.Forms.Button btnChoTraMon;
-        private PrineVo.AdaTextBox txtQty;
-        private PrineVo.AdaTextBox txtMaBan;
-        public PrineVo.AdaDateTimePicker dtpNgayHT;
-        public PrineVo.AdaDateTimePicker dtpNgayLap;
-
-        public string ID1 { get; set; }
-        public string ID2 { get; set; }
 
         /// <summary>
         /// Lowers the quantity of item mon on the bill and records the returned amount. Only the

@@ -410,7 +410,7 @@ namespace S04_BanHang
 		/// had lines to print. It returns false if a group has no printer, after opening the
 		/// item-group setup.
 		/// </summary>
-		public bool WriteXML_PhieuCheBien(bool EditPhieu)
+		public bool WriteXML_PhieuCheBien(bool EditPhieu = false)
 		{
 			try
 			{

@@ -1,34 +1,16 @@
 namespace S04_BanHang
 {
+using GlobalRequest = PrineVo.GlobalRequest;
     using TalriRo;
     using PrineVo;
-    using PrineVo.ControlV2;
-    using PrineVo.ControlV2.AdaDataGridView;
-    using PrineVo.ControlV2.Custom;
-    using PrineVo.ControlV2.Custom.AdalineDropdown;
     using PrineVo.Controls.Panel;
-    using PrineVo.Controls.Text;
-    using PrineVo.Core;
-    using PrineVo.Core.Data;
-    using PrineVo.Core.Data.Store;
-    using PrineVo.Core.Navigator;
-    using PrineVo.Core.Report;
-    using PrineVo.Core.Resources;
-    using PrineVo.Core.Sorting;
     using PrineVo.Custom.AdalineDropdown;
-    using PrineVo.Method;
     using PrineVo.Properties;
-    using PrineVo.Reports;
     using PrineVo.Views;
-    using PrineVo.Views.Controllers;
-    using AdaPlugins;
-    using AdaPlugins.ControlV2.Custom.AdaDropdown;
-    using AdaPlugins.Typing;
     using Bill_Mod_BanHang;
     using Bill_Modules;
     using Bill_Modules.Bill_BanHang;
     using Bill_Modules.Bill_BanHang.ThuNgan;
-    using Bill_Modules.Utils;
     using C1.Win.C1FlexGrid;
     using MetroFramework;
     using MetroFramework.Controls;

@@ -1,8 +1,5 @@
 using System;
 using PrineVo;
-using Adaline.IO;
-using Adaline.Resources;
-using Adaline;
 using System.Windows.Forms;
 using MetroFramework.Forms;
 using C1.Win.C1FlexGrid;

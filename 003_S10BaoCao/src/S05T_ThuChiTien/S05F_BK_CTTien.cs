@@ -10,7 +10,7 @@ namespace S05T_ThuChiTien
     /// List of receipt and payment vouchers with filters; F2 and double-click open, F3 adds, F5
     /// voids, F6 searches.
     /// </summary>
-    public class S05F_BK_CTTien : PrineVo.SydaraFormBangKe
+    public class S05F_BK_CTTien : PrineVo.AdalineFormBangKe
     {
         #region Khai báo
         private DateTime dTuNgay;
@@ -230,11 +230,11 @@ namespace S05T_ThuChiTien
         }
 
         #region Windows Form Designer generated code
-        private PrineVo.SydaraComboBox cboHinhThuc;
-        private PrineVo.SydaraComboBox cboLoaiPhieu;
+        private PrineVo.AdalineComboBox cboHinhThuc;
+        private PrineVo.AdalineComboBox cboLoaiPhieu;
         private PrineVo.AdaTextBox txtMaPhieu;
-        private PrineVo.SydaraComboBox cboMaKH;
-        private PrineVo.SydaraComboBox cboMaNV;
+        private PrineVo.AdalineComboBox cboMaKH;
+        private PrineVo.AdalineComboBox cboMaNV;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -250,11 +250,11 @@ namespace S05T_ThuChiTien
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S05F_BK_CTTien));
-            this.cboHinhThuc = new PrineVo.SydaraComboBox();
-            this.cboLoaiPhieu = new PrineVo.SydaraComboBox();
+            this.cboHinhThuc = new PrineVo.AdalineComboBox();
+            this.cboLoaiPhieu = new PrineVo.AdalineComboBox();
             this.txtMaPhieu = new PrineVo.AdaTextBox();
-            this.cboMaKH = new PrineVo.SydaraComboBox();
-            this.cboMaNV = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
+            this.cboMaNV = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();

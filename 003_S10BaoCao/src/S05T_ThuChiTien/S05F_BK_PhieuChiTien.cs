@@ -5,7 +5,7 @@ using C1.Win.C1FlexGrid;
 using PrineVo;
 using PrineVo.Views;
 using TalriRoData;
-using AdalineExport;
+using SydaraExport;
 
 namespace S05T_ThuChiTien
 {

@@ -1,9 +1,10 @@
+using Views = PrineVo.Views;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using AdalineExport;
+using SydaraExport;
 using S00_DanhMuc;
 using TalriRoData;
 using PrineVo;

@@ -5,7 +5,7 @@ using PrineVo;
 
 namespace S05T_ThuChiTien
 {
-	public partial class S05F_KhauHaoTaiSan : PrineVo.SydaraForm
+	public partial class S05F_KhauHaoTaiSan : PrineVo.AdalineForm
 	{
 		//Form overrides dispose to clean up the component list.
 		[System.Diagnostics.DebuggerNonUserCode()]
@@ -31,7 +31,7 @@ namespace S05T_ThuChiTien
             this.dtpTuNgay = new PrineVo.AdaDateTimePicker();
             this.dtpDenNgay = new PrineVo.AdaDateTimePicker();
             this.txtTenTS = new PrineVo.AdaTextBox();
-            this.cboBoPhan = new PrineVo.SydaraComboBox();
+            this.cboBoPhan = new PrineVo.AdalineComboBox();
             this.btnF5 = new MetroFramework.Controls.MetroLink();
             this.btnF6 = new MetroFramework.Controls.MetroLink();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
@@ -230,7 +230,7 @@ namespace S05T_ThuChiTien
         private PrineVo.AdaDateTimePicker dtpTuNgay;
         private PrineVo.AdaDateTimePicker dtpDenNgay;
         private PrineVo.AdaTextBox txtTenTS;
-        private PrineVo.SydaraComboBox cboBoPhan;
+        private PrineVo.AdalineComboBox cboBoPhan;
         private System.Data.DataTable dtInfo;
         private System.Data.DataTable dtBoPhan;
         public MetroLink btnF5;

@@ -11,7 +11,7 @@ using TalriRoData;
 
 namespace S05T_ThuChiTien
 {
-    public partial class S05F_KhauHaoTaiSan : PrineVo.SydaraForm
+    public partial class S05F_KhauHaoTaiSan : PrineVo.AdalineForm
     {
         public S05F_KhauHaoTaiSan()
         {

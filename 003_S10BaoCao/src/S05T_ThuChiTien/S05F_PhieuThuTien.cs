@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.Data;
 using System.Data.OleDb;

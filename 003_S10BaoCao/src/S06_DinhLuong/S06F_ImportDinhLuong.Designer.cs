@@ -22,7 +22,7 @@ namespace S06_DinhLuong
             this.txtDocTuViTri = new PrineVo.AdaTextBox();
             this.txtDuongDan = new PrineVo.AdaTextBox();
             this.g = new PrineVo.AdaGrid();
-            this.cboSheet = new PrineVo.SydaraComboBox();
+            this.cboSheet = new PrineVo.AdalineComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.SuspendLayout();
             // 
@@ -193,6 +193,6 @@ namespace S06_DinhLuong
         private AdaGrid g;
         private DataTable dtItem;
         private System.ComponentModel.IContainer components;
-        private SydaraComboBox cboSheet;
+        private AdalineComboBox cboSheet;
     }
 }

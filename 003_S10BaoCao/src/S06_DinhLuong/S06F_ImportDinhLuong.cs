@@ -9,7 +9,7 @@ using C1.Win.C1FlexGrid;
 
 namespace S06_DinhLuong
 {
-    public partial class S06F_ImportDinhLuong : SydaraForm
+    public partial class S06F_ImportDinhLuong : AdalineForm
     {
         public S06F_ImportDinhLuong()
         {

@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using PrineVo;
 using System;
 using System.Data;

@@ -1,5 +1,7 @@
+using GlobalRequest = PrineVo.GlobalRequest;
+using Views = PrineVo.Views;
 using TalriRo;
-using TalriRo.ModCounter;
+using static TalriRo.ModCounter;
 using TalriRoData;
 using PrineVo;
 using S00_DanhMuc;

@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +8,7 @@ using System.Windows.Forms;
 using S00_DanhMuc;
 using PrineVo;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 
 namespace S10_BaoCao
 {

@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +8,7 @@ using C1.Win.C1FlexGrid;
 using S00_DanhMuc;
 using PrineVo.Views;
 using POSReport;
-using AdalineExport;
+using SydaraExport;
 
 namespace S10_BaoCao
 {

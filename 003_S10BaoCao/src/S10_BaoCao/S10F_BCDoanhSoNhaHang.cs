@@ -1,10 +1,11 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PrineVo;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 using System.Data.SqlClient;
 using C1.Win.C1FlexGrid;
 using System.Data;

@@ -66,7 +66,7 @@ namespace S10_BaoCao
             {
                 return;
             }
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BCDoanhThuNhomTheoNgay.xlsx", dtDuLieu, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BCDoanhThuNhomTheoNgay.xlsx", dtDuLieu, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

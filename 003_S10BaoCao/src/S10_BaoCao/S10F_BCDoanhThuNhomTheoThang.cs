@@ -6,7 +6,7 @@ using PrineVo.Views;
 using System.Data.SqlClient;
 using System.Data;
 using TalriRo;
-using AdalineExport;
+using SydaraExport;
 
 namespace S10_BaoCao
 {

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using TalriRo;
 using PrineVo;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 using System.Windows.Forms;
 
 namespace S10_BaoCao

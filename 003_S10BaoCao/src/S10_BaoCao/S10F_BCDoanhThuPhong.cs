@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using TalriRo;
 using PrineVo;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 using System.Windows.Forms;
 
 namespace S10_BaoCao

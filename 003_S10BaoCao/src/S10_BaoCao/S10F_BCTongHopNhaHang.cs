@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using TalriRo;
 using PrineVo;
 using PrineVo.Views;
@@ -137,7 +138,7 @@ namespace S10_BaoCao
             {
                 return;
             }
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BCTongHopNhaHang.xlsx", this.dtDuLieu, this.dtpTuNgay.Value, this.dtpDenNgay.Value, null);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BCTongHopNhaHang.xlsx", this.dtDuLieu, this.dtpTuNgay.Value, this.dtpDenNgay.Value, null);
         }
 
         #endregion

@@ -89,7 +89,7 @@ namespace S10_BaoCao
             {
                 return;
             }
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BCTongSoGioHat.xlsx", dataTable, this.dtpTuNgay.Value, this.dtpDenNgay.Value, null);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BCTongSoGioHat.xlsx", dataTable, this.dtpTuNgay.Value, this.dtpDenNgay.Value, null);
         }
 
         #endregion

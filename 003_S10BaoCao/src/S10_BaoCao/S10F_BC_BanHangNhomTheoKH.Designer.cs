@@ -16,16 +16,16 @@ namespace S10_BaoCao
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_BanHangNhomTheoKH));
-            this.cboMaKH = new PrineVo.SydaraComboBox();
-            this.cboMaHang = new PrineVo.SydaraComboBox();
-            this.cboNVLapPhieu = new PrineVo.SydaraComboBox();
-            this.cboMaKho = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
+            this.cboMaHang = new PrineVo.AdalineComboBox();
+            this.cboNVLapPhieu = new PrineVo.AdalineComboBox();
+            this.cboMaKho = new PrineVo.AdalineComboBox();
             this.cboPhutDen = new System.Windows.Forms.ComboBox();
             this.cboGioDen = new System.Windows.Forms.ComboBox();
             this.cboPhutTu = new System.Windows.Forms.ComboBox();
             this.cboGioTu = new System.Windows.Forms.ComboBox();
             this.chkTimKiemTheoGio = new System.Windows.Forms.CheckBox();
-            this.cboNhomKH = new PrineVo.SydaraComboBox();
+            this.cboNhomKH = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -244,11 +244,11 @@ namespace S10_BaoCao
             this.PerformLayout();
         }
 
-        private PrineVo.SydaraComboBox cboNhomKH;
-        private PrineVo.SydaraComboBox cboMaKH;
-        private PrineVo.SydaraComboBox cboMaHang;
-        private PrineVo.SydaraComboBox cboNVLapPhieu;
-        private PrineVo.SydaraComboBox cboMaKho;
+        private PrineVo.AdalineComboBox cboNhomKH;
+        private PrineVo.AdalineComboBox cboMaKH;
+        private PrineVo.AdalineComboBox cboMaHang;
+        private PrineVo.AdalineComboBox cboNVLapPhieu;
+        private PrineVo.AdalineComboBox cboMaKho;
         private System.Windows.Forms.ComboBox cboPhutDen;
         private System.Windows.Forms.ComboBox cboGioDen;
         private System.Windows.Forms.ComboBox cboPhutTu;

@@ -2,16 +2,14 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Sydara.BillExportReport;
 using C1.Win.C1FlexGrid;
 using PrineVo;
 using PrineVo.Views;
-using Bill_Controls;
 using POSReport;
 
 namespace S10_BaoCao
 {
-    public partial class S10F_BC_BanHangNhomTheoKH : PrineVo.SydaraFormBangKe
+    public partial class S10F_BC_BanHangNhomTheoKH : PrineVo.AdalineFormBangKe
     {
         DateTime dTuNgay, dDenNgay;
         string strNhomKH, strMaKH, strMaHang, strMaKho, strNVLapPhieu;

@@ -23,10 +23,10 @@ namespace S10_BaoCao
             this.cboPhutTu = new System.Windows.Forms.ComboBox();
             this.cboGioTu = new System.Windows.Forms.ComboBox();
             this.chkTimKiemTheoGio = new System.Windows.Forms.CheckBox();
-            this.cboMaKH = new PrineVo.SydaraComboBox();
-            this.cboMaHang = new PrineVo.SydaraComboBox();
-            this.cboNVLapPhieu = new PrineVo.SydaraComboBox();
-            this.cboMaKho = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
+            this.cboMaHang = new PrineVo.AdalineComboBox();
+            this.cboNVLapPhieu = new PrineVo.AdalineComboBox();
+            this.cboMaKho = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -222,9 +222,9 @@ namespace S10_BaoCao
         private System.Windows.Forms.ComboBox cboPhutTu;
         private System.Windows.Forms.ComboBox cboGioTu;
         private System.Windows.Forms.CheckBox chkTimKiemTheoGio;
-        private PrineVo.SydaraComboBox cboMaKH;
-        private PrineVo.SydaraComboBox cboMaHang;
-        private PrineVo.SydaraComboBox cboNVLapPhieu;
-        private PrineVo.SydaraComboBox cboMaKho;
+        private PrineVo.AdalineComboBox cboMaKH;
+        private PrineVo.AdalineComboBox cboMaHang;
+        private PrineVo.AdalineComboBox cboNVLapPhieu;
+        private PrineVo.AdalineComboBox cboMaKho;
     }
 }

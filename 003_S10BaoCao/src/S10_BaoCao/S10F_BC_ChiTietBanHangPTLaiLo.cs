@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.Data;
 using System.Linq;
@@ -10,7 +11,7 @@ using SydaraExport;
 
 namespace S10_BaoCao
 {
-    public partial class S10F_BC_ChiTietBanHangPTLaiLo : PrineVo.SydaraFormBangKe
+    public partial class S10F_BC_ChiTietBanHangPTLaiLo : PrineVo.AdalineFormBangKe
     {
         #region variable
 

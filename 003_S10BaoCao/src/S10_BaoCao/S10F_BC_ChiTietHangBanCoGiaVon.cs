@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using S00_DanhMuc;
-using AdalineExport;
+using SydaraExport;
 using PrineVo.GlobalRequest;
 namespace S10_BaoCao
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using TalriRo;
 using PrineVo;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 using C1.Win.C1FlexGrid;
 using Microsoft.VisualBasic.CompilerServices;
 

@@ -1,6 +1,6 @@
 namespace S10_BaoCao
 {
-	partial class S10F_BC_CongNoPhaiThuChoKH : PrineVo.SydaraFormBangKe
+	partial class S10F_BC_CongNoPhaiThuChoKH : PrineVo.AdalineFormBangKe
 	{
 		/// <summary>
 		/// Required designer variable.
@@ -29,7 +29,7 @@ namespace S10_BaoCao
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_CongNoPhaiThuChoKH));
-            this.cboMaKH = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -136,6 +136,6 @@ namespace S10_BaoCao
         }
 
 		#endregion
-        private PrineVo.SydaraComboBox cboMaKH;
+        private PrineVo.AdalineComboBox cboMaKH;
 	}
 }

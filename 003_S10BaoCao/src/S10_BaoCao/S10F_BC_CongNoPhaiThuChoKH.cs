@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using PrineVo;
 using PrineVo.Views;
 using C1.Win.C1FlexGrid;
@@ -8,7 +9,7 @@ using System.Windows.Forms;
 
 namespace S10_BaoCao
 {
-    public partial class S10F_BC_CongNoPhaiThuChoKH : SydaraFormBangKe
+    public partial class S10F_BC_CongNoPhaiThuChoKH : AdalineFormBangKe
     {
         private void S10F_BC_CongNoPhaiThuChoKH_aaSaveFormatGrids(object sender, EventArgs e)
         {

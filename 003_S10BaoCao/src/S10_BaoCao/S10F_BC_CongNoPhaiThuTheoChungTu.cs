@@ -1,6 +1,6 @@
 using PrineVo;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 using C1.Win.C1FlexGrid;
 using S00_DanhMuc;
 using System;

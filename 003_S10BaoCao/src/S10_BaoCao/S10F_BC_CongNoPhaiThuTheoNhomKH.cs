@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using PrineVo.Enum;
 using PrineVo.Views;
 using PrineVo;
 using POSReport;
@@ -13,11 +12,11 @@ using S00_DanhMuc;
 
 namespace S10_BaoCao
 {
-    public class S10F_BC_CongNoPhaiThuTheoNhomKH : SydaraFormBangKe
+    public class S10F_BC_CongNoPhaiThuTheoNhomKH : AdalineFormBangKe
     {
 
-        private SydaraComboBox cboMaKH;
-        private SydaraComboBox cboNhomKH;
+        private AdalineComboBox cboMaKH;
+        private AdalineComboBox cboNhomKH;
 
         private void S10F_BC_CongNoPhaiThuTheoNhomKH_aaSaveFormatGrids(object sender, EventArgs e)
         {
@@ -239,8 +238,8 @@ namespace S10_BaoCao
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_CongNoPhaiThuTheoNhomKH));
-            this.cboMaKH = new PrineVo.SydaraComboBox();
-            this.cboNhomKH = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
+            this.cboNhomKH = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();

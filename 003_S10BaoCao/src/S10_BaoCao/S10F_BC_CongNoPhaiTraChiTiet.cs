@@ -3,13 +3,10 @@ using C1.Win.C1FlexGrid;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using AdalineExport;
-using PrineVo.SUB;
+using SydaraExport;
 using TalriRo;
 using PrineVo.Views;
-using PrineVo.Views.Cruds;
 using POSReport;
-using POSTextBox;
 
 namespace S10_BaoCao
 {

@@ -2,6 +2,7 @@ namespace S10_BaoCao
 {
     #region using
 
+using Views = PrineVo.Views;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -17,7 +18,7 @@ namespace S10_BaoCao
     /// Supplier payables summary: opening, increase, decrease and closing balances per supplier for
     /// a date range.
     /// </summary>
-    public class S10F_BC_CongNoPhaiTraChoNCC : SydaraFormBangKe
+    public class S10F_BC_CongNoPhaiTraChoNCC : AdalineFormBangKe
     {
         #region Fields
 
@@ -91,7 +92,7 @@ namespace S10_BaoCao
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_CongNoPhaiTraChoNCC));
-            this.cboMaKH = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -268,6 +269,6 @@ namespace S10_BaoCao
         }
         #endregion
 
-        private PrineVo.SydaraComboBox cboMaKH;
+        private PrineVo.AdalineComboBox cboMaKH;
     }
 }

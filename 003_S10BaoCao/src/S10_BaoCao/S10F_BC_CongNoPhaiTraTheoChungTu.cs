@@ -5,7 +5,7 @@ using C1.Win.C1FlexGrid;
 using PrineVo;
 using System.Data.SqlClient;
 using PrineVo.Views;
-using AdalineExport;
+using SydaraExport;
 namespace S10_BaoCao
 {
     public partial class S10F_BC_CongNoPhaiTraTheoChungTu : AdalineFormBangKe

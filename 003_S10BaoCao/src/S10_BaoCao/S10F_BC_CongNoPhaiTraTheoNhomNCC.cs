@@ -50,7 +50,7 @@ namespace S10_BaoCao
             if (dt.Rows.Count == 0) return;
             // The export runs a fresh query on the current filters, so it holds no subtotal rows
             // and may differ from what the grid shows.
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_CongNoPhaiTraTheoNhomNCC.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_CongNoPhaiTraTheoNhomNCC.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

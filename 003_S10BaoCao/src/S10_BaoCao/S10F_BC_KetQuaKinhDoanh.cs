@@ -47,7 +47,7 @@ namespace S10_BaoCao
             // The data is reloaded first so the export always matches the current dates.
             btnF6_Click(sender, e);
             if (dtDuLieu == null || dtDuLieu.Rows.Count <= 0) return;
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_KetQuaKinhDoanh.xlsx", dtDuLieu, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_KetQuaKinhDoanh.xlsx", dtDuLieu, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

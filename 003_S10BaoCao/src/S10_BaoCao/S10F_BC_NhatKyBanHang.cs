@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using PrineVo;
-using AdalineExport;
+using SydaraExport;
 using S00_DanhMuc;
 using S04_BanHang;
 using System.Data.SqlClient;

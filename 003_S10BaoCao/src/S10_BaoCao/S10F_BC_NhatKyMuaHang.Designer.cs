@@ -28,7 +28,7 @@ namespace S10_BaoCao
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_NhatKyMuaHang));
             this.txtSoPhieu = new PrineVo.AdaTextBox();
             this.txtSoHoaDon = new PrineVo.AdaTextBox();
-            this.cboMaKH = new PrineVo.SydaraComboBox();
+            this.cboMaKH = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();

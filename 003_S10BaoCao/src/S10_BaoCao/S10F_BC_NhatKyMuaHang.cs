@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -7,11 +8,11 @@ using POSReport;
 
 namespace S10_BaoCao
 {
-    public partial class S10F_BC_NhatKyMuaHang : SydaraFormBangKe
+    public partial class S10F_BC_NhatKyMuaHang : AdalineFormBangKe
     {
         private AdaTextBox txtSoPhieu;
         private AdaTextBox txtSoHoaDon;
-        private SydaraComboBox cboMaKH;
+        private AdalineComboBox cboMaKH;
 
         private void S10F_BC_NhatKyMuaHang_aaSaveFormatGrids(object sender, EventArgs e)
         {

@@ -16,8 +16,8 @@ namespace S10_BaoCao
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(S10F_BC_SoChiTietHangHoa));
-            this.cboMaHang = new PrineVo.SydaraComboBox();
-            this.cboMaKho = new PrineVo.SydaraComboBox();
+            this.cboMaHang = new PrineVo.AdalineComboBox();
+            this.cboMaKho = new PrineVo.AdalineComboBox();
             this.pnlToolbar.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlFilter.SuspendLayout();

@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -7,10 +8,10 @@ using POSReport;
 
 namespace S10_BaoCao
 {
-    public partial class S10F_BC_SoChiTietHangHoa : SydaraFormBangKe
+    public partial class S10F_BC_SoChiTietHangHoa : AdalineFormBangKe
     {
-        private SydaraComboBox cboMaHang;
-        private SydaraComboBox cboMaKho;
+        private AdalineComboBox cboMaHang;
+        private AdalineComboBox cboMaKho;
 
         private void S10F_BC_SoChiTietHangHoa_aaSaveFormatGrids(object sender, EventArgs e)
         {

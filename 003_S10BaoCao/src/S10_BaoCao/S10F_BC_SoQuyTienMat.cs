@@ -72,7 +72,7 @@ namespace S10_BaoCao
             }
             else
             {
-                AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_SoQuyTienMat.xlsx", list, this.dtpTuNgay.Value, this.dtpDenNgay.Value, delegate(AdalineExport.XlsxExporter exporter, DataTable dt)
+                SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_SoQuyTienMat.xlsx", list, this.dtpTuNgay.Value, this.dtpDenNgay.Value, delegate(SydaraExport.XlsxExporter exporter, DataTable dt)
                 {
                     PrineVo.DataUtil.AddColumn(dt, "TienDK", typeof(double));
                     // The exporter's table gains an opening-balance column, filled on its first

@@ -1,9 +1,10 @@
+using Views = PrineVo.Views;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using TalriRo;
 using PrineVo;
-using AdalineExport;
+using SydaraExport;
 using C1.Win.C1FlexGrid;
 
 namespace S10_BaoCao

@@ -7,12 +7,7 @@ using TalriRo;
 
 using PrineVo.Views;
 using C1.Win.C1FlexGrid;
-using AdalineExport;
-using Adaline.Analytics;
-using S14_TienMat;
-using S13_NganHang;
-using S11_Thue;
-using S09_CongNo;
+using SydaraExport;
 using System.Text;
 using S00_DanhMuc;
 

@@ -57,7 +57,7 @@ namespace S10_BaoCao
 			// An empty result exits without a message and creates no file.
 			if( dt.Rows.Count == 0 )
 				return;
-			AdalineExport.XlsxExporter.DoExportBaoCao(this.Name + ".xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value, null);
+			SydaraExport.XlsxExporter.DoExportBaoCao(this.Name + ".xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value, null);
 		}        
 
 		private void btnF9_Click( object sender, EventArgs e )

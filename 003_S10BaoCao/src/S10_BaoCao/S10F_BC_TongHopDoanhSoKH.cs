@@ -8,7 +8,7 @@ using C1.Win.C1FlexGrid;
 using PrineVo;
 using PrineVo.Views;
 using S00_DanhMuc;
-using AdalineExport;
+using SydaraExport;
 
 namespace S10_BaoCao
 {

@@ -60,7 +60,7 @@ namespace S10_BaoCao
                 return;
             }
             else 
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_TongHopHangXuatTraNCC.xlsx", temp, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_TongHopHangXuatTraNCC.xlsx", temp, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

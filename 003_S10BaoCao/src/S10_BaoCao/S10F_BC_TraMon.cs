@@ -9,7 +9,6 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using PrineVo.Views;
 using MetroFramework.Controls;
-using PrineVo.BaseClass;
 using S00_DanhMuc;
 
 namespace S10_BaoCao
@@ -275,7 +274,7 @@ namespace S10_BaoCao
             DataTable dtExport = GetList();
             if (dtExport.Rows.Count == 0)
                 return;
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_TraMon.xlsx", dtExport, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_TraMon.xlsx", dtExport, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

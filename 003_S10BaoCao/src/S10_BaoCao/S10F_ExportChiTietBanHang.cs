@@ -8,7 +8,6 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using PrineVo.Views;
 using MetroFramework.Controls;
-using PrineVo.BaseClass;
 
 namespace S10_BaoCao
 {
@@ -139,7 +138,7 @@ namespace S10_BaoCao
             DataTable dtExport = GetList();
             if (dtExport.Rows.Count == 0)
                 return;
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_ExportChiTietBanHang.xlsx", dtExport, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_ExportChiTietBanHang.xlsx", dtExport, dtpTuNgay.Value, dtpDenNgay.Value);
         }
         #endregion
         #region Private method

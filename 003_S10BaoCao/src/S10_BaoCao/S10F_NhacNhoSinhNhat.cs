@@ -1,3 +1,4 @@
+using Views = PrineVo.Views;
 using System;
 using System.Data;
 using System.Windows.Forms;

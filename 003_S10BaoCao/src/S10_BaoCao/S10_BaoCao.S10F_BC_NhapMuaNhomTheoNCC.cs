@@ -55,7 +55,7 @@ namespace S10_BaoCao
             DataTable dtExport = this.GetList();
             if (dtExport.Rows.Count == 0) return;
 
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_NhapMuaNhomTheoNCC.xlsx", dtExport, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_NhapMuaNhomTheoNCC.xlsx", dtExport, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

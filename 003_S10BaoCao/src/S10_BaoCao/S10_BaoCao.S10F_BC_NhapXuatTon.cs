@@ -8,7 +8,7 @@ using S00_DanhMuc;
 using PrineVo;
 using PrineVo.Views;
 using POSReport;
-using AdalineExport;
+using SydaraExport;
 
 namespace S10_BaoCao
 {
@@ -53,7 +53,7 @@ namespace S10_BaoCao
             btnF6_Click(sender, e);
             if (dtDuLieu == null || dtDuLieu.Rows.Count <= 0) return;
 
-            AdalineExport.XlsxExporter.DoExportBaoCao("S10F_BC_NhapXuatTon.xlsx", dtDuLieu, dtpTuNgay.Value, dtpDenNgay.Value);
+            SydaraExport.XlsxExporter.DoExportBaoCao("S10F_BC_NhapXuatTon.xlsx", dtDuLieu, dtpTuNgay.Value, dtpDenNgay.Value);
         }
 
         private void btnF9_Click(object sender, EventArgs e)

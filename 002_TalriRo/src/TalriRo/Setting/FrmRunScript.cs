@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace TalriRo.Setting
 {
-    public partial class FrmRunScript : SydaraForm
+    public partial class FrmRunScript : AdalineForm
     {
         public FrmRunScript()
         {

@@ -1,3 +1,4 @@
+using GlobalRequest = PrineVo.GlobalRequest;
 using PrineVo;
 using FastReport;
 using System;

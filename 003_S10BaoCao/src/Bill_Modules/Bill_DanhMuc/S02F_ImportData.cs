@@ -1,8 +1,9 @@
+using DataHelper = PrineVo.DataHelper;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Diagnostics;
-using AdalineExport;
+using SydaraExport;
 using PrineVo;
 using TalriRoData;
 using PrineVo.Common.ImportExport;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace EvnoNor.Bill_MuaHang
 {
-    public partial class S03F_Search_DonDatHang : PrineVo.SydaraForm
+    public partial class S03F_Search_DonDatHang : PrineVo.AdalineForm
     {
         bool Multiple = false;
         DataTable dtItem;

@@ -19,13 +19,13 @@ namespace EvnoNor.Bill_ThuChi
             this.dtpNgayHT = new PrineVo.AdaDateTimePicker();
             this.dtpNgayLap = new PrineVo.AdaDateTimePicker();
             this.txtID1 = new PrineVo.AdaTextBox();
-            this.cboChiTuNganQuy = new PrineVo.SydaraComboBox();
-            this.cboChiDenNganQuy = new PrineVo.SydaraComboBox();
+            this.cboChiTuNganQuy = new PrineVo.AdalineComboBox();
+            this.cboChiDenNganQuy = new PrineVo.AdalineComboBox();
             this.txtLyDo = new PrineVo.AdaTextBox();
             this.txtTienNganQuy = new PrineVo.AdaTextBox();
             this.txtSoTienChi = new PrineVo.AdaTextBox();
             this.chkKhoaSo = new PrineVo.AdaCheckBox();
-            this.cboMaNV = new PrineVo.SydaraComboBox();
+            this.cboMaNV = new PrineVo.AdalineComboBox();
             this.SuspendLayout();
             // 
             // btnF4
@@ -358,12 +358,12 @@ namespace EvnoNor.Bill_ThuChi
         private PrineVo.AdaDateTimePicker dtpNgayHT;
         private PrineVo.AdaDateTimePicker dtpNgayLap;
         private PrineVo.AdaTextBox txtID1;
-        private PrineVo.SydaraComboBox cboChiTuNganQuy;
-        private PrineVo.SydaraComboBox cboChiDenNganQuy;
+        private PrineVo.AdalineComboBox cboChiTuNganQuy;
+        private PrineVo.AdalineComboBox cboChiDenNganQuy;
         private PrineVo.AdaTextBox txtLyDo;
         private PrineVo.AdaTextBox txtTienNganQuy;
         private PrineVo.AdaTextBox txtSoTienChi;
         private PrineVo.AdaCheckBox chkKhoaSo;
-        private PrineVo.SydaraComboBox cboMaNV;
+        private PrineVo.AdalineComboBox cboMaNV;
     }
 }

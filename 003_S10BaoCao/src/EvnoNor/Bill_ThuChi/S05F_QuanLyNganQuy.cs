@@ -1,19 +1,17 @@
-using EvnoNor.Bill_XuatKho_TraHang;
+using GlobalRequest = PrineVo.GlobalRequest;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EvnoNor.Bill_HoaDon;
 using PrineVo;
 using PrineVo.Views;
 using TalriRo;
 using TalriRoData;
-using TalriRo.Constants;
-using TalriRo.ModCounter;
+using static TalriRo.ModCounter;
 
 
 namespace EvnoNor.Bill_ThuChi
 {
-    public partial class S05F_QuanLyNganQuy : SydaraFormEdit
+    public partial class S05F_QuanLyNganQuy : AdalineFormEdit
     {
 
         #region Khai báo biến

@@ -1,5 +1,6 @@
 namespace Bill_Modules.Bill_BanHang.ThuNgan
 {
+using GlobalRequest = PrineVo.GlobalRequest;
     using TalriRo;
     using TalriRoData;
     using PrineVo;
