@@ -12,10 +12,10 @@ namespace TalriRo.Setting
         private System.Windows.Forms.Button btnEditProc;
         private System.Windows.Forms.Button btn_GetFieldName;
         public System.Windows.Forms.Panel pnlBottom;        
-        private PrineVo.SydaraComboBox cboTable;
-        private PrineVo.SydaraComboBox cboProc;
+        private PrineVo.AdalineComboBox cboTable;
+        private PrineVo.AdalineComboBox cboProc;
         private System.Windows.Forms.Button btnRunSelect;
-        protected PrineVo.SydaraSearch txtTimKiem;
+        protected PrineVo.AdalineSearch txtTimKiem;
     
 
         /// <summary>
@@ -47,9 +47,9 @@ namespace TalriRo.Setting
             this.btn_GetFieldName = new System.Windows.Forms.Button();
             this.pnlBottom = new System.Windows.Forms.Panel();
             this.btnRunSelect = new System.Windows.Forms.Button();
-            this.cboProc = new PrineVo.SydaraComboBox();
-            this.cboTable = new PrineVo.SydaraComboBox();
-            this.txtTimKiem = new PrineVo.SydaraSearch();
+            this.cboProc = new PrineVo.AdalineComboBox();
+            this.cboTable = new PrineVo.AdalineComboBox();
+            this.txtTimKiem = new PrineVo.AdalineSearch();
             ((System.ComponentModel.ISupportInitialize)(this.g)).BeginInit();
             this.pnlBottom.SuspendLayout();
             this.SuspendLayout();
