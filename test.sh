@@ -3,5 +3,5 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-if [ -f stubs/SqlServer/sqlserver.sh ]; then bash stubs/SqlServer/sqlserver.sh start; fi
+if [ -f stubs/SqlServer/sqlserver.sh ]; then bash stubs/SqlServer/sqlserver.sh reload; fi
 xvfb-run -a dotnet test EvnoNor.slnx

@@ -309,7 +309,7 @@ namespace S00_DanhMuc
             }
         }
 
-        public static DataTable GetDataHangHoa(string KhoHang, string lang, int Type, string strFilter)
+        public static DataTable GetDataHangHoa(string KhoHang, string lang, int Type, string strFilter = "")
         {
             using (var db = new DbExecutor())
             {

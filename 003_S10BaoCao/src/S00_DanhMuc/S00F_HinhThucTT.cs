@@ -83,7 +83,7 @@ namespace S00_DanhMuc
             this.g.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.g.AutoClipboard = true;
             this.g.BackColor = System.Drawing.Color.White;
-            this.g.BorderStyle = BorderStyleEnum.Light3D;
+            this.g.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.Light3D;
             this.g.DragMode = DragModeEnum.AutomaticCopy;
             this.g.EditorText = "";
             this.g.ExtendLastCol = true;

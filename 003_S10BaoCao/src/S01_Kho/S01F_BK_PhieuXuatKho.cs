@@ -1,3 +1,4 @@
+using PrineVo.Views;
 using Views = PrineVo.Views;
 using TalriRoData;
 using PrineVo;

@@ -705,7 +705,7 @@ namespace S04_BanHang
             this.g.aaColNotNull = "";
             this.g.AutoClipboard = true;
             this.g.BackColor = Color.White;
-            this.g.BorderStyle = BorderStyleEnum.Light3D;
+            this.g.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.Light3D;
             this.g.DragMode = DragModeEnum.AutomaticMove;
             this.g.EditorText = "";
             this.g.ExtendLastCol = true;

@@ -649,7 +649,7 @@ namespace S04_BanHang
                 // IDENT_CURRENT returns the last identity value generated for the table by any
                 // session, so the suffix appended to ID1 below depends on rows other terminals
                 // have inserted, not only on this one.
-                intIDTuTang = Convert.ToInt64(dbe.ExecScalar("select IDENT_CURRENT('S04T_HOADONBAN_INFO_tmp')"));
+                intIDTuTang = Convert.ToInt64(dbe.ExecQuery_Scalar("select IDENT_CURRENT('S04T_HOADONBAN_INFO_tmp')"));
                 GetID1();
                 GetID2();
 

@@ -257,7 +257,7 @@ using GlobalRequest = PrineVo.GlobalRequest;
         /// </summary>
         private void KhoiTaoTableKhuyenMaiTangHang()
         {
-            Utils.Run(delegate {
+            TalriRo.Utils.Run(delegate {
                 if (this.dtKhuyenMaiTangHang == null)
                 {
                     this.dtKhuyenMaiTangHang = new DataTable();
@@ -280,7 +280,7 @@ using GlobalRequest = PrineVo.GlobalRequest;
         {
             this.LayThamSoHeThong();
             this.KhoiTaoTableKhuyenMaiTangHang();
-            Utils.Run(delegate {
+            TalriRo.Utils.Run(delegate {
                 this.dtCTKM = BillKhuyenMai.LayChuongTrinhKM(DateTime.Now);
             });
             // An empty @MaKV is passed here, so the result is not limited to one promotion code.

@@ -1,3 +1,4 @@
+using PrineVo.Views;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

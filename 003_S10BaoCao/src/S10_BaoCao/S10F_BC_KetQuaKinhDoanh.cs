@@ -1,3 +1,4 @@
+using PrineVo.Views;
 using System;
 using System.Windows.Forms;
 using System.Data;

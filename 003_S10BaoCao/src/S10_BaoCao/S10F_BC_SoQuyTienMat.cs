@@ -170,7 +170,7 @@ namespace S10_BaoCao
                 // typed into that box takes effect here.
                 duCuoiKy = Fields.ToDouble(Convert.ToDecimal(this.txtTienDK.Text), 0) +    tPSNo - tPSCo;
                 this.tlstxt1.Text = this.duCuoiKy.ToString();
-                PrineVo.Views.FormatNumber(this.tlstxt1);
+                PrineVo.Views.Forms.FormatNumber(this.tlstxt1);
                 // Redraw is turned off while the data source and saved layout are applied, so the
                 // grid repaints once instead of after each step.
                 this.g.Redraw = false;

@@ -140,7 +140,7 @@ namespace S10_BaoCao
                 // For example, 1,000 opening, 300 receipts and 200 payments give 1,100.
                 duCuoiKy = (Convert.ToDecimal(txtTienDK.Text)).ToDouble() + psNo - psCo;
                 tlstxt1.Text = duCuoiKy.ToString();
-                Views.FormatNumber(tlstxt1);
+                Views.Forms.FormatNumber(tlstxt1);
                 // Redrawing is paused while the data source and saved column layout are applied,
                 // and resumed afterwards.
                 g.Redraw = false;

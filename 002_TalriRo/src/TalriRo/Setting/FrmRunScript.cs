@@ -1,7 +1,7 @@
 using TalriRoData;
 using PrineVo;
 using PrineVo.Views;
-using DbUp.Support.SqlServer;
+using DbUp.Support;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -146,7 +146,7 @@ namespace TalriRo.Setting
                 }
                 else
                 {
-                    var upg = new global::DbUp.Support.SqlServer.SqlCommandSplitter();
+                    var upg = new global::DbUp.Support.SqlCommandSplitter();
                     var lines = upg.SplitScriptIntoCommands(rtbEditor.Text);
                     using (DbExecutor db = new DbExecutor())
                     {
