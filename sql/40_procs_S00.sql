@@ -680,7 +680,7 @@ DROP PROCEDURE IF EXISTS CF01S_GetData_HoaDonBan_Item_Temp $$
 CREATE PROCEDURE CF01S_GetData_HoaDonBan_Item_Temp(IN p_TableID VARCHAR(500), IN p_AreaID VARCHAR(500),
     IN p_lang VARCHAR(500))
 BEGIN
-    SELECT i.*, g.DVT
+    SELECT i.*, g.DVT, 'X' AS Del
     FROM S04T_HOADONBAN_ITEM_tmp i
     LEFT JOIN S00T_HangHoa g ON g.MaHang = i.MaHang
     WHERE i.ID1 IN (SELECT h.ID1 FROM S04T_HOADONBAN_INFO_tmp h WHERE h.MaBan = p_TableID AND h.MaKV = p_AreaID)

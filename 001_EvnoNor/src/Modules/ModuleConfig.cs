@@ -215,10 +215,12 @@ namespace EvnoNor.Modules
         )
         .AddRightItems(
           ActionItem.Of("lblS003_NhomHH", () => new S00F_NhomHang()),
+          ActionItem.Of("lblS003_1NhomHangCha", () => new S00F_NhomHangCha()),
           ActionItem.Of("lblS004_NhomKH", () => new S00F_NhomKH()),
           ActionItem.Of("lblS005_BoPhan", () => new S00F_BoPhan()),
           ActionItem.Of("lblS006_DMPhi", () => new S00F_ChiPhi()),
           ActionItem.Of("lblS008_DMThueSuat", () => new S00F_ThueSuat()),
+          ActionItem.Of("lblS008_1TyGia", () => new S00F_TyGia()),
           ActionItem.Of("lblS009_HinhThucTT", () => new S00F_HinhThucTT()),
           ActionItem.Of("lblS010_DoiMa", () => new S02F_DoiMaDanhMuc())
         )
@@ -265,7 +267,8 @@ namespace EvnoNor.Modules
           ActionItem.Of("lblS226_BCDoanhThuPhong", () => new S10F_BCDoanhThuPhong()),
           ActionItem.Of("lblS228_ExportChiTietBanHang", () => new S10F_ExportChiTietBanHang()),
           ActionItem.Of("lblS226_BCTongHopNhaHang", () => new S10F_BCTongHopNhaHang()),
-          ActionItem.Of("lblS226_BCTongSoGioHat", () => new S10F_BCTongSoGioHat())
+          ActionItem.Of("lblS226_BCTongSoGioHat", () => new S10F_BCTongSoGioHat()),
+          ActionItem.Of("lblS229_TongHopDoanhSoKH", () => new S10F_BC_TongHopDoanhSoKH())
         )
         .WithBottomTitle("", false)
         .WithHideItem(() =>
@@ -326,7 +329,8 @@ namespace EvnoNor.Modules
         .AddRightItems(
           ActionItem.Of("lblS320_BCCongNoPhaiTraChoNCC", () => new S10F_BC_CongNoPhaiTraChoNCC()),
           ActionItem.Of("lblS321_BCCongNoPhaiTraCTiet", () => new S10F_BC_CongNoPhaiTraChiTiet()),
-          ActionItem.Of("lblS322_BCCongNoPhaiTraCTu",   () => new S10F_BC_CongNoPhaiTraTheoChungTu())
+          ActionItem.Of("lblS322_BCCongNoPhaiTraCTu",   () => new S10F_BC_CongNoPhaiTraTheoChungTu()),
+          ActionItem.Of("lblS323_CongNoPhaiTraNhomNCC", () => new S10F_BC_CongNoPhaiTraTheoNhomNCC())
         )
 
         .WithBottomTitle("Công nợ phải thu", true)
@@ -406,6 +410,7 @@ namespace EvnoNor.Modules
       ScreenManager.Register(SydaraModType.KhuyenMai)
         .AddTopItems(
           ActionItem.Of("lblS601_TheVIP", () => new S07F_TheVip("")),
+          ActionItem.Of("lblS601_1LoaiTheVip", () => new S07F_LoaiTheVip()),
           ActionItem.Of("lblS602_KMChietKhau", () => new S07F_KhaiBaoMucChietKhau()),
           ActionItem.Of("lblS604_KMTheoHD", () => new S07F_KhuyenMaiHoaDon("")),
           ActionItem.Of("lblS605_KMTheoHangHoa", () => new S07F_KhuyenMaiMaHang("")),
@@ -430,9 +435,9 @@ namespace EvnoNor.Modules
       ScreenManager.Register(SydaraModType.QuanTri)
         .AddBottomItems(
           ActionItem.Of("lblS701_BCChiPhiTheoBP", () => new S07F_BCDoanhSoTheVipChiTiet()),
-          ActionItem.Of("lblS702_BCKetQuaKD", () => new S07F_BCDoanhSoTheVipChiTiet()),
+          ActionItem.Of("lblS702_BCKetQuaKD", () => new S10F_BC_KetQuaKinhDoanh()),
           ActionItem.Of("lblS704_BKChungTuTheoMaPhi", () => new S07F_BCDoanhSoTheVipChiTiet()),
-          ActionItem.Of("lblS705_NhacNhoSinhNhat", () => new S07F_BCDoanhSoTheVipChiTiet())
+          ActionItem.Of("lblS705_NhacNhoSinhNhat", () => new S10F_NhacNhoSinhNhat())
         )
         .WithBottomTitle("Báo cáo quản trị", false);
     }

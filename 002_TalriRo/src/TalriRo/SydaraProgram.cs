@@ -20,9 +20,10 @@ namespace TalriRo
             Application.SetCompatibleTextRenderingDefault(false);
             if (!DbChosen())
             {
-                // FrmFirstTime saves the chosen database and restarts the program.
+                // FrmFirstTime saves the chosen database and asks for a restart; where the restart
+                // cannot start a new copy, this one goes on with the saved choice.
                 Application.Run(new FrmFirstTime());
-                return;
+                if (!DbChosen()) return;
             }
             ThamSoHeThong.Load();
             config.Load();

@@ -83,6 +83,8 @@ namespace TalriRo.Home
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 2 };
             layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60));
             layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40));
+            layout.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            layout.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
             layout.Controls.Add(ItemList("", false, screen.Visible(screen.TopItems)), 0, 0);
             layout.Controls.Add(ItemList(screen.BottomTitle, screen.BottomTitleBold, screen.Visible(screen.BottomItems)), 0, 1);
             var right = ItemList(screen.RightTitle, false, screen.Visible(screen.RightItems));
@@ -93,7 +95,7 @@ namespace TalriRo.Home
 
         private Control ItemList(string title, bool bold, System.Collections.Generic.List<ActionItem> items)
         {
-            var list = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true, WrapContents = false };
+            var list = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
             if (!string.IsNullOrEmpty(title))
             {
                 list.Controls.Add(new Label { Text = title, AutoSize = true, Font = new Font(Font.FontFamily, 11f, bold ? FontStyle.Bold : FontStyle.Regular) });
