@@ -82,6 +82,7 @@ INSERT INTO sys_Report (LoaiBaoCao, TenBaoCao, FileReport) VALUES
 ('S10F_BC_CongNoPhaiThuTheoNhomKH',   N'Công nợ phải thu theo nhóm khách hàng',      'S10F_BC_CongNoPhaiThuTheoNhomKH.frx'),
 ('S10F_BC_CongNoPhaiTraChiTiet',      N'Chi tiết công nợ phải trả',                  'S10F_BC_CongNoPhaiTraChiTiet.frx'),
 ('S10F_BC_CongNoPhaiTraChoNCC',       N'Công nợ phải trả nhà cung cấp',              'S10F_BC_CongNoPhaiTraChoNCC.frx'),
+('S10F_BCDoanhThuNgay',               N'Doanh thu theo ngày',                        'S10F_BCDoanhThuNgay.frx'),
 ('S10F_BC_CongNoPhaiTraTheoChungTu',  N'Công nợ phải trả theo chứng từ',             'S10F_BC_CongNoPhaiTraTheoChungTu.frx'),
 ('S10F_BC_CongNoPhaiTraTheoNhomNCC',  N'Công nợ phải trả theo nhóm nhà cung cấp',    'S10F_BC_CongNoPhaiTraTheoNhomNCC.frx'),
 ('S10F_BC_KetQuaKinhDoanh',           N'Kết quả kinh doanh',                         'S10F_BC_KetQuaKinhDoanh.frx'),

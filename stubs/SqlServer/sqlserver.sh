@@ -81,7 +81,7 @@ load_db() {
   local f
   while IFS= read -r f; do
     [ -n "$f" ] || continue
-    if ! sql "$DB" < "$f"; then
+    if ! sql --init-command="SET collation_connection = utf8mb4_unicode_ci" "$DB" < "$f"; then
       echo "sqlserver.sh: loading $f failed; database $DB dropped" >&2
       sql -e "DROP DATABASE IF EXISTS \`$DB\`"
       exit 1

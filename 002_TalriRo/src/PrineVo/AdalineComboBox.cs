@@ -471,6 +471,8 @@ namespace PrineVo
         private void AcceptTypedText()
         {
             string text = cbo.Text.Trim();
+            // A store list not dropped down yet must be there before a typed code is looked up.
+            EnsureLoaded();
             if (string.Equals(text, CurrentCode(), StringComparison.Ordinal)) return;
             pendingCode = null;
             int found = text.Length == 0 ? (insertRowNull && list != null && list.Rows.Count > 0 ? 0 : -1) : Find(text);

@@ -35,7 +35,10 @@ namespace PrineVo
             this.Controls.Add(this.btnESC);
             this.Controls.Add(this.lblLine);
             this.ResumeLayout(false);
+            this.ownDefault = FormParts.BoundsOf(new Control[] { this.btnF4, this.btnESC, this.lblLine });
         }
+
+        private Rectangle[] ownDefault;
 
         /// <summary>
         /// Mã ngôn ngữ truyền vào các thủ tục (@lang, @lg).
@@ -61,6 +64,17 @@ namespace PrineVo
         {
             if (this.SelectedItem != null)
                 this.SelectedItem(ID, IDS);
+        }
+
+        protected override void SetClientSizeCore(int x, int y)
+        {
+            // Mono không dời các nút neo phải khi designer con đổi ClientSize lúc đang SuspendLayout;
+            // chỉ dời nút/đường kẻ mà designer con để nguyên vị trí mặc định.
+            Size old = this.ClientSize;
+            Control[] own = { this.btnF4, this.btnESC, this.lblLine };
+            Rectangle[] before = FormParts.BoundsOf(own);
+            base.SetClientSizeCore(x, y);
+            FormParts.FollowAnchors(own, before, this.ownDefault, this.ClientSize.Width - old.Width);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -96,6 +110,32 @@ namespace PrineVo
             b.TextAlign = ContentAlignment.MiddleCenter;
             b.UseSelectable = true;
             return b;
+        }
+
+        internal static Rectangle[] BoundsOf(Control[] own)
+        {
+            Rectangle[] r = new Rectangle[own.Length];
+            for (int i = 0; i < own.Length; i++)
+                r[i] = own[i] == null ? Rectangle.Empty : own[i].Bounds;
+            return r;
+        }
+
+        /// <summary>
+        /// Dời/giãn theo Anchor phải những control chưa được layout dời khi form đổi rộng dx.
+        /// </summary>
+        internal static void FollowAnchors(Control[] own, Rectangle[] before, Rectangle[] def, int dx)
+        {
+            for (int i = 0; def != null && i < own.Length; i++)
+            {
+                Control c = own[i];
+                if (dx == 0 || c == null || c.Bounds != before[i] || (c.Anchor & AnchorStyles.Right) == 0)
+                    continue;
+                if ((c.Anchor & AnchorStyles.Left) != 0 && c.Width == def[i].Width)
+                    c.Width += dx;
+                else if ((c.Anchor & AnchorStyles.Left) == 0 && c.Left == def[i].Left)
+                    c.Left += dx;
+                def[i] = c.Bounds;
+            }
         }
 
         internal static Label NewLine(string name)

@@ -7,7 +7,7 @@ namespace PrineVo
     public static class AdalineSetting
     {
         /// <summary>
-        /// Danh sách tên máy in đã cài (rỗng khi hệ thống không có dịch vụ in).
+        /// Danh sách tên máy in đã cài (khi hệ thống không có máy in: một tên in ra khung xem trước).
         /// </summary>
         public static ArrayList LayDSMayIn()
         {
@@ -20,6 +20,8 @@ namespace PrineVo
             {
                 Views.Msg.LogError( ex );
             }
+            // No printer installed (Mono without CUPS): one name whose print goes to the FastReport stand-in's preview.
+            if ( list.Count == 0 ) list.Add( "Máy in xem trước" );
             return list;
         }
     }

@@ -29,6 +29,7 @@ namespace S04_BanHang
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.pnlTieuDe = new System.Windows.Forms.Panel();
             this.btnClose = new System.Windows.Forms.LinkLabel();
             this.label8 = new System.Windows.Forms.Label();
             this.Label30 = new System.Windows.Forms.Label();
@@ -42,7 +43,18 @@ namespace S04_BanHang
             this.rabGopBan = new System.Windows.Forms.RadioButton();
             this.radChuyenBan = new System.Windows.Forms.RadioButton();
             this.ToolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.pnlTieuDe.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // pnlTieuDe
+            // 
+            this.pnlTieuDe.BackColor = System.Drawing.Color.White;
+            this.pnlTieuDe.Controls.Add(this.btnClose);
+            this.pnlTieuDe.Controls.Add(this.Label32);
+            this.pnlTieuDe.Location = new System.Drawing.Point(0, 0);
+            this.pnlTieuDe.Name = "pnlTieuDe";
+            this.pnlTieuDe.Size = new System.Drawing.Size(315, 29);
+            this.pnlTieuDe.TabIndex = 88;
             // 
             // btnClose
             // 
@@ -50,7 +62,7 @@ namespace S04_BanHang
             this.btnClose.BackColor = System.Drawing.Color.White;
             this.btnClose.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClose.LinkColor = System.Drawing.Color.Red;
-            this.btnClose.Location = new System.Drawing.Point(294, 5);
+            this.btnClose.Location = new System.Drawing.Point(294, 6);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(17, 16);
             this.btnClose.TabIndex = 86;
@@ -130,7 +142,7 @@ namespace S04_BanHang
             this.Label32.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
             this.Label32.Location = new System.Drawing.Point(0, 0);
             this.Label32.Name = "Label32";
-            this.Label32.Size = new System.Drawing.Size(315, 29);
+            this.Label32.Size = new System.Drawing.Size(288, 29);
             this.Label32.TabIndex = 87;
             this.Label32.Tag = "S";
             this.Label32.Text = "CHUYỂN - GỘP PHÒNG";
@@ -192,14 +204,13 @@ namespace S04_BanHang
             // S04F_HoaDonBanKS_ChuyenGopPhong
             // 
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(237)))), ((int)(((byte)(247)))));
-            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.pnlTieuDe);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.Label30);
             this.Controls.Add(this.cboKhuVucChuyen);
             this.Controls.Add(this.lblBanChon);
             this.Controls.Add(this.lblKhuVucChon);
             this.Controls.Add(this.Label31);
-            this.Controls.Add(this.Label32);
             this.Controls.Add(this.lnkThucHienChuyenBan);
             this.Controls.Add(this.cboBanChuyen);
             this.Controls.Add(this.rabGopBan);
@@ -208,6 +219,8 @@ namespace S04_BanHang
             this.Name = "S04F_HoaDonBanKS_ChuyenGopPhong";
             this.Size = new System.Drawing.Size(315, 161);
             this.Tag = "S,L";
+            this.pnlTieuDe.ResumeLayout(false);
+            this.pnlTieuDe.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -215,6 +228,7 @@ namespace S04_BanHang
 
         #endregion
 
+        private System.Windows.Forms.Panel pnlTieuDe;
         public System.Windows.Forms.LinkLabel btnClose;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label Label30;

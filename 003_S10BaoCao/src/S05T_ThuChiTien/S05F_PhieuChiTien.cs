@@ -1053,7 +1053,7 @@ namespace S05T_ThuChiTien
         {
             // If the typed text matches no invoice, the row's invoice fields are cleared and
             // editing restarts on the invoice column.
-            if (dtHoaDon.Select("MaPhieu = '" + gCN.Editor.Text + "'").Length == 0)
+            if (dtHoaDon.Select("MaPhieu2 = '" + gCN.Editor.Text + "'").Length == 0)
             {
                 gCN[gCN.Row, "LoaiCT"] = "";
                 gCN.Editor.Text = "";

@@ -140,7 +140,7 @@ namespace S10_BaoCao
 
                 dsBaoCao.Tables.Add(oinfo);
                 dsBaoCao.Tables.Add(ofind);
-                frmReport ofrmRp = new POSReport.frmReport(dsBaoCao, "S10F_BC_CongNoPhaiTraChoNCC", "", "");
+                frmReport ofrmRp = new POSReport.frmReport(dsBaoCao, "S10F_BCDoanhThuNgay", "", "");
                 ofrmRp.Show();
             }
             catch (Exception ex)

@@ -129,14 +129,24 @@ namespace TalriRo.Home
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
+            form.KeyPreview = true; // the F-key map of a hosted screen (e.g. the cashier's F3/F4/F9)
             tab.Controls.Add(form);
             tabs.TabPages.Add(tab);
             tabs.SelectedTab = tab;
             form.TextChanged += (s, e) => tab.Text = form.Text;
-            form.FormClosed += (s, e) => tabs.TabPages.Remove(tab);
-            form.Disposed += (s, e) => tabs.TabPages.Remove(tab);
+            form.FormClosed += (s, e) => RemoveTab(tab);
+            form.Disposed += (s, e) => RemoveTab(tab);
             form.Show();
             form.Focus();
+        }
+
+        private void RemoveTab(TabPage tab)
+        {
+            // Mono: removing the selected tab while focus is inside it reads a stale selected index.
+            int i = tabs.TabPages.IndexOf(tab);
+            if (i >= 0 && i == tabs.SelectedIndex && tabs.TabCount > 1)
+                tabs.SelectedIndex = i > 0 ? i - 1 : 1;
+            tabs.TabPages.Remove(tab);
         }
 
         /// <summary>

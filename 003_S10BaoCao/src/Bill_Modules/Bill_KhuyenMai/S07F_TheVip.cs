@@ -121,7 +121,7 @@ namespace Bill_Modules.Bill_KhuyenMai
 		{
             try
             {
-                if (Msg.Question("Bạn có chắc muốn xoá: " + txtMaThe.Text + " ?", "") == DialogResult.OK) return;
+                if (Msg.Question("Bạn có chắc muốn xoá: " + txtMaThe.Text + " ?", "") != DialogResult.Yes) return;
 
                 Delete();
                 Msg.DeleteOk();
