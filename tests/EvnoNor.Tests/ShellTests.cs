@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using EvnoNor.Modules;
 using PrineVo;
 using PrineVo.Controls.Panel.Model;
@@ -65,6 +68,37 @@ namespace EvnoNor.Tests
             {
                 XmlHelper.SaveSettingValue("SoftType", old ?? "BILL");
             }
+        }
+
+        [Fact]
+        public void Every_menu_item_opens_its_form()
+        {
+            new ModuleConfig().Load();
+            var failures = new List<string>();
+            using (new MsgAnswer())
+            {
+                foreach (var module in SidebarManager.Modules)
+                {
+                    var screen = ScreenManager.Get(module.Key);
+                    foreach (var item in screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems))
+                    {
+                        try
+                        {
+                            using (var form = item.Factory())
+                            {
+                                form.Show();
+                                Application.DoEvents();
+                                form.Close();
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            failures.Add(item.Key + ": " + ex.Message);
+                        }
+                    }
+                }
+            }
+            Assert.Empty(failures);
         }
     }
 }

@@ -30,6 +30,7 @@ namespace S00_DanhMuc
             this.cboNhomHang = new PrineVo.AdalineComboBox();
             this.cboCachTinhGiaVon = new PrineVo.AdalineComboBox();
             this.lblGiaBan = new System.Windows.Forms.Label();
+            this.lnkGoiMonNhanh = new System.Windows.Forms.LinkLabel();
             this.gPrice = new PrineVo.AdaGrid();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gPrice)).BeginInit();
@@ -220,6 +221,14 @@ namespace S00_DanhMuc
             this.lblGiaBan.Size = new System.Drawing.Size(60, 16);
             this.lblGiaBan.Text = "Giá bán";
             // 
+            // lnkGoiMonNhanh
+            // 
+            this.lnkGoiMonNhanh.AutoSize = true;
+            this.lnkGoiMonNhanh.Location = new System.Drawing.Point(120, 217);
+            this.lnkGoiMonNhanh.Name = "lnkGoiMonNhanh";
+            this.lnkGoiMonNhanh.Text = "Gọi món nhanh (món kèm theo)";
+            this.lnkGoiMonNhanh.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkGoiMonNhanh_LinkClicked);
+            // 
             // gPrice
             // 
             this.gPrice.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
@@ -243,6 +252,7 @@ namespace S00_DanhMuc
             this.ClientSize = new System.Drawing.Size(753, 305);
             this.Controls.Add(this.gPrice);
             this.Controls.Add(this.lblGiaBan);
+            this.Controls.Add(this.lnkGoiMonNhanh);
             this.Controls.Add(this.cboCachTinhGiaVon);
             this.Controls.Add(this.cboNhomHang);
             this.Controls.Add(this.txtTenHang_E);
@@ -276,6 +286,7 @@ namespace S00_DanhMuc
         private PrineVo.AdalineComboBox cboNhomHang;
         private PrineVo.AdalineComboBox cboCachTinhGiaVon;
         private System.Windows.Forms.Label lblGiaBan;
+        private System.Windows.Forms.LinkLabel lnkGoiMonNhanh;
         private PrineVo.AdaGrid gPrice;
     }
 }

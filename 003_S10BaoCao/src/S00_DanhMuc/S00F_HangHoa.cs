@@ -433,6 +433,15 @@ namespace S00_DanhMuc
             Mode = Status_Form.SaveMode;
         }
 
+        /// <summary>
+        /// The dishes ordered together with this item; only a saved item has them.
+        /// </summary>
+        private void lnkGoiMonNhanh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (Mode == Status_Form.AddNew || string.IsNullOrEmpty(txtMaHang.Text)) return;
+            Forms.Show(new S00F_GoiMonNhanh(txtMaHang.Text, txtTenHang_V.Text));
+        }
+
         private void txtTenHang_V_Leave(object sender, EventArgs e)
         {
             if (txtTenHang_E.IsEmpty)
