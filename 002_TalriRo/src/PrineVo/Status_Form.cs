@@ -32,12 +32,13 @@ namespace PrineVo
         FormModify = Edit,
         Load_Edit = Edit,
         S04_S04F01_Bill_Edit = Edit,
+        // The cashiers load an open bill as View and then save it as Update.
+        View = Edit,
 
         // Display: the record is shown, saved or read only.
         ReadOnly,
         Read = ReadOnly,
         ReadRecord = ReadOnly,
-        View = ReadOnly,
         View_Only = ReadOnly,
         Xem = ReadOnly,
         Show = ReadOnly,

@@ -41,6 +41,10 @@ namespace S04_BanHang.ThuNgan
 
         private void FrmThongTinTheVip_Load(object sender, EventArgs e)
         {
+            // Màn hình thu ngân đặt form ngay trên nút Thẻ Vip; giữ form trong màn hình.
+            System.Drawing.Rectangle vung = Screen.FromPoint(this.Location).WorkingArea;
+            this.Left = Math.Max(vung.Left, Math.Min(this.Left, vung.Right - this.Width));
+            this.Top = Math.Max(vung.Top, Math.Min(this.Top, vung.Bottom - this.Height));
             try
             {
                 dtTheVip = BillKhuyenMai.GetList_TheVip();
