@@ -810,6 +810,7 @@ CREATE TABLE S05T_QuanLyNganQuy (
 ) ENGINE=InnoDB;
 
 -- Fixed-asset depreciation: NgayKT = NgayBD + SoThang months, TienKhauHao = TongTien / SoThang.
+-- Amounts are floating point: the screen divides TongTien by SoThang even while SoThang is 0.
 CREATE TABLE S05T_KhauHaoTS (
     MaTS            varchar(50)   NOT NULL,
     TenTS_V         varchar(255)  NULL,
@@ -818,8 +819,8 @@ CREATE TABLE S05T_KhauHaoTS (
     NgayBD          date          NULL,
     NgayKT          date          NULL,
     SoThang         int           NULL DEFAULT 0,
-    TongTien        decimal(18,4) NULL DEFAULT 0,
-    TienKhauHao     decimal(18,4) NULL DEFAULT 0,
+    TongTien        double        NULL DEFAULT 0,
+    TienKhauHao     double        NULL DEFAULT 0,
     PRIMARY KEY (MaTS)
 ) ENGINE=InnoDB;
 

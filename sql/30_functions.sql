@@ -122,7 +122,7 @@ BEGIN
                      AND IFNULL(t.Huy, 0) = 0 AND IFNULL(k.Huy, 0) = 0 AND t.NgayHT < d), 0);
 END $$
 
--- Quantity of an item in a warehouse before a date: opening stock, stock receipts and issues,
+-- Quantity of an item in a warehouse ('' = all) before a date: opening stock, stock receipts and issues,
 -- transfers in and out, purchases, returns to suppliers, and sales of goods (dishes leave stock
 -- through their raw-material issue vouchers).
 DROP FUNCTION IF EXISTS S10F_TinhSLTonKho_DK $$
@@ -136,10 +136,10 @@ BEGIN
         RETURN 0;
     END IF;
     RETURN IFNULL((SELECT SUM(SoLuong) FROM S00T_DKTonKho
-                   WHERE MaHang = p_MaHang AND MaKho = p_MaKho AND NgayNhap < d), 0)
+                   WHERE MaHang = p_MaHang AND p_MaKho IN ('', MaKho) AND NgayNhap < d), 0)
          + IFNULL((SELECT SUM(CASE
-                                  WHEN h.LoaiNX = 0 AND i.MaKho = p_MaKho THEN i.SoLuong
-                                  WHEN h.LoaiNX = 1 AND i.MaKho = p_MaKho THEN -i.SoLuong
+                                  WHEN h.LoaiNX = 0 AND p_MaKho IN ('', i.MaKho) THEN i.SoLuong
+                                  WHEN h.LoaiNX = 1 AND p_MaKho IN ('', i.MaKho) THEN -i.SoLuong
                                   WHEN h.LoaiNX = 2 THEN IF(h.KhoNhap = p_MaKho, i.SoLuong, 0)
                                                        - IF(h.KhoXuat = p_MaKho, i.SoLuong, 0)
                                   ELSE 0 END)
@@ -149,16 +149,16 @@ BEGIN
                      AND h.NgayHT < d), 0)
          + IFNULL((SELECT SUM(i.SoLuong) FROM S03T_HoaDonMua_ITEM i
                    JOIN S03T_HoaDonMua_INFO h ON h.ID1 = i.ID1
-                   WHERE i.MaHang = p_MaHang AND IFNULL(i.MaKho, h.MaKho) = p_MaKho
+                   WHERE i.MaHang = p_MaHang AND p_MaKho IN ('', IFNULL(i.MaKho, h.MaKho))
                      AND IFNULL(h.Huy, 0) = 0 AND IFNULL(i.Huy, 0) = 0 AND h.NgayHT < d), 0)
          - IFNULL((SELECT SUM(i.SoLuong) FROM S03T_PhieuTraHangNCC_ITEM i
                    JOIN S03T_PhieuTraHangNCC_INFO h ON h.ID1 = i.ID1
-                   WHERE i.MaHang = p_MaHang AND IFNULL(i.MaKho, h.MaKho) = p_MaKho
+                   WHERE i.MaHang = p_MaHang AND p_MaKho IN ('', IFNULL(i.MaKho, h.MaKho))
                      AND IFNULL(h.Huy, 0) = 0 AND IFNULL(i.Huy, 0) = 0 AND h.NgayHT < d), 0)
          - IFNULL((SELECT SUM(i.SoLuong) FROM S04T_HOADONBAN_ITEM i
                    JOIN S04T_HOADONBAN_INFO h ON h.ID1 = i.ID1
                    JOIN S00T_HangHoa g ON g.MaHang = i.MaHang
-                   WHERE i.MaHang = p_MaHang AND i.MaKho = p_MaKho AND IFNULL(g.LoaiHH, 0) <> 0
+                   WHERE i.MaHang = p_MaHang AND p_MaKho IN ('', i.MaKho) AND IFNULL(g.LoaiHH, 0) <> 0
                      AND IFNULL(h.Huy, 0) = 0 AND IFNULL(i.Huy, 0) = 0 AND h.NgayHT < d), 0);
 END $$
 

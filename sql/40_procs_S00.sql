@@ -766,7 +766,7 @@ END $$
 -- midnight) is charged at DonGiaN per hour, one row per rate kind and band. Hotel modes: 2 overnight
 -- (GiaQuaDem per night), 3 by the day (GiaNgay per started 24 hours), 0 the cheapest of the three.
 -- Rates are those of the check-in day's kind for the day and night modes. No row when the stay is
--- empty or nothing is charged.
+-- empty or nothing is charged. MaMon is the hourly item p_DishID (the cashier looks up its discount).
 DROP PROCEDURE IF EXISTS S00S_TinhTienGio $$
 CREATE PROCEDURE S00S_TinhTienGio(IN p_AreaID VARCHAR(500), IN p_DishID VARCHAR(500), IN p_NgayVao VARCHAR(500),
     IN p_GioVao INT, IN p_PhutVao INT, IN p_NgayRa VARCHAR(500), IN p_GioRa INT, IN p_PhutRa INT, IN p_CachTinh INT)
@@ -895,19 +895,19 @@ BEGIN
             IF vGiaDem > 0 THEN
                 SELECT 'Tiền phòng qua đêm' AS TenGio, CAST(soDem AS DECIMAL(18,2)) AS SoGio, vGiaDem AS DonGia,
                        ROUND(soDem * vGiaDem, 0) AS SoTien,
-                       CONCAT(DATE_FORMAT(tVao, '%H:%i %d/%m/%Y'), ' - ', DATE_FORMAT(tRa, '%H:%i %d/%m/%Y')) AS GhiChu;
+                       CONCAT(DATE_FORMAT(tVao, '%H:%i %d/%m/%Y'), ' - ', DATE_FORMAT(tRa, '%H:%i %d/%m/%Y')) AS GhiChu, p_DishID AS MaMon;
             ELSE
                 SELECT 'Tiền phòng qua đêm' AS TenGio, CAST(0 AS DECIMAL(18,2)) AS SoGio, CAST(0 AS DECIMAL(18,4)) AS DonGia,
-                       CAST(0 AS DECIMAL(18,4)) AS SoTien, '' AS GhiChu FROM DUAL WHERE 1 = 0;
+                       CAST(0 AS DECIMAL(18,4)) AS SoTien, '' AS GhiChu, p_DishID AS MaMon FROM DUAL WHERE 1 = 0;
             END IF;
         ELSEIF vMode = 3 THEN
             IF vGiaNgay > 0 THEN
                 SELECT 'Tiền phòng theo ngày' AS TenGio, CAST(soNgay AS DECIMAL(18,2)) AS SoGio, vGiaNgay AS DonGia,
                        ROUND(soNgay * vGiaNgay, 0) AS SoTien,
-                       CONCAT(DATE_FORMAT(tVao, '%H:%i %d/%m/%Y'), ' - ', DATE_FORMAT(tRa, '%H:%i %d/%m/%Y')) AS GhiChu;
+                       CONCAT(DATE_FORMAT(tVao, '%H:%i %d/%m/%Y'), ' - ', DATE_FORMAT(tRa, '%H:%i %d/%m/%Y')) AS GhiChu, p_DishID AS MaMon;
             ELSE
                 SELECT 'Tiền phòng theo ngày' AS TenGio, CAST(0 AS DECIMAL(18,2)) AS SoGio, CAST(0 AS DECIMAL(18,4)) AS DonGia,
-                       CAST(0 AS DECIMAL(18,4)) AS SoTien, '' AS GhiChu FROM DUAL WHERE 1 = 0;
+                       CAST(0 AS DECIMAL(18,4)) AS SoTien, '' AS GhiChu, p_DishID AS MaMon FROM DUAL WHERE 1 = 0;
             END IF;
         END IF;
     END IF;
@@ -918,7 +918,8 @@ BEGIN
                ROUND(SoPhut / 60, 2) AS SoGio,
                DonGia,
                ROUND(ROUND(SoPhut / 60, 2) * DonGia, 0) AS SoTien,
-               CONCAT(DATE_FORMAT(BatDau, '%H:%i %d/%m/%Y'), ' - ', DATE_FORMAT(KetThuc, '%H:%i %d/%m/%Y')) AS GhiChu
+               CONCAT(DATE_FORMAT(BatDau, '%H:%i %d/%m/%Y'), ' - ', DATE_FORMAT(KetThuc, '%H:%i %d/%m/%Y')) AS GhiChu,
+               p_DishID AS MaMon
         FROM tmp_S00S_TinhTienGio
         WHERE SoPhut > 0
         ORDER BY BatDau, Loai, Band;
@@ -1033,7 +1034,8 @@ BEGIN
                         FROM S06T_DinhLuong d
                         JOIN tmp_S00S_TinhGiaVon g ON g.MaHang = d.MaNVL
                         WHERE d.MaMon = i.MaHang
-                          AND CAST(h.NgayHT AS DATE) BETWEEN IFNULL(d.NgayBD, '1900-01-01') AND IFNULL(d.NgayKT, '9999-12-31'))
+                          AND CAST(h.NgayHT AS DATE) >= IFNULL(d.NgayBD, '1900-01-01')
+                          AND (IFNULL(d.NgayKT, '1900-01-01') <= '1900-01-01' OR CAST(h.NgayHT AS DATE) <= d.NgayKT))
         WHERE IFNULL(hh.LoaiHH, 0) = 0 AND IFNULL(h.Huy, 0) = 0 AND IFNULL(i.Huy, 0) = 0
           AND h.NgayHT >= dS AND h.NgayHT < dE
           AND EXISTS (SELECT 1 FROM S06T_DinhLuong d2 WHERE d2.MaMon = i.MaHang)
@@ -1257,11 +1259,11 @@ BEGIN
     SET p_TimKiemTheoGio = IFNULL(p_TimKiemTheoGio, 0);
     SELECT x.NgayHT, x.ID1, x.ID2, x.MaKV, x.TenKV, x.MaBan, x.MaNVLap, x.TenNV, x.MaHang, x.TenHang, x.DVT,
            x.SoLuong, x.GiaBan, x.TamTinh, x.CK, x.CKTienHang, x.ThanhTien,
-           ROUND(x.TienCKBill * x.TyLe, 0) AS CKBan,
-           ROUND(x.TienPVBill * x.TyLe, 0) AS PhucVu,
-           ROUND(x.TienThueBill * x.TyLe, 0) AS TienThue,
-           x.ThanhTien - ROUND(x.TienCKBill * x.TyLe, 0) + ROUND(x.TienPVBill * x.TyLe, 0)
-               + ROUND(x.TienThueBill * x.TyLe, 0) AS Total
+           ROUND(x.TienCKBill * x.TyLe, 4) AS CKBan,
+           ROUND(x.TienPVBill * x.TyLe, 4) AS PhucVu,
+           ROUND(x.TienThueBill * x.TyLe, 4) AS TienThue,
+           x.ThanhTien - ROUND(x.TienCKBill * x.TyLe, 4) + ROUND(x.TienPVBill * x.TyLe, 4)
+               + ROUND(x.TienThueBill * x.TyLe, 4) AS Total
     FROM (SELECT h.NgayHT, h.ID1, h.ID2, h.MaKV,
                  IF(vi, k.TenKV_V, IFNULL(NULLIF(k.TenKV_E, ''), k.TenKV_V)) AS TenKV, h.MaBan, h.MaNVLap,
                  nv.TenKH_V AS TenNV, i.MaHang,

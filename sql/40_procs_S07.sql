@@ -8,8 +8,8 @@
 --
 -- A promotion runs on a day when it is not cancelled (Huy) nor ended (KetThuc) and the day lies
 -- between the dates of NgayBatDau and NgayKetThuc ("đến hết ngày"; an empty date is open).
--- The promotion forms set a line's STCK from its TienCK the wrong way round (TienCK 0 gives
--- STCK 1), so the cashier procedures read the kind of discount from the values: only TienCK set =
+-- A line's STCK can be stale (the item form leaves it as it was when TienCK itself is edited) or
+-- empty, so the cashier procedures read the kind of discount from the values: only TienCK set =
 -- an amount, only CK set = a percentage, both set = as STCK says.
 -- Columns the cashier compares with True/False (STCK, KMai) come out as TINYINT(1) (read as bool);
 -- amounts and quantities it formats into filter text come out as DOUBLE.

@@ -23,7 +23,7 @@ namespace PrineVo
         private readonly TextBox txt;
         private bool onlyNumber;
         private bool selectAllFocus;
-        private string customFormat = "";
+        private string customFormat;
 
         public AdaTextBox()
         {
@@ -123,10 +123,10 @@ namespace PrineVo
         /// <summary>Allows a minus sign in numeric mode.</summary>
         public bool aaNegative { get; set; }
 
-        /// <summary>Display format of numbers, e.g. "##,##0"; empty for the default.</summary>
+        /// <summary>Display format of numbers, e.g. "##,##0"; left unset: thousands separated; set empty: plain (a year).</summary>
         public string aaCustomFormat
         {
-            get { return customFormat; }
+            get { return customFormat ?? ""; }
             set { customFormat = value ?? ""; }
         }
 
@@ -195,7 +195,7 @@ namespace PrineVo
 
         private string FormatNumber(double value)
         {
-            return value.ToString(customFormat.Length > 0 ? customFormat : DefaultNumberFormat, CultureInfo.CurrentCulture);
+            return value.ToString(customFormat == null ? DefaultNumberFormat : (customFormat.Length > 0 ? customFormat : "0.########"), CultureInfo.CurrentCulture);
         }
 
         private static bool TryParse(string text, out double number)

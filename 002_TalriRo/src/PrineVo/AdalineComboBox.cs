@@ -34,6 +34,7 @@ namespace PrineVo
         private string valueColumn = "Code";
         private string displayColumn = "Name";
         private bool syncing;
+        private bool quiet;
 
         private string storeName;
         private readonly List<object> storeParams = new List<object>();
@@ -51,6 +52,7 @@ namespace PrineVo
             cbo.Leave += Cbo_Leave;
             cbo.KeyDown += Cbo_KeyDown;
             cbo.KeyUp += Cbo_KeyUp;
+            cbo.Enter += Cbo_Enter;
 
             txtName = new TextBox();
             txtName.ReadOnly = true;
@@ -374,7 +376,16 @@ namespace PrineVo
 
         protected virtual void OnItemChanged()
         {
-            aaItemChanged?.Invoke(this, EventArgs.Empty);
+            if (!quiet)
+                aaItemChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Shows a stored record's code without raising aaItemChanged (DataUtil.SetDataToControl).</summary>
+        internal void SetValueQuiet(string code)
+        {
+            quiet = true;
+            try { aaValueCode = code; }
+            finally { quiet = false; }
         }
 
         #endregion
@@ -451,6 +462,19 @@ namespace PrineVo
             if (syncing) return;
             pendingCode = null;
             Select(cbo.SelectedIndex);
+        }
+
+        /// <summary>Mono opens no list that is empty when it drops down, so a store list is loaded on focus.</summary>
+        private void Cbo_Enter(object sender, EventArgs e)
+        {
+            try
+            {
+                EnsureLoaded();
+            }
+            catch (Exception ex)
+            {
+                PrineVo.Views.Msg.LogError(ex);
+            }
         }
 
         private void Cbo_DropDown(object sender, EventArgs e)

@@ -227,6 +227,9 @@ namespace PrineVo
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            // Phím F6 nạp qua KeyDown của màn hình: ẩn khung lọc như khi bấm nút.
+            if (e.KeyCode == Keys.F6 && this.btnF6.Enabled && this.btnF6.Visible)
+                this.pnlFilter.Visible = false;
             base.OnKeyDown(e);
             if (e.Handled)
                 return;

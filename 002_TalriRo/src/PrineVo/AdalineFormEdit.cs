@@ -52,6 +52,7 @@ namespace PrineVo
             this.Controls.Add(this.btnF4);
             this.Controls.Add(this.btnESC);
             this.Controls.Add(this.lblLineHeader);
+            this.btnF3.Click += (s, e) => this.Mode = Status_Form.Add; // Thêm opens input (a screen's own F3 handler runs after)
             this.btnF4.Click += (s, e) => this.AdalineSaveData();
             this.btnESC.Click += (s, e) => this.Close();
             this.ResumeLayout(false);

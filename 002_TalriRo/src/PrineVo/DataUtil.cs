@@ -213,7 +213,7 @@ namespace PrineVo
                     // Ô số tự định dạng chữ được gán; ô chữ hiện số như thường.
                     txt.Text = IsNumber( col.DataType ) && value != DBNull.Value ? Fields.ToDouble( value, 0 ).ToString( CultureInfo.CurrentCulture ) : Fields.ToText( value, "" );
                 }
-                else if ( c is AdalineComboBox cbo ) cbo.aaValueCode = Fields.ToText( value, "" );
+                else if ( c is AdalineComboBox cbo ) cbo.SetValueQuiet( Fields.ToText( value, "" ) );
                 else if ( c is AdaDateTimePicker dtp )
                 {
                     if ( value != DBNull.Value ) dtp.Value = Fields.ToDateTime( value );

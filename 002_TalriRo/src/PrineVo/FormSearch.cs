@@ -11,7 +11,7 @@ namespace PrineVo
     /// Hộp tìm kiếm (tra mã hàng, khách hàng, …): danh sách lọc theo chữ gõ vào, Enter hoặc nhấp
     /// đúp chọn dòng. Dữ liệu là bảng truyền vào A_LoadInfo; khi có AddStore và aaFilterSync thì mỗi
     /// lần gõ chạy lại thủ tục với chữ gõ vào ở tham số aaParaNameFilter. Dòng đã chọn trả qua
-    /// aaItemSelected, rồi aaFormClose báo hộp đã đóng.
+    /// aaItemSelected; aaFormClose báo hộp đã đóng mà không chọn dòng nào.
     /// </summary>
     public class FormSearch : Form
     {
@@ -161,7 +161,8 @@ namespace PrineVo
             }
             finally
             {
-                if (this.aaFormClose != null)
+                // Closed without a choice: the callers then clear a typed code that is not in the list.
+                if (dr == null && this.aaFormClose != null)
                     this.aaFormClose();
             }
         }

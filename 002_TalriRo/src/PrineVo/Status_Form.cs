@@ -19,7 +19,6 @@ namespace PrineVo
         Insert = New,
         isInsert = New,
         IsNew = New,
-        isAppend = New,
         Create = New,
         Mode_New = New,
         FormAddNew = New,
@@ -32,8 +31,10 @@ namespace PrineVo
         FormModify = Edit,
         Load_Edit = Edit,
         S04_S04F01_Bill_Edit = Edit,
-        // The cashiers load an open bill as View and then save it as Update.
+        // The cashiers load an open bill as View and then save it as Update; the VIP card
+        // edits an existing card as isAppend.
         View = Edit,
+        isAppend = Edit,
 
         // Display: the record is shown, saved or read only.
         ReadOnly,

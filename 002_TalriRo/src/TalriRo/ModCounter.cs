@@ -98,6 +98,7 @@ namespace TalriRo
 
         static R Run<R>( DbExecutor db, Func<DbExecutor, R> work )
         {
+            db = db ?? DbExecutor.InTransaction;
             if ( db != null ) return work( db );
             using ( var own = new DbExecutor() )
             {

@@ -22,6 +22,10 @@ namespace TalriRoData
         MySqlConnection connection;
         MySqlTransaction transaction;
 
+        /// <summary>Executor whose transaction is open on this thread (counters read through it, as SQL Server would make them wait for it).</summary>
+        [ThreadStatic] static DbExecutor inTransaction;
+        public static DbExecutor InTransaction { get { return inTransaction; } }
+
         public DbExecutor()
         {
             connection = new MySqlConnection(DbConfig.MySqlConnectionString());
@@ -31,6 +35,7 @@ namespace TalriRoData
         public void BeginTransaction()
         {
             transaction = connection.BeginTransaction();
+            inTransaction = this;
         }
 
         public void Commit()
@@ -38,6 +43,7 @@ namespace TalriRoData
             transaction.Commit();
             transaction.Dispose();
             transaction = null;
+            if (inTransaction == this) inTransaction = null;
         }
 
         /// <summary>Không có giao dịch đang mở thì không làm gì.</summary>
@@ -52,6 +58,7 @@ namespace TalriRoData
             {
                 transaction.Dispose();
                 transaction = null;
+                if (inTransaction == this) inTransaction = null;
             }
         }
 
@@ -136,6 +143,7 @@ namespace TalriRoData
         public void Dispose()
         {
             if (transaction != null) transaction.Dispose();
+            if (inTransaction == this) inTransaction = null;
             connection.Dispose();
         }
 

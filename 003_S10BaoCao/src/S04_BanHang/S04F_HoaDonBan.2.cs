@@ -178,6 +178,7 @@ namespace S04_BanHang
             drInfo = dtInfo.Rows[0];
 
             DataUtil.GetDataFromControl(ref drInfo, this);
+            drInfo["MaTheVip"] = string.IsNullOrEmpty(MaTheVip) ? (object)DBNull.Value : MaTheVip; // the chosen VIP card has no control
         }
 
         private void SetDataControl()
@@ -188,6 +189,7 @@ namespace S04_BanHang
             //'//Đưa dữ liệu của table ra text và lưới
             drInfo = dtInfo.Rows[0];
             DataUtil.SetDataToControl(drInfo, this);
+            MaTheVip = Convert.ToString(drInfo["MaTheVip"]);
             // Table and area are taken back from the text boxes, so the row keeps the currently
             // selected table.
             drInfo["MaBan"] = txtMaBan.Text;
@@ -198,6 +200,7 @@ namespace S04_BanHang
         private void RefreshDataControl()
         {
             UISetting.RefreshDataOnControl(this);
+            MaTheVip = "";
 
             // Both dates come from the system date returned by BillBanHang.LayNgayHeThong, not
             // from the local clock.

@@ -316,6 +316,7 @@ namespace S04_BanHang
             drInfo = dtInfo.Rows[0];
 
             adalib.DataUtil.GetDataFromControl(ref drInfo, this);
+            drInfo["MaTheVip"] = string.IsNullOrEmpty(MaTheVip) ? (object)DBNull.Value : MaTheVip; // the chosen VIP card has no control
         }
 
         private void SetDataControl()
@@ -328,6 +329,7 @@ namespace S04_BanHang
             drInfo = dtInfo.Rows[0];
 
             controlMap = adalib.DataUtil.SetDataToControl(drInfo, this, controlMap);
+            MaTheVip = Convert.ToString(drInfo["MaTheVip"]);
         }
 
         private void RefreshDataControl()
@@ -337,6 +339,7 @@ namespace S04_BanHang
             isSelectTable = true;
 
             adalib.UISetting.RefreshDataOnControl(this);
+            MaTheVip = "";
 
             dtpNgayLap.Value = Convert.ToDateTime(BillBanHang.LayNgayHeThong());
             dtpNgayHT.Value = Convert.ToDateTime(BillBanHang.LayNgayHeThong());

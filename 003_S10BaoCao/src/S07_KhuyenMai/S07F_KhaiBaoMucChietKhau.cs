@@ -156,6 +156,7 @@ namespace S07_KhuyenMai
       try
       {
         dtInfo = BillKhuyenMai.GetDataMucChietKhau();
+        dtMaLoaiThe = BillKhuyenMai.GetCodeName_LoaiTheVip();
       }
       catch (Exception ex)
       {
@@ -197,7 +198,7 @@ namespace S07_KhuyenMai
     {
       try
       {
-        if (e.KeyCode != Keys.Return || "MaLoaiThe".ToLower().Equals(g.Cols[e.Col].Name.ToLower()))
+        if (e.KeyCode != Keys.Return || !"MaLoaiThe".ToLower().Equals(g.Cols[e.Col].Name.ToLower()))
           return;
         sf.A_LoadInfo(dtMaLoaiThe, "Mã loại thẻ|Tên loại thẻ", "120|250", "Search thẻ vip", g.Editor.Text, "Code|Name");
                     int num = (int)sf.ShowDialog();

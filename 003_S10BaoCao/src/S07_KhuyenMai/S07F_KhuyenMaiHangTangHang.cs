@@ -508,7 +508,11 @@ namespace S07_KhuyenMai
             g.aaDeleteRowNull();
             GetDataControl();
             string Error = CheckDataBeforeSave();
-            Views.Msg.Warning(Error);
+            if (Error.Length > 0)
+            {
+                Views.Msg.Warning(Error);
+                return;
+            }
 
             Save();
             SaveMode();

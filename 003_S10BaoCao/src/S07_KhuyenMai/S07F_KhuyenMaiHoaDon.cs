@@ -256,8 +256,8 @@ namespace S07_KhuyenMai {
         private void g_AfterEdit(object sender, RowColEventArgs e) {
             try {
                 if ("tienck".Equals(g.Cols[e.Col].Name.ToLower())) {
-                    // A zero amount sets STCK to true and any other amount sets it to false.
-                    if ("0".Equals(g[g.Row, "TienCK"].ToString().Trim()))
+                    // An amount other than 0 sets STCK (the discount is that amount); 0 clears it (percent CK).
+                    if (!"0".Equals(g[g.Row, "TienCK"].ToString().Trim()))
                         g[g.Row, "STCK"] = true;
                     else
                         g[g.Row, "STCK"] = false;

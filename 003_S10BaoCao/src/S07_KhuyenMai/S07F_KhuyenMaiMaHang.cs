@@ -362,7 +362,7 @@ namespace S07_KhuyenMai
                 }
                 // Edits to the TienCK column itself return early and leave STCK unchanged; any
                 // other edited column sets STCK from the row's current TienCK.
-                if ("0".Equals(g[g.Row, "TienCK"].ToString().Trim()))
+                if (!"0".Equals(g[g.Row, "TienCK"].ToString().Trim()))
                     g[g.Row, "STCK"] = true;
                 else g[g.Row, "STCK"] = false;
             }

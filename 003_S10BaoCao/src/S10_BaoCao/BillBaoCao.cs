@@ -32,9 +32,13 @@ namespace S10_BaoCao
 
         public static DataTable GetInfoKhoHang(object MaKho)
         {
-            return Db.QueryReturnTable("select MaKho, case when @lang in ('', 'v', 'vi') then TenKho_V else isnull(nullif(TenKho_E, ''), TenKho_V) end as TenKho from S00T_DMKho where MaKho = @MaKho",
+            DataTable dt = Db.QueryReturnTable("select MaKho, case when @lang in ('', 'v', 'vi') then TenKho_V else isnull(nullif(TenKho_E, ''), TenKho_V) end as TenKho from S00T_DMKho where MaKho = @MaKho",
                                        "@lang", SqlDbType.NVarChar, lg ?? "",
                                        "@MaKho", SqlDbType.NVarChar, Convert.ToString(MaKho));
+            // Mã kho trống là mọi kho: một dòng tên trống (nhãn Kho hàng của Thẻ kho).
+            if (dt.Rows.Count == 0 && Convert.ToString(MaKho) == "")
+                dt.Rows.Add("", "");
+            return dt;
         }
         #endregion
 

@@ -164,10 +164,9 @@ namespace S10_BaoCao
                  DataTable dt = g.Table ;
                 slNhap = DataUtil.Sum_Col(dt, "SLNhap", "");   
                 slXuat = DataUtil.Sum_Col(dt, "SLXuat", "");
-                // The last grid row receives the period net movement: total SLNhap minus total
-                // SLXuat over the whole table, e.g. in 120 and out 45 gives 75. The opening
-                // balance is not added here.
-                g.SetValue(g.Rows.Count - 1, "SLTon", slNhap - slXuat);
+                // The last grid row receives the closing quantity: the opening plus total SLNhap
+                // minus total SLXuat, as printed in TonCK.
+                g.SetValue(g.Rows.Count - 1, "SLTon", Fields.ToDouble(txtTonDK.Text, 0) + slNhap - slXuat);
                 g.SetFormatGrid("S10F_BC_TheKho.g",3);
             }
             catch (Exception err) { Msg.LogError(err); }

@@ -125,7 +125,10 @@ namespace TalriRo.Home
                     return;
                 }
             }
-            var tab = new TabPage(form.Text) { Tag = form };
+            // A screen's caption is kept under its class name; a screen without one shows its Text.
+            var name = form.GetType().Name;
+            var caption = I18n.Get(name);
+            var tab = new TabPage(caption != name ? caption : form.Text) { Tag = form };
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
@@ -133,7 +136,7 @@ namespace TalriRo.Home
             tab.Controls.Add(form);
             tabs.TabPages.Add(tab);
             tabs.SelectedTab = tab;
-            form.TextChanged += (s, e) => tab.Text = form.Text;
+            if (caption == name) form.TextChanged += (s, e) => tab.Text = form.Text;
             form.FormClosed += (s, e) => RemoveTab(tab);
             form.Disposed += (s, e) => RemoveTab(tab);
             form.Show();

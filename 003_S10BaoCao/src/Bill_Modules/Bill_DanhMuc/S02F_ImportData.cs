@@ -406,6 +406,7 @@ namespace Bill_Modules.Bill_DanhMuc
                     string isCustomerR = dr["NguoiMua"].ToString().ToLower().Replace("true", "1");
                     string isVendorR = dr["NguoiBan"].ToString().ToLower().Replace("true", "1");
                     var loai = DataHelper.LoaiKhachHang.ToNumber(Fields.ToInt(isPersonalR, 0) == 1, Fields.ToInt(isVendorR, 0) == 1, Fields.ToInt(isCustomerR, 0) == 1);
+                    drNew["LoaiKH"] = loai;
                     drNew["NhomKH"] = Fields.ToText(dr["NhomKH"], "");
                     drNew["MaBoPhan"] = Fields.ToText(dr["MaBoPhan"], "");
                     drNew["MoTa"] = Fields.ToText(dr["MoTa"], "");

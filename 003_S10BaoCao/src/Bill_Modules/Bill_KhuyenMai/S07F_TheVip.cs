@@ -391,7 +391,7 @@ namespace Bill_Modules.Bill_KhuyenMai
 
 			if (Mode == Status_Form.IsNew || Mode == Status_Form.isAppend)
             {
-                if (Msg.QuestionClose() == DialogResult.No) return;
+                if (Msg.QuestionClose() == DialogResult.Yes) return;
 
                 // Bỏ qua sự kiện form closing (Form không đóng)
                 e.Cancel = true;

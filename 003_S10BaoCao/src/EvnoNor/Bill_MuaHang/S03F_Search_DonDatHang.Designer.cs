@@ -98,7 +98,6 @@ namespace EvnoNor.Bill_MuaHang
             // 
             // btnF6
             // 
-            this.btnF6.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnF6.Image = ((System.Drawing.Image)(resources.GetObject("btnF6.Image")));
             this.btnF6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnF6.ImageSize = 32;
@@ -225,7 +224,6 @@ namespace EvnoNor.Bill_MuaHang
             // 
             // btnXemCT
             // 
-            this.btnXemCT.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnXemCT.Image = global::Bill_Modules.Properties.Resources.btnView;
             this.btnXemCT.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnXemCT.ImageSize = 32;

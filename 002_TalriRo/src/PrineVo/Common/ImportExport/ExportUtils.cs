@@ -55,7 +55,7 @@ namespace PrineVo.Common.ImportExport
                     Column col = grid.Cols[j];
                     if ( !col.Visible || col.Width == 0 ) continue;
                     c++;
-                    ws.Cell( 1, c ).Value = Fields.ToText( grid[0, j], col.Name );
+                    ws.Cell( 1, c ).SetValue( Fields.ToText( grid[0, j], col.Name ) );
                     ws.Cell( 1, c ).Style.Font.Bold = true;
                     int r = 1;
                     for ( int i = grid.Rows.Fixed; i < grid.Rows.Count; i++ )
