@@ -133,8 +133,9 @@ namespace TalriRo.Home
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
             form.KeyPreview = true; // the F-key map of a hosted screen (e.g. the cashier's F3/F4/F9)
-            tab.Controls.Add(form);
+            // The tab gets its size first: docked into a 200x100 page, anchored panels would clamp to their MinimumSize and grow too wide.
             tabs.TabPages.Add(tab);
+            tab.Controls.Add(form);
             tabs.SelectedTab = tab;
             if (caption == name) form.TextChanged += (s, e) => tab.Text = form.Text;
             form.FormClosed += (s, e) => RemoveTab(tab);
