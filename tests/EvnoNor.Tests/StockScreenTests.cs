@@ -9,7 +9,7 @@ using C1.Win.C1FlexGrid;
 using EvnoNor.Modules;
 using PrineVo;
 using PrineVo.Controls.Panel.Model;
-using TalriRo;
+using TalriRo.Home;
 using Xunit;
 
 namespace EvnoNor.Tests
@@ -29,6 +29,7 @@ namespace EvnoNor.Tests
         public string Mon => "MA" + Tag;
         public string Ncc => "NA" + Tag;
         private readonly DataTable counters = Db.QueryReturnTable("select MaCounter, SoID1, SoID2 from sys_Counter");
+        private readonly List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 
         public StockData()
         {
@@ -105,7 +106,7 @@ namespace EvnoNor.Tests
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Namespace != null && x.GetType().Namespace.StartsWith("S0")).ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).ToList())
                 f.Dispose();
             string hang = "'" + Nvl1 + "','" + Nvl2 + "','" + Hang + "','" + Mon + "'";
             string kho = "'" + Kho1 + "','" + Kho2 + "'";
@@ -225,27 +226,28 @@ namespace EvnoNor.Tests
             using (MsgAnswer m = new MsgAnswer())
             {
                 Form f = StockData.Open(SydaraModType.Kho, "lblS404_2KBDinhLuong");
-                StockData.F<AdalineComboBox>(f, "cboMaMon").aaValueCode = d.Mon;
-                foreach (var nvl in new[] { Tuple.Create(d.Nvl1, "0.02"), Tuple.Create(d.Nvl2, "0.1"), Tuple.Create(d.Nvl1, "0.03") })
+                Action<string, string> add = (nvl, dl) =>
                 {
-                    StockData.F<AdalineComboBox>(f, "cboMaNVL").aaValueCode = nvl.Item1;
+                    StockData.F<AdalineComboBox>(f, "cboMaNVL").aaValueCode = nvl;
                     StockData.F<AdalineComboBox>(f, "cboMaKho").aaValueCode = d.Kho1;
-                    StockData.F<Control>(f, "txtDinhLuong").Text = nvl.Item2;
+                    StockData.F<Control>(f, "txtDinhLuong").Text = dl;
                     ScreenDriver.Click(f, "btnThemNVL_Click");
-                }
+                };
+                string saved = "select group_concat(concat(MaNVL, ' ', MaKho, ' ', DinhLuong * 1e0) order by MaNVL separator '; ') from S06T_DinhLuong where MaMon = '" + d.Mon + "'";
+                StockData.F<AdalineComboBox>(f, "cboMaMon").aaValueCode = d.Mon;
+                add(d.Nvl1, "0.02");
+                add(d.Nvl2, "0.1");
+                ScreenDriver.Click(f, "btnF4_Click");
+                Assert.Equal(d.Nvl1 + " " + d.Kho1 + " 0.02; " + d.Nvl2 + " " + d.Kho1 + " 0.1", StockData.Scalar(saved));
+
+                ScreenDriver.Click(f, "btnF2_Click");
+                add(d.Nvl1, "0.03");
                 ScreenDriver.Click(f, "btnF4_Click");
                 Assert.Contains(m.Texts, t => t.Contains("Mã NVL " + d.Nvl1 + " trùng nhau"));
-                Assert.Equal(0L, Convert.ToInt64(StockData.Scalar("select count(*) from S06T_DinhLuong where MaMon = '" + d.Mon + "'")));
-
-                C1FlexGrid g = StockData.F<C1FlexGrid>(f, "g");
-                g.Rows.Remove(StockData.Rows(g, "MaNVL", d.Nvl1).Last());
-                ScreenDriver.Click(f, "btnF4_Click");
-                DataTable t2 = Db.QueryReturnTable("select MaNVL, MaKho, DinhLuong from S06T_DinhLuong where MaMon = '" + d.Mon + "' order by MaNVL");
-                Assert.Equal(new[] { d.Nvl1 + " " + d.Kho1 + " 0.02", d.Nvl2 + " " + d.Kho1 + " 0.1" },
-                             t2.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + ((decimal)r[2]).ToString("0.####")));
+                Assert.Equal(d.Nvl1 + " " + d.Kho1 + " 0.02; " + d.Nvl2 + " " + d.Kho1 + " 0.1", StockData.Scalar(saved));
 
                 ScreenDriver.Click(f, "btnF5_Click");
-                Assert.Equal(0L, Convert.ToInt64(StockData.Scalar("select count(*) from S06T_DinhLuong where MaMon = '" + d.Mon + "'")));
+                Assert.Equal(DBNull.Value, StockData.Scalar(saved));
             }
         }
 
@@ -305,15 +307,18 @@ namespace EvnoNor.Tests
                 StockData.Sql("insert into S04T_HOADONBAN_INFO (ID1, ID2, NgayHT, TongTien, Huy) values ('T" + d.Tag + "1', 'B1', '2001-03-15 09:00', 75000, 0), ('T" + d.Tag + "2', 'B2', '2001-03-15 10:00', 50000, 1)");
                 StockData.Sql("insert into S04T_HOADONBAN_ITEM (ID1, MaHang, SoLuong, GiaBan, ThanhTien, Huy) values ('T" + d.Tag + "1', '" + d.Mon + "', 3, 25000, 75000, 0), ('T" + d.Tag + "2', '" + d.Mon + "', 50, 25000, 1250000, 0)");
                 Form f = StockData.Open(SydaraModType.Kho, "lblS404_3TinhDinhLuong");
-                for (int run = 0; run < 2; run++)
-                {
-                    StockData.F<AdaDateTimePicker>(f, "dtpTuNgay").Value = day;
-                    StockData.F<AdaDateTimePicker>(f, "dtpDenNgay").Value = day;
-                    ScreenDriver.Click(f, "btnTinh_Click");
-                }
+                string xdl = "h.LoaiCT = 'XDL' and h.NgayHT >= '2001-03-15' and h.NgayHT < '2001-03-16' and h.KhoXuat in ('" + d.Kho1 + "', '" + d.Kho2 + "')";
+                StockData.F<AdaDateTimePicker>(f, "dtpTuNgay").Value = day;
+                StockData.F<AdaDateTimePicker>(f, "dtpDenNgay").Value = day;
+                ScreenDriver.Click(f, "btnTinh_Click");
                 Assert.Equal("1 XDL  " + d.Kho1 + " 0.06 0 False " + d.Nvl1 + " " + d.Kho1 + " 0.06 0; " +
-                             "1 XDL  " + d.Kho2 + " 0.3 0 False " + d.Nvl2 + " " + d.Kho2 + " 0.3 0",
-                             Vouchers("h.LoaiCT = 'XDL' and h.NgayHT >= '2001-03-15' and h.NgayHT < '2001-03-16' and h.KhoXuat in ('" + d.Kho1 + "', '" + d.Kho2 + "')"));
+                             "1 XDL  " + d.Kho2 + " 0.3 0 False " + d.Nvl2 + " " + d.Kho2 + " 0.3 0", Vouchers(xdl));
+
+                // A rerun after the bill changed replaces the vouchers.
+                StockData.Sql("update S04T_HOADONBAN_ITEM set SoLuong = 4 where ID1 = 'T" + d.Tag + "1'");
+                ScreenDriver.Click(f, "btnTinh_Click");
+                Assert.Equal("1 XDL  " + d.Kho1 + " 0.08 0 False " + d.Nvl1 + " " + d.Kho1 + " 0.08 0; " +
+                             "1 XDL  " + d.Kho2 + " 0.4 0 False " + d.Nvl2 + " " + d.Kho2 + " 0.4 0", Vouchers(xdl));
             }
         }
 
