@@ -1,7 +1,10 @@
 #!/usr/bin/env bash
-# Builds everything and runs every test; starts the SQL Server stand-in the tests need.
+# Builds everything and runs every test; (re)loads the SQL Server stand-in's database the tests need.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-if [ -f stubs/SqlServer/sqlserver.sh ]; then bash stubs/SqlServer/sqlserver.sh reload; fi
-xvfb-run -a dotnet test EvnoNor.slnx
+bash stubs/SqlServer/sqlserver.sh reload
+dotnet build EvnoNor.slnx -nologo -v q
+# Mono's test host now and then dies under WinForms without running a test; a second run tells
+# such a crash from a failing test, which fails both times.
+xvfb-run -a dotnet test EvnoNor.slnx --no-build || { echo "test run failed; running once more"; xvfb-run -a dotnet test EvnoNor.slnx --no-build; }

@@ -94,11 +94,12 @@ namespace TalriRo
 
         /// <summary>
         /// Ngày giờ; chữ đọc theo dạng dd/MM/yyyy, yyyy-MM-dd … rồi theo văn hóa hiện hành.
-        /// Giá trị rỗng hoặc không đọc được cho thời điểm hiện tại.
+        /// Giá trị rỗng cho DateTime.MinValue (FrmDatPhong đọc đó là "chưa có ngày"); chữ không đọc
+        /// được cho thời điểm hiện tại.
         /// </summary>
         public static DateTime ToDateTime( this object value )
         {
-            if ( IsNull( value ) ) return DateTime.Now;
+            if ( IsNull( value ) ) return DateTime.MinValue;
             if ( value is DateTime dt ) return dt;
             var s = Convert.ToString( value, CultureInfo.InvariantCulture ).Trim();
             DateTime r;

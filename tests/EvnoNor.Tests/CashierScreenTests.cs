@@ -1,0 +1,444 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvnoNor.Modules;
+using PrineVo;
+using TalriRo;
+using Xunit;
+
+namespace EvnoNor.Tests
+{
+    /// <summary>
+    /// Khu vực ZQKV (máy in xem trước, bảng giá BG01 cả ngày), bàn ZQB1..ZQB3 và hai món ZQM1 (10 000),
+    /// ZQM2 (25 000) cho màn hình thu ngân; bộ đếm hóa đơn trả lại như cũ khi xong.
+    /// </summary>
+    public class CashierScreenFixture : IDisposable
+    {
+        readonly DataTable counters, dayCounters;
+
+        public CashierScreenFixture()
+        {
+            counters = Db.QueryReturnTable("select MaCounter, SoID1, SoID2 from sys_Counter where MaCounter in ('HDBanLe', 'PhieuThuTien')");
+            dayCounters = Db.QueryReturnTable("select MaCounter, Ngay, SoID2 from sys_CounterNgay where Ngay >= curdate() - interval 1 day");
+            Clean();
+            string printer = AdalineSetting.LayDSMayIn()[0].ToString();
+            Db.QueryNonQuery("insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQKV', 'Khu ZQ', 99, 1, @P)", "@P", SqlDbType.NVarChar, printer);
+            foreach (string sql in new[]
+            {
+                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 13).Select(i => "('ZQKV', 'ZQB" + i + "')")),
+                "insert into S00T_LienKetBG(MaKV, MaThoiDiem, MaBG) values ('ZQKV', 'TD01', 'BG01')",
+                "insert into S00T_NhomHang(MaNhom, TenNhom_V, STTu) values ('ZQN', 'Nhóm ZQ', 99)",
+                "insert into S00T_HangHoa(MaHang, TenHang_V, DVT, NhomHang, LoaiHH, CachTinhGiaVon, STTu, SuDung, TinhTonKho, HienThi, NgayTao) values " +
+                    "('ZQM1', 'Cà phê ZQ', 'Ly', 'ZQN', 0, 'TB', 1, 1, 0, 1, NOW()), ('ZQM2', 'Bánh ZQ', 'Cái', 'ZQN', 0, 'TB', 2, 1, 0, 1, NOW())",
+                "delete from S00T_BangGia where MaHang like 'ZQ%'",
+                "insert into S00T_BangGia(MaHang, BG01) values ('ZQM1', 10000), ('ZQM2', 25000)"
+            })
+                Db.QueryNonQuery(sql);
+        }
+
+        public static void Clean()
+        {
+            const string bills = "select ID1 from S04T_HOADONBAN_INFO where MaKV = 'ZQKV'";
+            const string tmp = "select ID1 from S04T_HOADONBAN_INFO_tmp where MaKV = 'ZQKV'";
+            foreach (string sql in new[]
+            {
+                "delete from S04T_HOADONBAN_ITEM where ID1 in (" + bills + ")", "delete from S04T_HOADONBAN_INFO where MaKV = 'ZQKV'",
+                "delete from S04T_HOADONBAN_ITEM_tmp where ID1 in (" + tmp + ")", "delete from S04T_HOADONBAN_INFO_tmp where MaKV = 'ZQKV'",
+                "delete from S05T_ThuChiTien_TM where Field4 = 'ZQKV'", "delete from S05T_ThuChiTien where Field4 = 'ZQKV'",
+                "delete from S04T_DATPHONG where MaKV = 'ZQKV'", "delete from S00T_KhachHang where MaKH = 'ZQKH'",
+                "delete from S00T_ThietLapTienGioNgayThuong where MaKV = 'ZQKV'", "delete from S00T_ThietLapTienGioNgayLe_CuoiTuan where MaKV = 'ZQKV'",
+                "delete from S00T_BangGia where MaHang like 'ZQ%'", "delete from S00T_HangHoa where MaHang like 'ZQ%'",
+                "delete from S00T_NhomHang where MaNhom = 'ZQN'", "delete from S00T_LienKetBG where MaKV = 'ZQKV'",
+                "delete from S00T_Ban where MaKV = 'ZQKV'", "delete from S00T_KhuVuc where MaKV = 'ZQKV'"
+            })
+                Db.QueryNonQuery(sql);
+        }
+
+        public void Dispose()
+        {
+            Clean();
+            foreach (DataRow r in counters.Rows)
+                Db.QueryNonQuery("update sys_Counter set SoID1 = @ID1, SoID2 = @ID2 where MaCounter = @Ma",
+                    "@ID1", SqlDbType.Int, r["SoID1"], "@ID2", SqlDbType.Int, r["SoID2"], "@Ma", SqlDbType.NVarChar, r["MaCounter"]);
+            // Số hóa đơn theo ngày: trả lại như cũ.
+            Db.QueryNonQuery("delete from sys_CounterNgay where Ngay >= curdate() - interval 1 day");
+            foreach (DataRow r in dayCounters.Rows)
+                Db.QueryNonQuery("insert into sys_CounterNgay(MaCounter, Ngay, SoID2) values (@Ma, @Ngay, @So)",
+                    "@Ma", SqlDbType.NVarChar, r["MaCounter"], "@Ngay", SqlDbType.DateTime, r["Ngay"], "@So", SqlDbType.BigInt, r["SoID2"]);
+        }
+    }
+
+    [Collection("Setting.xml")]
+    public class CashierScreenTests : IClassFixture<CashierScreenFixture>
+    {
+        /// <summary>Màn hình thu ngân như nút "Thu ngân" tạo ra (theo SoftType).</summary>
+        static Form Create(string softType = "BILL")
+        {
+            string old = XmlHelper.GetSettingValue("SoftType");
+            try
+            {
+                XmlHelper.SaveSettingValue("SoftType", softType);
+                new ModuleConfig().Load();
+                ThamSoHeThong.Load();
+                return App.modLoader.S04F_HoaDonBan();
+            }
+            finally
+            {
+                XmlHelper.SaveSettingValue("SoftType", old ?? "BILL");
+            }
+        }
+
+        static Form Open(string softType = "BILL")
+        {
+            Form f = Create(softType);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static object Call(object form, string name, params object[] args)
+        {
+            return form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        /// <summary>Chọn bàn như nhấp chuột vào ô bàn trên lưới bàn.</summary>
+        static void PickTable(Form f, string maBan)
+        {
+            var g = ScreenDriver.Field<AdaGrid>(f, "gTable");
+            for (int r = 1; r < g.Rows.Count; r++)
+                for (int c = 1; c < g.Cols.Count; c++)
+                    if (Convert.ToString(g[r, c]) == maBan && Convert.ToString(g[r, "MaKV"]) == "ZQKV")
+                    {
+                        g.Row = r; g.Col = c;
+                        Call(f, "gTable_MouseDown", null, Left);
+                        Application.DoEvents();
+                        return;
+                    }
+            throw new InvalidOperationException("Không thấy bàn " + maBan);
+        }
+
+        /// <summary>Nhấp đôi vào món trên lưới món.</summary>
+        static void DoubleClickDish(Form f, string maHang)
+        {
+            var g = ScreenDriver.Field<AdaGrid>(f, "gDish");
+            int r = Enumerable.Range(1, g.Rows.Count - 1).First(i => Convert.ToString(g[i, "MaHang"]) == maHang);
+            g.Row = r;
+            Call(f, "gDish_MouseDoubleClick", null, Left);
+        }
+
+        /// <summary>Gõ mã món, số lượng rồi Enter.</summary>
+        static void TypeDish(Form f, string maHang, string qty)
+        {
+            var box = ScreenDriver.Field<AdaAutoCompleteTextBox>(f, "txtDishID");
+            ScreenDriver.Field<TextBox>(box, "txt").Text = maHang;
+            Call(box, "Txt_KeyDown", null, new KeyEventArgs(Keys.Return));
+            ScreenDriver.Field<AdaTextBox>(f, "txtQty").Text = qty;
+            Call(f, "txtQty_aaKeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        static DataTable Bill(string maBan, string table = "S04T_HOADONBAN_INFO")
+        {
+            return Db.QueryReturnTable("select * from " + table + " where MaKV = 'ZQKV' and MaBan = @B", "@B", SqlDbType.NVarChar, maBan);
+        }
+
+        static void CloseDialogs(Form f)
+        {
+            f.Close();
+        }
+
+        static string[] Lines(string maBan)
+        {
+            return Db.QueryReturnTable("select i.MaHang, i.SoLuong, i.TrangThai from S04T_HOADONBAN_ITEM_tmp i join S04T_HOADONBAN_INFO_tmp h on h.ID1 = i.ID1 " +
+                "where h.MaKV = 'ZQKV' and h.MaBan = @B order by i.MaHang, i.TrangThai", "@B", SqlDbType.NVarChar, maBan)
+                .Rows.Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDouble(r[1]) + "|" + r[2]).ToArray();
+        }
+
+        [Fact]
+        public void Bill_add_dishes_print_and_pay_saves_the_total()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                string before = ModCounter.GetCounterNgay("HDBanLe", DateTime.Now);
+                PickTable(f, "ZQB1");
+                DoubleClickDish(f, "ZQM1");
+                TypeDish(f, "ZQM2", "2");
+                Call(f, "btnF9_Click", null, EventArgs.Empty);
+                Call(f, "btnF4_Click", null, EventArgs.Empty);
+
+                DataTable info = Bill("ZQB1");
+                Assert.Single(info.Rows);
+                Assert.Equal(60000m, Convert.ToDecimal(info.Rows[0]["TongTien"]));
+                Assert.Equal(2, Convert.ToInt32(info.Rows[0]["TrangThai"]));
+                Assert.Empty(Bill("ZQB1", "S04T_HOADONBAN_INFO_tmp").Rows);
+                // The day's next number, and the counter moved on.
+                Assert.Equal(before, info.Rows[0]["ID2"]);
+                Assert.NotEqual(before, ModCounter.GetCounterNgay("HDBanLe", DateTime.Now));
+                Assert.Equal(new[] { "ZQM1|1", "ZQM2|2" }, Db.QueryReturnTable("select MaHang, SoLuong from S04T_HOADONBAN_ITEM where ID1 = @ID1 order by MaHang",
+                    "@ID1", SqlDbType.NVarChar, info.Rows[0]["ID1"]).Rows.Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDouble(r[1])));
+                Assert.Equal("Lưu dữ liệu thành công.", Assert.Single(msg.Texts).Trim());
+            }
+        }
+
+        [Fact]
+        public void Bill_mistakes_are_refused_with_their_messages()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB2");
+                Call(f, "btnF4_Click", null, EventArgs.Empty);
+                Assert.StartsWith("Bạn chưa chọn món", Assert.Single(msg.Texts).Trim());
+                msg.Texts.Clear();
+                DoubleClickDish(f, "ZQM1");
+                Call(f, "btnF4_Click", null, EventArgs.Empty);
+                Assert.Equal("Bạn chưa in phiếu thanh toán!", Assert.Single(msg.Texts).Trim());
+                Assert.Empty(Bill("ZQB2").Rows);
+            }
+        }
+
+        [Fact]
+        public void Vip_card_discounts_the_bill_and_earns_points()
+        {
+            Db.QueryNonQuery("insert into S07T_TheVip(MaThe, TenKH, NgayPhatHanh, NgayHetHan, DiemTichLuy, HeSoQuyDoiDiem, MucChietKhau, SuDung) " +
+                "values ('ZQVIP', 'Khách ZQ', '2020-01-01', '2099-12-31', 5, 1000, 10, 1)");
+            try
+            {
+                using (var msg = new MsgAnswer(CloseDialogs))
+                using (Form f = Open())
+                {
+                    PickTable(f, "ZQB3");
+                    TypeDish(f, "ZQM2", "2");
+                    Call(f, "btnTheVip_Click", null, EventArgs.Empty);
+                    Form card = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "FrmThongTinTheVip");
+                    ScreenDriver.Field<AdalineComboBox>(card, "cboMaTheVip").aaValueCode = "ZQVIP";
+                    Call(card, "btnF4_Click", null, EventArgs.Empty);
+                    Call(f, "btnF9_Click", null, EventArgs.Empty);
+                    Call(f, "btnF4_Click", null, EventArgs.Empty);
+                    PickTable(f, "ZQB4");
+                    DoubleClickDish(f, "ZQM1");
+                    Call(f, "btnF9_Click", null, EventArgs.Empty);
+                    Call(f, "btnF4_Click", null, EventArgs.Empty);
+                }
+                DataRow vip = Bill("ZQB3").Rows[0];
+                Assert.Equal("ZQVIP", vip["MaTheVip"]);
+                Assert.Equal(5000m, Convert.ToDecimal(vip["TienCK"]));
+                Assert.Equal(45000m, Convert.ToDecimal(vip["TongTien"]));
+                Assert.Equal(5 + 45, Convert.ToDouble(Db.QueryScalar("select DiemTichLuy from S07T_TheVip where MaThe = 'ZQVIP'")));
+                Assert.Equal(DBNull.Value, Bill("ZQB4").Rows[0]["MaTheVip"]);
+            }
+            finally
+            {
+                Db.QueryNonQuery("delete from S07T_TheVip where MaThe = 'ZQVIP'");
+            }
+        }
+
+        /// <summary>Mở khung chuyển/gộp bàn, chọn bàn đích và thực hiện.</summary>
+        static void MoveTo(Form f, string maBan, bool gop)
+        {
+            ScreenDriver.Field<RadioButton>(f, gop ? "rabGopBan" : "radChuyenBan").Checked = true;
+            Call(f, "lnkChuyenGopBan_Click", null, EventArgs.Empty);
+            ScreenDriver.Field<AdalineComboBox>(f, "cboKhuVucChuyen").aaValueCode = "ZQKV";
+            Call(f, "cboKhuVucChuyen_aaItemSelected", null, EventArgs.Empty);
+            ScreenDriver.Field<AdalineComboBox>(f, "cboBanChuyen").aaValueCode = maBan;
+            Call(f, "lnkThucHienChuyenBan_LinkClicked", null, null);
+        }
+
+        [Fact]
+        public void Move_and_merge_tables_carry_the_lines_but_not_a_printed_table()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB5");
+                DoubleClickDish(f, "ZQM1");
+                MoveTo(f, "ZQB6", false);
+                Assert.Empty(Lines("ZQB5"));
+                Assert.Equal(new[] { "ZQM1|1|0" }, Lines("ZQB6"));
+
+                PickTable(f, "ZQB7");
+                TypeDish(f, "ZQM1", "2");
+                PickTable(f, "ZQB6");
+                MoveTo(f, "ZQB7", true);
+                Assert.Empty(Lines("ZQB6"));
+                Assert.Equal(new[] { "ZQM1|3|0" }, Lines("ZQB7"));
+
+                Call(f, "btnF9_Click", null, EventArgs.Empty);
+                msg.Texts.Clear();
+                Call(f, "lnkChuyenGopBan_Click", null, EventArgs.Empty);
+                Assert.Equal("Bàn đã in thanh toán, không được phép chuyển gộp bàn.", Assert.Single(msg.Texts).Trim());
+            }
+        }
+
+        [Fact]
+        public void Split_bill_prints_the_moved_unit_and_leaves_the_rest_open()
+        {
+            bool split = false;
+            using (var msg = new MsgAnswer(d =>
+            {
+                if (d.GetType().Name != "S04F_TachBill02" || split)
+                {
+                    d.Close();
+                    return;
+                }
+                split = true;
+                ScreenDriver.Field<AdaGrid>(d, "gLeft").Row = 1;
+                Call(d, "btlLeft_Click", null, EventArgs.Empty);
+                Call(d, "btnF9_Click", null, EventArgs.Empty);
+                d.Close();
+            }))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB8");
+                TypeDish(f, "ZQM2", "2");
+                Call(f, "LnkTachBill_LinkClicked", null, EventArgs.Empty);
+                Assert.True(split);
+                Assert.Equal(new[] { "ZQM2|1|0", "ZQM2|1|2" }, Lines("ZQB8"));
+            }
+        }
+
+        [Fact]
+        public void Bill_promotion_gives_its_discount_on_the_goods()
+        {
+            Db.QueryNonQuery("insert into S07T_KhuyenMai(ID1, ID2, LoaiKMai, TenKM_V, NgayBatDau, NgayKetThuc, KetThuc, Huy) values ('ZQKM', 'ZQKM', 'KMHoaDon', 'KM ZQ', now() - interval 1 day, now() + interval 1 day, 0, 0)");
+            Db.QueryNonQuery("insert into S07T_KhuyenMai_HoaDon(ID1, ID2, TuGiaTri, DenGiaTri, CK, STCK, TienCK, Huy) values ('ZQKM', 'ZQKM', 0, 0, 5, 0, 0, 0)");
+            try
+            {
+                using (var msg = new MsgAnswer(d => { ScreenDriver.PickSearch(d); d.Close(); }))
+                using (Form f = Open())
+                {
+                    PickTable(f, "ZQB9");
+                    TypeDish(f, "ZQM2", "2");
+                    Call(f, "btnKMai_Click", null, EventArgs.Empty);
+                    DataRow h = Bill("ZQB9", "S04T_HOADONBAN_INFO_tmp").Rows[0];
+                    Assert.Equal(50000m, Convert.ToDecimal(h["TienHang"]));
+                    Assert.Equal(2500m, Convert.ToDecimal(h["TienCK"]));
+                }
+            }
+            finally
+            {
+                Db.QueryNonQuery("delete from S07T_KhuyenMai_HoaDon where ID1 = 'ZQKM'");
+                Db.QueryNonQuery("delete from S07T_KhuyenMai where ID1 = 'ZQKM'");
+            }
+        }
+    
+        [Fact]
+        public void Karaoke_hourly_charge_gives_one_line_per_band()
+        {
+            // Hai khung giờ gặp nhau ở đầu giờ hiện tại; khách vào 90 phút trước.
+            int h = DateTime.Now.Hour;
+            object old = Db.QueryScalar("select GiaTri from S00T_HeThong where MaTS = 'TinhTienGio'");
+            foreach (string t in new[] { "S00T_ThietLapTienGioNgayThuong", "S00T_ThietLapTienGioNgayLe_CuoiTuan" })
+                Db.QueryNonQuery("insert into " + t + "(MaKV, TuGio1, DenGio1, DonGia1, TuGio2, DenGio2, DonGia2) values ('ZQKV', @T1, @H, 60000, @H, @D2, 90000)",
+                    "@T1", SqlDbType.Int, (h + 21) % 24, "@H", SqlDbType.Int, h, "@D2", SqlDbType.Int, (h + 2) % 24);
+            Db.QueryNonQuery("update S00T_HeThong set GiaTri = '1' where MaTS = 'TinhTienGio'");
+            try
+            {
+                using (var msg = new MsgAnswer(CloseDialogs))
+                using (Form f = Open("KARA"))
+                {
+                    PickTable(f, "ZQB10");
+                    Call(f, "chkTinhGio_Click", null, EventArgs.Empty);
+                    DateTime vao = DateTime.Now.AddMinutes(-90);
+                    Db.QueryNonQuery("update S04T_HOADONBAN_INFO_tmp set NgayVao1 = @V, GioVao = @G, PhutVao = @P where MaKV = 'ZQKV' and MaBan = 'ZQB10'",
+                        "@V", SqlDbType.DateTime, vao, "@G", SqlDbType.Int, vao.Hour, "@P", SqlDbType.Int, vao.Minute);
+                    ScreenDriver.Field<AdaTextBox>(f, "txtField2").Text = "0";
+                    Call(f, "LnkTinhGio_Click", null, EventArgs.Empty);
+                    DataRow[] lines = ScreenDriver.Field<DataTable>(f, "dtItem").Select("MaHang = 'TienGio'", "GiaBan");
+                    Assert.Equal(new[] { 60000d, 90000d }, lines.Select(r => Convert.ToDouble(r["GiaBan"])));
+                    Assert.Equal(1.5, lines.Sum(r => Convert.ToDouble(r["SoLuong"])), 1);
+                    Assert.All(lines, r => Assert.Equal(Convert.ToDouble(r["GiaBan"]) * Convert.ToDouble(r["SoLuong"]), Convert.ToDouble(r["ThanhTien"]), 0));
+                }
+            }
+            finally
+            {
+                Db.QueryNonQuery("update S00T_HeThong set GiaTri = @G where MaTS = 'TinhTienGio'", "@G", SqlDbType.NVarChar, Convert.ToString(old));
+            }
+        }
+
+        [Fact]
+        public void Hotel_deposit_and_booking_are_saved()
+        {
+            bool paid = false;
+            using (var msg = new MsgAnswer(d =>
+            {
+                if (d.GetType().Name != "S04F_DatCoc" || paid)
+                {
+                    d.Close();
+                    return;
+                }
+                paid = true;
+                // Sau nhịp đồng hồ này, để nhịp sau trả lời thông báo "Đặt cọc thành công".
+                d.BeginInvoke(new Action(() =>
+                {
+                    Call(d, "btnF3_Click", null, EventArgs.Empty);
+                    ScreenDriver.Field<AdaTextBox>(d, "txtTienCoc").Text = "200000";
+                    ((Button)d.GetType().BaseType.GetField("btnF4", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(d)).PerformClick();
+                    d.Close();
+                }));
+            }))
+            using (Form f = Open("HOTEL"))
+            {
+                Assert.Equal("S04F_HoaDonBanKS", f.GetType().Name);
+                PickTable(f, "ZQB11");
+                ScreenDriver.Field<RadioButton>(f, "radLoaiThueGio").Checked = true;
+                Call(f, "radLoaiThueGio_Click", null, EventArgs.Empty);
+                Call(f, "lblKhachDua_Click", null, EventArgs.Empty);
+                Assert.True(paid);
+                string id1 = Convert.ToString(Bill("ZQB11", "S04T_HOADONBAN_INFO_tmp").Rows[0]["ID1"]);
+                DataRow coc = Db.QueryReturnTable("select * from S05T_ThuChiTien where Field4 = 'ZQKV'").Rows.Cast<DataRow>().Single();
+                Assert.Equal("TTK", coc["LoaiPhieu"]);
+                Assert.Equal(id1, coc["Field2"]);
+                Assert.Equal(200000m, Convert.ToDecimal(coc["TongTien"]));
+
+                PickTable(f, "ZQB12");
+                Call(f, "btnDatPhong_Click", null, EventArgs.Empty);
+                Form booking = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "FrmDatPhong");
+                ScreenDriver.Field<AdaTextBox>(booking, "txtMaKH").Text = "ZQKH";
+                ScreenDriver.Field<AdaTextBox>(booking, "txtKhachHoTen").Text = "Khách đặt ZQ";
+                ScreenDriver.Field<AdaTextBox>(booking, "txtTienCoc").Text = "300000";
+                ScreenDriver.Field<AdaDateTimePicker>(booking, "dtpNgayRa").Value = DateTime.Today.AddDays(3);
+                ScreenDriver.Field<AdaDateTimePicker>(booking, "dtpNgayVao").Value = DateTime.Today.AddDays(2);
+                Call(booking, "btnF4_Click", null, EventArgs.Empty);
+                booking.Close();
+                DataRow dp = Db.QueryReturnTable("select * from S04T_DATPHONG where MaKV = 'ZQKV'").Rows.Cast<DataRow>().Single();
+                Assert.Equal("ZQB12", dp["MaBan"]);
+                Assert.Equal(300000m, Convert.ToDecimal(dp["TienCoc"]));
+            }
+        }
+
+        [Fact]
+        public void Cashier_totals_fit_in_the_main_window_tab()
+        {
+            Action<Form> host = PrineVo.Views.Forms.Host;
+            Action<string, Control> hostUC = PrineVo.Views.Forms.HostUC;
+            var msgMain = PrineVo.Views.Msg.FrmMain;
+            try
+            {
+                using (new MsgAnswer(CloseDialogs))
+                using (var main = new TalriRo.Home.FrmMain())
+                {
+                    // Maximised on the 1366x900 screen the program is run on (Xvfb here has no window manager).
+                    main.WindowState = FormWindowState.Normal;
+                    main.Bounds = new System.Drawing.Rectangle(0, 0, 1366, 900);
+                    main.Show();
+                    Form f = Create();
+                    main.ShowForm(f);
+                    Application.DoEvents();
+                    Control totals = ScreenDriver.Field<Control>(f, "pnlLayoutTongCong");
+                    Assert.True(totals.Right <= f.ClientSize.Width, totals.Right + " > " + f.ClientSize.Width);
+                }
+            }
+            finally
+            {
+                PrineVo.Views.Forms.Host = host;
+                PrineVo.Views.Forms.HostUC = hostUC;
+                PrineVo.Views.Msg.FrmMain = msgMain;
+            }
+        }
+    }
+}
