@@ -360,12 +360,18 @@ END $$
 DROP PROCEDURE IF EXISTS S00S_GetDataNhanVienLapPhieu $$
 CREATE PROCEDURE S00S_GetDataNhanVienLapPhieu(IN p_lang VARCHAR(500))
 BEGIN
+    -- The shift hand-over picks both the current and the next cashier from this list: the staff
+    -- in use, and whoever still owns an open bill.
     SELECT DISTINCT h.MaNVLap AS Code,
            IFNULL(IF(IFNULL(p_lang, '') IN ('', 'v', 'vi'), k.TenKH_V, IFNULL(NULLIF(k.TenKH_E, ''), k.TenKH_V)), h.MaNVLap) AS Name
     FROM S04T_HOADONBAN_INFO_tmp h
     LEFT JOIN S00T_KhachHang k ON k.MaKH = h.MaNVLap
     WHERE IFNULL(h.Huy, 0) = 0 AND IFNULL(h.MaNVLap, '') <> ''
-    ORDER BY h.MaNVLap;
+    UNION
+    SELECT MaKH, IF(IFNULL(p_lang, '') IN ('', 'v', 'vi'), TenKH_V, IFNULL(NULLIF(TenKH_E, ''), TenKH_V))
+    FROM S00T_KhachHang
+    WHERE IFNULL(SuDung, 1) = 1 AND (IFNULL(LoaiKH, 0) & 1) <> 0
+    ORDER BY Code;
 END $$
 
 -- Tables of area p_MaKV a bill can be split to: free tables, or tables whose open bill is not yet
