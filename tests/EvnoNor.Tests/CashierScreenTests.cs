@@ -27,7 +27,7 @@ namespace EvnoNor.Tests
             Db.QueryNonQuery("insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQKV', 'Khu ZQ', 99, 1, @P)", "@P", SqlDbType.NVarChar, printer);
             foreach (string sql in new[]
             {
-                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 13).Select(i => "('ZQKV', 'ZQB" + i + "')")),
+                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 15).Select(i => "('ZQKV', 'ZQB" + i + "')")),
                 "insert into S00T_LienKetBG(MaKV, MaThoiDiem, MaBG) values ('ZQKV', 'TD01', 'BG01')",
                 "insert into S00T_NhomHang(MaNhom, TenNhom_V, STTu) values ('ZQN', 'Nhóm ZQ', 99)",
                 "insert into S00T_HangHoa(MaHang, TenHang_V, DVT, NhomHang, LoaiHH, CachTinhGiaVon, STTu, SuDung, TinhTonKho, HienThi, NgayTao) values " +
@@ -298,6 +298,105 @@ namespace EvnoNor.Tests
                 Call(f, "LnkTachBill_LinkClicked", null, EventArgs.Empty);
                 Assert.True(split);
                 Assert.Equal(new[] { "ZQM2|1|0", "ZQM2|1|2" }, Lines("ZQB8"));
+            }
+        }
+
+        [Fact]
+        public void Split_table_moves_one_unit_to_a_new_bill_on_the_other_table()
+        {
+            using (var msg = new MsgAnswer(d =>
+            {
+                if (d.GetType().Name == "S04F_TachBan")
+                {
+                    ScreenDriver.Field<AdalineComboBox>(d, "cboMaKV02").aaValueCode = "ZQKV";
+                    Call(d, "cboMaKV02_aaItemSelected", null, EventArgs.Empty);
+                    ScreenDriver.Field<AdalineComboBox>(d, "cboMaBan02").aaValueCode = "ZQB15";
+                    Call(d, "cboMaBan02_aaItemSelected", null, EventArgs.Empty);
+                    ScreenDriver.Field<AdaGrid>(d, "gLeft").Row = 1;
+                    Call(d, "btlLeft_Click", null, EventArgs.Empty);
+                    Call(d, "btnF4_Click", null, EventArgs.Empty);
+                }
+                d.Close();
+            }))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB13");
+                TypeDish(f, "ZQM2", "2");
+                Call(f, "lnkTachGopBan_LinkClicked", null, null);
+                Assert.Equal(new[] { "ZQM2|1|0" }, Lines("ZQB13"));
+                Assert.Equal(new[] { "ZQM2|1|0" }, Lines("ZQB15"));
+                Assert.Equal(25000m, Convert.ToDecimal(Bill("ZQB15", "S04T_HOADONBAN_INFO_tmp").Rows[0]["TongTien"]));
+            }
+        }
+
+        [Fact]
+        public void Quick_shift_report_shows_todays_paid_bills()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB14");
+                DoubleClickDish(f, "ZQM1");
+                Call(f, "btnF9_Click", null, EventArgs.Empty);
+                Call(f, "btnF4_Click", null, EventArgs.Empty);
+                Call(f, "btnF8_Click", null, EventArgs.Empty);
+                Form preview = Application.OpenForms.Cast<Form>().Last(x => x.Name == "FastReportPreview");
+                DataRow shown = ((DataTable)FindGrid(preview).DataSource).Rows[0];
+                Assert.Contains("rptGetReport_Fast.frx", preview.Text);
+                preview.Close();
+                DataTable info = Db.QueryReturnTable("select count(*) as SoHoaDon, sum(TongTien) as TongTien from S04T_HOADONBAN_INFO where Huy = 0 and NgayHT >= curdate() and MaNVLap = 'admin'");
+                Assert.Equal(Convert.ToDecimal(info.Rows[0]["TongTien"]), Convert.ToDecimal(shown["TongTien"]));
+                Assert.Equal(Convert.ToInt64(info.Rows[0]["SoHoaDon"]), Convert.ToInt64(shown["SoHoaDon"]));
+            }
+        }
+
+        static DataGridView FindGrid(Control c)
+        {
+            return c as DataGridView ?? c.Controls.Cast<Control>().Select(FindGrid).FirstOrDefault(g => g != null);
+        }
+
+        [Fact]
+        public void Payment_slip_template_saved_from_the_settings_panel_becomes_the_default()
+        {
+            DataTable reports = Db.QueryReturnTable("select LoaiBaoCao, FileReport from sys_Report where LoaiBaoCao in ('S04F_HoaDonBan', 'S04F_ChiTietHoaDonBan')");
+            DataTable flags = Db.QueryReturnTable("select ReportID, BanSao, DefaultFlg from sys_CauHinhPhieuThanhToan");
+            Db.QueryNonQuery("delete from sys_CauHinhPhieuThanhToan where ReportID = 'ZQMau'");
+            Db.QueryNonQuery("insert into sys_CauHinhPhieuThanhToan(ReportID, BanSao, NameDisplay, FileReport, DefaultFlg) values ('ZQMau', 0, 'Mẫu ZQ', 'rptZQ.frx', 0)");
+            try
+            {
+                bool saved = false;
+                using (var msg = new MsgAnswer(d =>
+                {
+                    if (saved)
+                        return;
+                    saved = true;
+                    // Sau nhịp đồng hồ này, để nhịp sau trả lời thông báo "Lưu dữ liệu thành công".
+                    d.BeginInvoke(new Action(() =>
+                    {
+                        ScreenDriver.Field<AdalineComboBox>(d, "cboPhieuThanhToan").aaValueCode = "ZQMau";
+                        Call(d, "btnF4_Click", null, EventArgs.Empty);
+                        d.Close();
+                    }));
+                }))
+                using (Form f = Open())
+                {
+                    Call(f, "btnMoRong_Click", null, EventArgs.Empty);
+                    Assert.True(ScreenDriver.Field<Control>(f, "pnlMoRong").Visible);
+                    Call(f, "LnkCauHinhReport_LinkClicked", null, null);
+                    Assert.Equal("rptZQ.frx", Bill_Modules.Bill_BanHang.BillThamSo.PhieuTTMacDinh);
+                    Assert.Equal("rptZQ.frx", Db.QueryScalar("select FileReport from sys_Report where LoaiBaoCao = 'S04F_HoaDonBan'"));
+                    Assert.Equal(0L, Convert.ToInt64(Db.QueryScalar("select count(*) from sys_CauHinhPhieuThanhToan where DefaultFlg = 1 and ReportID <> 'ZQMau'")));
+                }
+            }
+            finally
+            {
+                Db.QueryNonQuery("delete from sys_CauHinhPhieuThanhToan where ReportID = 'ZQMau'");
+                foreach (DataRow r in flags.Rows)
+                    Db.QueryNonQuery("update sys_CauHinhPhieuThanhToan set DefaultFlg = @F where ReportID = @R and BanSao = @B",
+                        "@F", SqlDbType.Int, r["DefaultFlg"], "@R", SqlDbType.NVarChar, r["ReportID"], "@B", SqlDbType.Int, r["BanSao"]);
+                foreach (DataRow r in reports.Rows)
+                    Db.QueryNonQuery("update sys_Report set FileReport = @F where LoaiBaoCao = @L", "@F", SqlDbType.NVarChar, r["FileReport"], "@L", SqlDbType.NVarChar, r["LoaiBaoCao"]);
+                Bill_Modules.Bill_BanHang.BillThamSo.PhieuTTMacDinh = Convert.ToString(Db.QueryScalar("select FileReport from sys_CauHinhPhieuThanhToan where DefaultFlg = 1 and BanSao = 0 limit 1"));
             }
         }
 

@@ -386,6 +386,12 @@ namespace S04_BanHang
                 gItem.Redraw = true;
                 Label6.Text = txtMaBan.Text + " - " + txtAreaName.Text;
             }
+            else if (Mode != Status_Form.EDIT && txtMaBan.Text != "")
+            {
+                // Phòng trống đang nhập mới: giữ lại dòng hóa đơn mới như khi chọn phòng.
+                drInfo = dtInfo.NewRow();
+                dtInfo.Rows.Add(drInfo);
+            }
         }
 
 
