@@ -70,11 +70,7 @@ namespace EvnoNor.Tests
         // The form a ThuChi menu item creates, shown as the program shows it.
         static Form Open(string key)
         {
-            new ModuleConfig().Load();
-            var screen = ScreenManager.Get(SydaraModType.ThuChi);
-            Form f = screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems).First(i => i.Key == key).Factory();
-            f.Show();
-            return f;
+            return ScreenDriver.OpenMenuItem(SydaraModType.ThuChi, key);
         }
 
         static T F<T>(object form, string name)

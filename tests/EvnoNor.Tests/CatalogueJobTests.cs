@@ -24,9 +24,9 @@ namespace EvnoNor.Tests
     {
         static Form Open(SydaraModType module, string key)
         {
-            new ModuleConfig().Load();
-            var s = ScreenManager.Get(module);
-            return Show(s.TopItems.Concat(s.BottomItems).Concat(s.RightItems).First(i => i.Key == key).Factory());
+            Form f = ScreenDriver.OpenMenuItem(module, key);
+            Application.DoEvents();
+            return f;
         }
 
         static Form Show(Form f)

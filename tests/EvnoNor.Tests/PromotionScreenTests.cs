@@ -61,11 +61,7 @@ namespace EvnoNor.Tests
         // The form a menu item creates, shown as the program shows it.
         static Form Open(SydaraModType module, string key)
         {
-            new ModuleConfig().Load();
-            var screen = ScreenManager.Get(module);
-            Form f = screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems).First(i => i.Key == key).Factory();
-            f.Show();
-            return f;
+            return ScreenDriver.OpenMenuItem(module, key);
         }
 
         static T F<T>(object form, string name)

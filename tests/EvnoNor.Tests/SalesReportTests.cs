@@ -80,10 +80,7 @@ namespace EvnoNor.Tests
         // The form a menu item creates, shown as the program shows it, over March 2033.
         static Form Open(SydaraModType module, string key)
         {
-            new ModuleConfig().Load();
-            var screen = ScreenManager.Get(module);
-            Form f = screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems).First(i => i.Key == key).Factory();
-            f.Show();
+            Form f = ScreenDriver.OpenMenuItem(module, key);
             Ky(f);
             return f;
         }

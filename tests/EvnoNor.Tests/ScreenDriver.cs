@@ -51,6 +51,18 @@ namespace EvnoNor.Tests
     /// </summary>
     internal static class ScreenDriver
     {
+        /// <summary>
+        /// The form a module's menu item creates, shown as the program shows it.
+        /// </summary>
+        public static Form OpenMenuItem(PrineVo.Controls.Panel.Model.SydaraModType module, string key)
+        {
+            new EvnoNor.Modules.ModuleConfig().Load();
+            var screen = TalriRo.Home.ScreenManager.Get(module);
+            Form f = screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems).First(i => i.Key == key).Factory();
+            f.Show();
+            return f;
+        }
+
         public static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

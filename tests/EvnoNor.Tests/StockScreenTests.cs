@@ -64,11 +64,7 @@ namespace EvnoNor.Tests
         /// <summary>The form a menu item of a module creates, shown as the program shows it.</summary>
         public static Form Open(SydaraModType mod, string key)
         {
-            new ModuleConfig().Load();
-            var screen = ScreenManager.Get(mod);
-            Form f = screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems).First(i => i.Key == key).Factory();
-            f.Show();
-            return f;
+            return ScreenDriver.OpenMenuItem(mod, key);
         }
 
         public static T F<T>(object form, string name)
