@@ -1024,6 +1024,12 @@ BEGIN
           AND h.NgayHT >= dS AND h.NgayHT < dE AND g.GiaVon IS NOT NULL
           AND (p_MaHang = '' OR i.MaHang = p_MaHang);
 
+        -- Each issue and transfer voucher of the month totals its repriced lines.
+        UPDATE S01T_PhieuNXCKho_INFO h
+        SET h.TongTien = (SELECT IFNULL(SUM(IFNULL(i.ThanhTien, 0)), 0) FROM S01T_PhieuNXCKho_ITEM i
+                          WHERE i.ID1 = h.ID1 AND IFNULL(i.Huy, 0) = 0)
+        WHERE h.LoaiNX IN (1, 2) AND IFNULL(h.Huy, 0) = 0 AND h.NgayHT >= dS AND h.NgayHT < dE;
+
         UPDATE S04T_HOADONBAN_ITEM i
         JOIN S04T_HOADONBAN_INFO h ON h.ID1 = i.ID1
         JOIN S00T_HangHoa hh ON hh.MaHang = i.MaHang

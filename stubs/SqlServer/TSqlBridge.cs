@@ -8,8 +8,12 @@ namespace SqlServerBridge
 {
     public static class TSql
     {
-        /// <summary>Rewrites one command text (may hold several statements) from T-SQL into MariaDB's dialect.</summary>
-        public static string Translate(string sql)
+        /// <summary>
+        /// Rewrites one command text (may hold several statements) from T-SQL into MariaDB's dialect.
+        /// dateColumns: the DATE columns of each table (by table name), so that such a column compared with a
+        /// string or a parameter is compared as SQL Server does.
+        /// </summary>
+        public static string Translate(string sql, IDictionary<string, HashSet<string>> dateColumns = null)
         {
             if (string.IsNullOrWhiteSpace(sql))
             {
@@ -23,6 +27,7 @@ namespace SqlServerBridge
             }
             Catalog(t);
             Schema(t);
+            DateCompare(t, dateColumns);
             Functions(t);
             Top(t);
             SelectLists(t);
@@ -146,6 +151,42 @@ namespace SqlServerBridge
                     {
                         t[n] = new Tok(Kind.Word, "PROCEDURE");
                     }
+                }
+            }
+        }
+
+        // --- a DATE column compared with a string -----------------------------------------------------
+
+        static readonly HashSet<string> Comparisons = new HashSet<string> { "=", "<>", "!=", "<", ">", "<=", ">=" };
+
+        // SQL Server converts the string (or nvarchar parameter) to date, so '2026-12-14 10:30:00' equals the
+        // date 2026-12-14; MariaDB would compare both as datetime. The string side gets CAST(.. AS DATE) where
+        // the column is a DATE column of a table the text names.
+        static void DateCompare(List<Tok> t, IDictionary<string, HashSet<string>> dateColumns)
+        {
+            if (dateColumns == null)
+            {
+                return;
+            }
+            var cols = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            HashSet<string> found;
+            foreach (var x in t)
+            {
+                if (x.IsName && dateColumns.TryGetValue(x.Name, out found))
+                {
+                    cols.UnionWith(found);
+                }
+            }
+            for (int i = 0; i < t.Count && cols.Count > 0; i++)
+            {
+                int op = Next(t, i), v = Next(t, op);
+                if (!t[i].IsName || !cols.Contains(t[i].Name) || v >= t.Count || !Comparisons.Contains(t[op].Text))
+                {
+                    continue;
+                }
+                if (t[v].K == Kind.Str || (t[v].K == Kind.Word && t[v].Text.StartsWith("@")))
+                {
+                    Replace(t, v, v + 1, "CAST(" + t[v].Text + " AS DATE)");
                 }
             }
         }

@@ -201,6 +201,31 @@ namespace EvnoNor.Tests
         }
 
         [Fact]
+        public void Voucher_list_add_opens_the_voucher_of_the_chosen_type_and_method()
+        {
+            using (new MsgAnswer())
+            using (Form list = Open("lblS05F_BK_CTTien"))
+            {
+                Set(list, "cboLoaiPhieu", "CTK");
+                Set(list, "cboHinhThuc", "ZCQNH");
+                ScreenDriver.Click(list, "btnF3_Click");
+                using (Form pay = Application.OpenForms.OfType<S05T_ThuChiTien.S05F_PhieuChiTien>().Last())
+                {
+                    Assert.Equal("CTK", F<AdalineComboBox>(pay, "cboLoaiPhieu").aaValueCode);
+                    Assert.Equal("NH", F<string>(pay, "strHinhThuc"));
+                }
+                Set(list, "cboLoaiPhieu", "TCN");
+                Set(list, "cboHinhThuc", "");
+                ScreenDriver.Click(list, "btnF3_Click");
+                using (Form receipt = Application.OpenForms.OfType<S05T_ThuChiTien.S05F_PhieuThuTien>().Last())
+                {
+                    Assert.Equal("TCN", F<AdalineComboBox>(receipt, "cboLoaiPhieu").aaValueCode);
+                    Assert.Equal("TM", F<AdalineComboBox>(receipt, "cboHinhThuc").aaValueCode);
+                }
+            }
+        }
+
+        [Fact]
         public void Bank_notes_are_numbered_apart_and_listed_only_under_bank()
         {
             using (new MsgAnswer())

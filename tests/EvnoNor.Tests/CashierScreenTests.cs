@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using EvnoNor.Modules;
 using PrineVo;
+using S04_BanHang;
 using TalriRo;
 using Xunit;
 
@@ -27,31 +28,37 @@ namespace EvnoNor.Tests
             Db.QueryNonQuery("insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQKV', 'Khu ZQ', 99, 1, @P)", "@P", SqlDbType.NVarChar, printer);
             foreach (string sql in new[]
             {
-                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 15).Select(i => "('ZQKV', 'ZQB" + i + "')")),
+                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 31).Select(i => "('ZQKV', 'ZQB" + i + "')")),
                 "insert into S00T_LienKetBG(MaKV, MaThoiDiem, MaBG) values ('ZQKV', 'TD01', 'BG01')",
+                "insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQK2', 'Khu ZQ2', 98, 1, '" + printer + "')",
+                "insert into S00T_Ban(MaKV, MaBan) values ('ZQK2', 'ZQ2B1')",
+                "call S00S_Insert_DMBangGia('ZQBG', 'Giá ZQ2', '', 99)",
+                "insert into S00T_LienKetBG(MaKV, MaThoiDiem, MaBG) values ('ZQK2', 'TD01', 'ZQBG')",
                 "insert into S00T_NhomHang(MaNhom, TenNhom_V, STTu) values ('ZQN', 'Nhóm ZQ', 99)",
                 "insert into S00T_HangHoa(MaHang, TenHang_V, DVT, NhomHang, LoaiHH, CachTinhGiaVon, STTu, SuDung, TinhTonKho, HienThi, NgayTao) values " +
                     "('ZQM1', 'Cà phê ZQ', 'Ly', 'ZQN', 0, 'TB', 1, 1, 0, 1, NOW()), ('ZQM2', 'Bánh ZQ', 'Cái', 'ZQN', 0, 'TB', 2, 1, 0, 1, NOW())",
                 "delete from S00T_BangGia where MaHang like 'ZQ%'",
-                "insert into S00T_BangGia(MaHang, BG01) values ('ZQM1', 10000), ('ZQM2', 25000)"
+                "insert into S00T_BangGia(MaHang, BG01, ZQBG) values ('ZQM1', 10000, 8000), ('ZQM2', 25000, 20000)"
             })
                 Db.QueryNonQuery(sql);
         }
 
         public static void Clean()
         {
-            const string bills = "select ID1 from S04T_HOADONBAN_INFO where MaKV = 'ZQKV'";
-            const string tmp = "select ID1 from S04T_HOADONBAN_INFO_tmp where MaKV = 'ZQKV'";
+            const string bills = "select ID1 from S04T_HOADONBAN_INFO where MaKV in ('ZQKV', 'ZQK2')";
+            const string tmp = "select ID1 from S04T_HOADONBAN_INFO_tmp where MaKV in ('ZQKV', 'ZQK2')";
             foreach (string sql in new[]
             {
-                "delete from S04T_HOADONBAN_ITEM where ID1 in (" + bills + ")", "delete from S04T_HOADONBAN_INFO where MaKV = 'ZQKV'",
-                "delete from S04T_HOADONBAN_ITEM_tmp where ID1 in (" + tmp + ")", "delete from S04T_HOADONBAN_INFO_tmp where MaKV = 'ZQKV'",
+                "delete from S04T_HOADONBAN_ITEM where ID1 in (" + bills + ")", "delete from S04T_HOADONBAN_INFO where MaKV in ('ZQKV', 'ZQK2')",
+                "delete from S04T_HOADONBAN_ITEM_tmp where ID1 in (" + tmp + ")", "delete from S04T_HOADONBAN_INFO_tmp where MaKV in ('ZQKV', 'ZQK2')",
+                "delete from S04T_LogChuyenGopBan where KhuVucCu = 'ZQKV'",
                 "delete from S05T_ThuChiTien_TM where Field4 = 'ZQKV'", "delete from S05T_ThuChiTien where Field4 = 'ZQKV'",
                 "delete from S04T_DATPHONG where MaKV = 'ZQKV'", "delete from S00T_KhachHang where MaKH = 'ZQKH'",
                 "delete from S00T_ThietLapTienGioNgayThuong where MaKV = 'ZQKV'", "delete from S00T_ThietLapTienGioNgayLe_CuoiTuan where MaKV = 'ZQKV'",
                 "delete from S00T_BangGia where MaHang like 'ZQ%'", "delete from S00T_HangHoa where MaHang like 'ZQ%'",
-                "delete from S00T_NhomHang where MaNhom = 'ZQN'", "delete from S00T_LienKetBG where MaKV = 'ZQKV'",
-                "delete from S00T_Ban where MaKV = 'ZQKV'", "delete from S00T_KhuVuc where MaKV = 'ZQKV'"
+                "delete from S00T_NhomHang where MaNhom = 'ZQN'", "delete from S00T_LienKetBG where MaKV in ('ZQKV', 'ZQK2')",
+                "delete from S00T_Ban where MaKV in ('ZQKV', 'ZQK2')", "delete from S00T_KhuVuc where MaKV in ('ZQKV', 'ZQK2')",
+                "delete from S00T_DMBangGia where MaBG = 'ZQBG'", "alter table S00T_BangGia drop column if exists ZQBG"
             })
                 Db.QueryNonQuery(sql);
         }
@@ -237,12 +244,95 @@ namespace EvnoNor.Tests
             }
         }
 
+        [Fact]
+        public void Vip_card_stays_on_the_bill_when_its_table_is_picked_again()
+        {
+            Db.QueryNonQuery("insert into S07T_TheVip(MaThe, TenKH, NgayPhatHanh, NgayHetHan, DiemTichLuy, HeSoQuyDoiDiem, MucChietKhau, SuDung) " +
+                "values ('ZQVIP2', 'Khách ZQ', '2020-01-01', '2099-12-31', 0, 1000, 10, 1)");
+            try
+            {
+                using (var msg = new MsgAnswer(CloseDialogs))
+                using (Form f = Open())
+                {
+                    PickTable(f, "ZQB29");
+                    TypeDish(f, "ZQM2", "2");
+                    Call(f, "btnTheVip_Click", null, EventArgs.Empty);
+                    Form card = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "FrmThongTinTheVip");
+                    ScreenDriver.Field<AdalineComboBox>(card, "cboMaTheVip").aaValueCode = "ZQVIP2";
+                    Call(card, "btnF4_Click", null, EventArgs.Empty);
+                    PickTable(f, "ZQB30");
+                    PickTable(f, "ZQB29");
+                    Call(f, "btnF9_Click", null, EventArgs.Empty);
+                    Call(f, "btnF4_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("ZQVIP2", Bill("ZQB29").Rows[0]["MaTheVip"]);
+            }
+            finally
+            {
+                Db.QueryNonQuery("delete from S07T_TheVip where MaThe = 'ZQVIP2'");
+            }
+        }
+
+        [Fact]
+        public void New_customer_from_the_cashier_opens_a_blank_card_that_saves()
+        {
+            try
+            {
+                using (new MsgAnswer(CloseDialogs))
+                using (Form f = Open())
+                {
+                    Call(f, "cboMaKH_aaClickAddNew", null, EventArgs.Empty);
+                    Form card = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "S00F_KhachHang");
+                    var ma = ScreenDriver.Field<AdaTextBox>(card, "txtMaKH");
+                    ma.Text = "ZQKH";
+                    ScreenDriver.Field<AdaTextBox>(card, "txtTenKH_V").Text = "Khách mới ZQ";
+                    Assert.True(ScreenDriver.Field<AdaTextBox>(card, "txtTenKH_V").Enabled);
+                    Call(card, "btnF4_Click", null, EventArgs.Empty);
+                    card.Close();
+                }
+                Assert.Equal("Khách mới ZQ", Db.QueryScalar("select TenKH_V from S00T_KhachHang where MaKH = (select max(MaKH) from S00T_KhachHang where TenKH_V = 'Khách mới ZQ')"));
+            }
+            finally
+            {
+                Db.QueryNonQuery("delete from S00T_KhachHang where TenKH_V = 'Khách mới ZQ'");
+            }
+        }
+
+        [Fact]
+        public void Karaoke_hourly_charge_needs_a_table()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open("KARA"))
+            {
+                long before = Convert.ToInt64(Db.QueryScalar("select count(*) from S04T_HOADONBAN_INFO_tmp"));
+                ScreenDriver.Field<CheckBox>(f, "chkTinhGio").Checked = true;
+                Call(f, "chkTinhGio_Click", null, EventArgs.Empty);
+                Assert.StartsWith("Bạn chưa chọn phòng", Assert.Single(msg.Texts).Trim());
+                Assert.Equal(before, Convert.ToInt64(Db.QueryScalar("select count(*) from S04T_HOADONBAN_INFO_tmp")));
+            }
+        }
+
+        [Fact]
+        public void Cup_label_button_prints_the_bill_lines()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB31");
+                DoubleClickDish(f, "ZQM1");
+                ScreenDriver.Field<Button>(f, "btnInTemLy").PerformClick();
+                Form labels = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "S04F_InLy");
+                Assert.Equal(ScreenDriver.Field<AdaTextBox>(f, "txtID1").Text, labels.GetType().GetProperty("ID1").GetValue(labels));
+                labels.Close();
+            }
+        }
+
         /// <summary>Mở khung chuyển/gộp bàn, chọn bàn đích và thực hiện.</summary>
-        static void MoveTo(Form f, string maBan, bool gop)
+        static void MoveTo(Form f, string maBan, bool gop, string maKV = "ZQKV")
         {
             ScreenDriver.Field<RadioButton>(f, gop ? "rabGopBan" : "radChuyenBan").Checked = true;
             Call(f, "lnkChuyenGopBan_Click", null, EventArgs.Empty);
-            ScreenDriver.Field<AdalineComboBox>(f, "cboKhuVucChuyen").aaValueCode = "ZQKV";
+            ScreenDriver.Field<AdalineComboBox>(f, "cboKhuVucChuyen").aaValueCode = maKV;
             Call(f, "cboKhuVucChuyen_aaItemSelected", null, EventArgs.Empty);
             ScreenDriver.Field<AdalineComboBox>(f, "cboBanChuyen").aaValueCode = maBan;
             Call(f, "lnkThucHienChuyenBan_LinkClicked", null, null);
@@ -272,6 +362,39 @@ namespace EvnoNor.Tests
                 Call(f, "lnkChuyenGopBan_Click", null, EventArgs.Empty);
                 Assert.Equal("Bàn đã in thanh toán, không được phép chuyển gộp bàn.", Assert.Single(msg.Texts).Trim());
             }
+        }
+
+        [Fact]
+        public void Move_and_merge_into_another_price_area_reprice_the_goods_amount()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB17");
+                TypeDish(f, "ZQM1", "2");
+                MoveTo(f, "ZQ2B1", false, "ZQK2");
+                PickTable(f, "ZQB18");
+                TypeDish(f, "ZQM2", "1");
+                MoveTo(f, "ZQ2B1", true, "ZQK2");
+            }
+            DataTable lines = Db.QueryReturnTable("select i.MaHang, i.GiaBan, i.SoLuong, i.TienHang from S04T_HOADONBAN_ITEM_tmp i join S04T_HOADONBAN_INFO_tmp h on h.ID1 = i.ID1 where h.MaKV = 'ZQK2' order by i.MaHang");
+            Assert.Equal(new[] { "ZQM1 8000 2 16000", "ZQM2 20000 1 20000" }, lines.Rows.Cast<DataRow>().Select(r =>
+                r[0] + " " + Convert.ToDouble(r[1]) + " " + Convert.ToDouble(r[2]) + " " + Convert.ToDouble(r[3])));
+        }
+
+        [Fact]
+        public void Merge_log_records_the_table_merged_away()
+        {
+            using (var msg = new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB20");
+                DoubleClickDish(f, "ZQM2");
+                PickTable(f, "ZQB19");
+                DoubleClickDish(f, "ZQM1");
+                MoveTo(f, "ZQB20", true);
+            }
+            Assert.Equal("ZQB19 ZQKV ZQB20 ZQKV", Db.QueryScalar("select concat_ws(' ', MaBanCu, KhuVucCu, MaBanMoi, KhuVucMoi) from S04T_LogChuyenGopBan where MaBanMoi = 'ZQB20' and Loai = 'GopBan'"));
         }
 
         [Fact]
@@ -504,10 +627,122 @@ namespace EvnoNor.Tests
                 ScreenDriver.Field<AdaDateTimePicker>(booking, "dtpNgayVao").Value = DateTime.Today.AddDays(2);
                 Call(booking, "btnF4_Click", null, EventArgs.Empty);
                 booking.Close();
-                DataRow dp = Db.QueryReturnTable("select * from S04T_DATPHONG where MaKV = 'ZQKV'").Rows.Cast<DataRow>().Single();
+                DataRow dp = Db.QueryReturnTable("select * from S04T_DATPHONG where MaKV = 'ZQKV' and MaBan = 'ZQB12'").Rows.Cast<DataRow>().Single();
                 Assert.Equal("ZQB12", dp["MaBan"]);
                 Assert.Equal(300000m, Convert.ToDecimal(dp["TienCoc"]));
             }
+        }
+
+        static void Book(string maBan, string maKH)
+        {
+            Db.QueryNonQuery("insert into S04T_DATPHONG(MaKV, MaBan, MaKH, KhachHoTen, NgayLap, NgayHT, NgayVao, NgayRa, TrangThai) values ('ZQKV', @B, @KH, 'Khách đặt ZQ', NOW(), NOW(), NOW(), NOW() + interval 1 day, 0)",
+                "@B", SqlDbType.NVarChar, maBan, "@KH", SqlDbType.NVarChar, maKH);
+        }
+
+        /// <summary>Nhận phòng theo giờ như chọn "Ở Theo Giờ" rồi trả lời Có.</summary>
+        static void CheckInByHour(Form f, string maBan)
+        {
+            PickTable(f, maBan);
+            ScreenDriver.Field<RadioButton>(f, "radLoaiThueGio").Checked = true;
+            Call(f, "radLoaiThueGio_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void Hotel_room_reopens_whole_with_its_rental_type_and_check_in_time()
+        {
+            using (new MsgAnswer(CloseDialogs))
+            using (Form f = Open("HOTEL"))
+            {
+                CheckInByHour(f, "ZQB21");
+                PickTable(f, "ZQB22");
+                PickTable(f, "ZQB21");
+                Assert.Equal("Giờ vào: " + Convert.ToDateTime(Bill("ZQB21", "S04T_HOADONBAN_INFO_tmp").Rows[0]["Field3"]).ToString("dd/MM/yyyy HH:mm"),
+                    ScreenDriver.Field<Control>(f, "lblGioVao").Text);
+                Assert.True(ScreenDriver.Field<RadioButton>(f, "radLoaiThueGio").Checked);
+                Assert.StartsWith("ZQB21 - ", ScreenDriver.Field<Control>(f, "Label6").Text);
+            }
+        }
+
+        [Fact]
+        public void Hotel_empty_room_after_a_checked_in_one_starts_blank_and_is_not_saved()
+        {
+            using (new MsgAnswer(CloseDialogs))
+            using (Form f = Open("HOTEL"))
+            {
+                CheckInByHour(f, "ZQB23");
+                PickTable(f, "ZQB24");
+                Assert.False(ScreenDriver.Field<CheckBox>(f, "chkTinhGio").Checked);
+                PickTable(f, "ZQB25");
+                Assert.Empty(Bill("ZQB24", "S04T_HOADONBAN_INFO_tmp").Rows);
+            }
+        }
+
+        [Fact]
+        public void Hotel_booked_room_checks_in_from_its_booking()
+        {
+            bool picked = false;
+            using (new MsgAnswer(d =>
+            {
+                if (d.GetType().Name != "FrmDatPhong")
+                    d.Close();
+                else if (!picked)
+                {
+                    picked = true;
+                    d.BeginInvoke(new Action(() => Call(d, "btnChonDatPhong_Click", null, EventArgs.Empty)));
+                }
+            }))
+            using (Form f = Open("HOTEL"))
+            {
+                PickTable(f, "ZQB16");
+                // The booking and its new customer come after the screen has loaded its lists.
+                Db.QueryNonQuery("insert into S00T_KhachHang(MaKH, TenKH_V, LoaiKH, SuDung) values ('ZQKH', 'Khách đặt ZQ', 4, 1)");
+                Book("ZQB16", "ZQKH");
+                ScreenDriver.Field<CheckBox>(f, "chkTinhGio").Checked = true;
+                Call(f, "chkTinhGio_Click", null, EventArgs.Empty);
+            }
+            Assert.True(picked);
+            DataRow bill = Bill("ZQB16", "S04T_HOADONBAN_INFO_tmp").Rows.Cast<DataRow>().Single();
+            Assert.Equal("ZQKH", bill["MaKH"]);
+            Assert.Equal(1, Convert.ToInt32(bill["TinhGio"]));
+            Assert.Equal(2, Convert.ToInt32(Db.QueryScalar("select TrangThai from S04T_DATPHONG where MaKV = 'ZQKV' and MaBan = 'ZQB16'")));
+        }
+
+        [Fact]
+        public void Booking_list_delete_cancels_the_booking()
+        {
+            Book("ZQB26", "KhachLe");
+            using (new MsgAnswer(CloseDialogs))
+            using (var f = new S04F_BK_DatPhong())
+            {
+                f.Show();
+                Call(f, "btnF6_Click", null, EventArgs.Empty);
+                var g = ScreenDriver.Field<AdaGrid>(f, "g");
+                g.Row = Enumerable.Range(1, g.Rows.Count - 1).First(r => Convert.ToString(g[r, "MaBan"]) == "ZQB26");
+                Call(f, "btnF5_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(1, Convert.ToInt32(Db.QueryScalar("select TrangThai from S04T_DATPHONG where MaKV = 'ZQKV' and MaBan = 'ZQB26'")));
+        }
+
+        [Fact]
+        public void Hotel_bill_is_kept_under_the_cashier_and_a_merge_logs_the_old_room()
+        {
+            using (new MsgAnswer(CloseDialogs))
+            using (Form f = Open("HOTEL"))
+            {
+                CheckInByHour(f, "ZQB27");
+                Assert.Equal(PrineVo.GlobalRequest.Request.User, Bill("ZQB27", "S04T_HOADONBAN_INFO_tmp").Rows[0]["MaNVLap"]);
+                CheckInByHour(f, "ZQB28");
+                PickTable(f, "ZQB27");
+                var pnl = ScreenDriver.Field<S04F_HoaDonBanKS_ChuyenGopPhong>(f, "pnlChuyenGop");
+                pnl.rabGopBan.Checked = true;
+                Call(f, "lnkChuyenGopBan_Click", null, EventArgs.Empty);
+                pnl.cboKhuVucChuyen.aaValueCode = "ZQKV";
+                Call(f, "cboKhuVucChuyen_aaItemSelected", null, EventArgs.Empty);
+                pnl.cboBanChuyen.aaValueCode = "ZQB28";
+                Call(f, "lnkThucHienChuyenBan_LinkClicked", null, EventArgs.Empty);
+                Assert.StartsWith("ZQB28 - ", ScreenDriver.Field<Control>(f, "Label6").Text);
+            }
+            Assert.Equal("ZQB27 ZQKV ZQB28 ZQKV", Db.QueryScalar("select concat_ws(' ', MaBanCu, KhuVucCu, MaBanMoi, KhuVucMoi) from S04T_LogChuyenGopBan where MaBanMoi = 'ZQB28' and Loai = 'GopBan'"));
         }
 
         [Fact]

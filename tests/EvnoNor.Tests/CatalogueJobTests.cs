@@ -249,6 +249,31 @@ namespace EvnoNor.Tests
         }
 
         [Fact]
+        public void Area_bill_printer_is_picked_from_the_printer_list_and_saved()
+        {
+            string z = Zd();
+            string printer = AdalineSetting.LayDSMayIn()[0].ToString();
+            try
+            {
+                using (new MsgAnswer())
+                using (Form f = Open(SydaraModType.DanhMuc, "lblS012_KhuVuc"))
+                {
+                    AdaGrid g = F<AdaGrid>(f, "g");
+                    int r = AddRow(g, "MaKV", z, "TenKV_V", "Khu in");
+                    g.StartEditing(r, g.Cols["MayIn"].Index);
+                    ((ComboBox)g.Editor).SelectedItem = printer;
+                    g.FinishEditing(false);
+                    ScreenDriver.Click(f, "btnF4_Click");
+                }
+                Assert.Equal(printer, Scalar("select MayIn from S00T_KhuVuc where MaKV = @Ma", z));
+            }
+            finally
+            {
+                DropAreas(z);
+            }
+        }
+
+        [Fact]
         public void Selling_periods_save_with_their_hour_and_minute()
         {
             string z = Zd();
@@ -337,6 +362,62 @@ namespace EvnoNor.Tests
             {
                 Db.QueryNonQuery("delete from S00T_KhachHang where MaKH = @Ma", "@Ma", SqlDbType.NVarChar, code);
                 Db.QueryNonQuery("update sys_Counter set SoID1 = @So where MaCounter = @Ma", "@So", SqlDbType.BigInt, so, "@Ma", SqlDbType.NVarChar, counter);
+            }
+        }
+
+        [Fact]
+        public void Partner_card_new_record_starts_blank_after_a_saved_one()
+        {
+            var codes = new List<string>();
+            try
+            {
+                using (new MsgAnswer())
+                using (Form f = Open(SydaraModType.DanhMuc, "lblS002_DoiTac"))
+                {
+                    F<AdaTextBox>(f, "txtTenKH_V").Text = "Khách ZD một";
+                    F<AdaTextBox>(f, "txtTenKH_E").Text = "Guest ZD";
+                    F<AdaTextBox>(f, "txtDienThoai").Text = "0901";
+                    F<AdaTextBox>(f, "txtDiaChi").Text = "Huế";
+                    ScreenDriver.Click(f, "btnF4_Click");
+                    codes.Add(F<AdaTextBox>(f, "txtMaKH").Text);
+                    ScreenDriver.Click(f, "btnF3_Click");
+                    F<AdaTextBox>(f, "txtTenKH_V").Text = "Khách ZD hai";
+                    ScreenDriver.Click(f, "btnF4_Click");
+                    codes.Add(F<AdaTextBox>(f, "txtMaKH").Text);
+                }
+                DataRow second = Db.QueryReturnTable("select * from S00T_KhachHang where MaKH = @Ma", "@Ma", SqlDbType.NVarChar, codes[1]).Rows[0];
+                Assert.Equal("", Convert.ToString(second["DienThoai"]) + second["DiaChi"] + second["TenKH_E"]);
+                Assert.Equal(1, Convert.ToInt32(second["SuDung"]));
+            }
+            finally
+            {
+                foreach (string c in codes)
+                    Db.QueryNonQuery("delete from S00T_KhachHang where MaKH = @Ma", "@Ma", SqlDbType.NVarChar, c);
+            }
+        }
+
+        [Fact]
+        public void Item_list_delete_puts_the_item_out_of_use()
+        {
+            string z = Zd();
+            Db.QueryNonQuery("insert into S00T_HangHoa(MaHang, TenHang_V, DVT, LoaiHH, SuDung, TinhTonKho, HienThi) values (@Ma, 'Món xóa ZD', 'Ly', 0, 1, 1, 1)", "@Ma", SqlDbType.NVarChar, z);
+            try
+            {
+                using (new MsgAnswer())
+                using (Form list = Open(SydaraModType.DanhMuc, "lblS009_DSHangHoa"))
+                {
+                    ScreenDriver.Click(list, "btnF6_Click");
+                    AdaGrid g = F<AdaGrid>(list, "g");
+                    g.Row = RowOf(g, "MaHang", z);
+                    ScreenDriver.Click(list, "btnF5_Click");
+                    ScreenDriver.Click(list, "btnF6_Click");
+                    Assert.False(g.Rows[RowOf(g, "MaHang", z)].Visible);
+                }
+                Assert.Equal("0 0 0", Scalar("select concat_ws(' ', SuDung, TinhTonKho, HienThi) from S00T_HangHoa where MaHang = @Ma", z));
+            }
+            finally
+            {
+                Del("S00T_HangHoa", "MaHang", z);
             }
         }
 

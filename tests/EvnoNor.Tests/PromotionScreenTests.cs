@@ -200,6 +200,75 @@ namespace EvnoNor.Tests
         }
 
         [Fact]
+        public void InvoicePromotionWithoutNameAndLinesIsRefusedWithItsReasons()
+        {
+            long before = Convert.ToInt64(Db.QueryScalar("select count(*) from S07T_KhuyenMai"));
+            using (var msg = new MsgAnswer())
+            {
+                Form f = Open(SydaraModType.KhuyenMai, "lblS604_KMTheoHD");
+                ScreenDriver.Click(f, "btnF4_Click");
+                f.Close();
+                string text = msg.Texts[0];
+                Assert.Contains("Chưa nhập tên khuyến mãi.", text);
+                Assert.Contains("Lưới dữ liệu không có chi tiết.", text);
+            }
+            Assert.Equal(before, Convert.ToInt64(Db.QueryScalar("select count(*) from S07T_KhuyenMai")));
+        }
+
+        [Theory]
+        [InlineData("lblS604_KMTheoHD")]
+        [InlineData("lblS605_KMTheoHangHoa")]
+        [InlineData("lblS603_KMTangHang")]
+        public void SavedPromotionCodeIsCountedSoTheNextNewOneGetsAnother(string key)
+        {
+            using (new MsgAnswer())
+            {
+                Form f = Open(SydaraModType.KhuyenMai, key);
+                string proposed = F<AdaTextBox>(f, "txtID2").Text;
+                F<AdaTextBox>(f, "txtTenKM_V").Text = "ZK mã đề xuất";
+                if (key == "lblS603_KMTangHang")
+                {
+                    F<AdaTextBox>(f, "txtNhomKM").Text = "1";
+                    F<AdalineComboBox>(f, "cboMaHang").aaValueCode = "ZKH1";
+                    ScreenDriver.Click(f, "btnChonNhanh_Click");
+                }
+                else
+                {
+                    DataTable dt = F<DataTable>(f, "dtItem");
+                    dt.Rows.Add(dt.NewRow());
+                    Edit(f, 1, key == "lblS604_KMTheoHD" ? "TuGiaTri" : "MaHang", key == "lblS604_KMTheoHD" ? (object)0 : "ZKH1");
+                    Edit(f, 1, "CK", 5);
+                }
+                ScreenDriver.Click(f, "btnF4_Click");
+                Assert.Equal(proposed, Scalar("select ID2 from S07T_KhuyenMai where ID1 = @Ma", F<AdaTextBox>(f, "txtID1").Text));
+                ScreenDriver.Click(f, "btnF3_Click");
+                Assert.NotEqual(proposed, F<AdaTextBox>(f, "txtID2").Text);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void NewVipCardStartsBlankAfterASavedOne()
+        {
+            using (new MsgAnswer())
+            {
+                Form card = Open(SydaraModType.KhuyenMai, "lblS601_TheVIP");
+                F<AdaTextBox>(card, "txtMaThe").Text = "ZKV7";
+                F<AdaTextBox>(card, "txtTenThe_V").Text = "Thẻ ZK";
+                F<AdaTextBox>(card, "txtTenKH").Text = "Khách ZK";
+                F<AdaTextBox>(card, "txtDiaChi").Text = "Huế";
+                F<AdaTextBox>(card, "txtDienThoai").Text = "0907";
+                F<AdaDateTimePicker>(card, "dtpSinhNhat").Value = new DateTime(1990, 5, 1);
+                ScreenDriver.Click(card, "btnF4_Click");
+                ScreenDriver.Click(card, "btnF3_Click");
+                Assert.Equal("", F<AdaTextBox>(card, "txtTenKH").Text + F<AdaTextBox>(card, "txtDiaChi").Text + F<AdaTextBox>(card, "txtDienThoai").Text);
+                Assert.True(F<AdaDateTimePicker>(card, "dtpSinhNhat").IsEmpty);
+                Assert.True(F<AdaCheckBox>(card, "chkSuDung").Checked);
+                card.Close();
+            }
+        }
+
+        [Fact]
         public void ItemPromotionSavesLinesReopensAndCancels()
         {
             string id1;

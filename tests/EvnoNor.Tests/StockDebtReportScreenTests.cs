@@ -33,6 +33,11 @@ namespace EvnoNor.Tests
         // ("control=value;..."), presses F6 and returns what the grid shows.
         static DataTable Load(SydaraModType module, string key, string filters)
         {
+            return Load(module, key, filters, f => (DataTable)ScreenDriver.Field<AdaGrid>(f, "g").DataSource);
+        }
+
+        static T Load<T>(SydaraModType module, string key, string filters, Func<Form, T> read)
+        {
             new ModuleConfig().Load();
             var screen = ScreenManager.Get(module);
             var item = screen.TopItems.Concat(screen.BottomItems).Concat(screen.RightItems).First(i => i.Key == key);
@@ -51,7 +56,7 @@ namespace EvnoNor.Tests
                         ((Control)c).Text = p[1];
                 }
                 ScreenDriver.Click(f, "btnF6_Click");
-                var t = (DataTable)ScreenDriver.Field<AdaGrid>(f, "g").DataSource;
+                T t = read(f);
                 f.Close();
                 return t;
             }
@@ -91,6 +96,25 @@ namespace EvnoNor.Tests
             DataTable t = Load(module, key, filters);
             string[] cols = columns.Split(',');
             Assert.Equal(expected, string.Join(" | ", t.Rows.Cast<DataRow>().Select(r => string.Join(" ", cols.Select(c => Text(r[c]))))));
+        }
+
+        [Fact]
+        public void Payables_detail_closing_balance_is_the_opening_plus_the_movement()
+        {
+            Assert.Equal("2480", Load(SydaraModType.CongNo, "lblS321_BCCongNoPhaiTraCTiet", "cboMaNCC=ZTNCC", f => ScreenDriver.Field<Control>(f, "tlstxt1").Text));
+        }
+
+        // The totals row (the grid's last row) adds the movement column and leaves the running balance blank.
+        [Theory]
+        [InlineData(SydaraModType.ThuChi, "lblS111_SoQuyNganHang", "cboHinhThuc=ZTNH", "PSNo,SoDu", "400 ")]
+        [InlineData(SydaraModType.Kho, "lblS410_SoChiTietHH", "cboMaHang=ZTNVL;cboMaKho=ZTK2", "SLNhap,SLTon,TienTon", "5  ")]
+        public void Totals_row_adds_the_movements_but_not_the_running_balance(SydaraModType module, string key, string filters, string columns, string expected)
+        {
+            Assert.Equal(expected, Load(module, key, filters, f =>
+            {
+                AdaGrid g = ScreenDriver.Field<AdaGrid>(f, "g");
+                return string.Join(" ", columns.Split(',').Select(c => Text(g[g.Rows.Count - 1, c])));
+            }));
         }
     }
 }

@@ -348,6 +348,50 @@ namespace EvnoNor.Tests
         }
 
         [Fact]
+        public void CostCalculationBringsEachRepricedVoucherTotalToItsLines()
+        {
+            using (StockData d = new StockData())
+            using (MsgAnswer m = new MsgAnswer())
+            {
+                // April 2001: receipt 4 × 1000 and 6 × 1500 (average 1300); an issue of 2 + 1 and a transfer of 3, unpriced.
+                StockData.Sql("insert into S01T_PhieuNXCKho_INFO (ID1, ID2, LoaiNX, LoaiCT, NgayHT, KhoNhap, KhoXuat, TongTien, Huy) values " +
+                              "('T" + d.Tag + "N', 'T', 0, 'NK', '2001-04-02', '" + d.Kho1 + "', null, 13000, 0), ('T" + d.Tag + "X', 'T', 1, 'XK', '2001-04-05', null, '" + d.Kho1 + "', 0, 0), " +
+                              "('T" + d.Tag + "C', 'T', 2, 'CK', '2001-04-06', '" + d.Kho2 + "', '" + d.Kho1 + "', 0, 0)");
+                StockData.Sql("insert into S01T_PhieuNXCKho_ITEM (ID1, LoaiNX, MaHang, MaKho, SoLuong, GiaVon, ThanhTien, Huy) values " +
+                              "('T" + d.Tag + "N', 0, '" + d.Hang + "', '" + d.Kho1 + "', 4, 1000, 4000, 0), ('T" + d.Tag + "N', 0, '" + d.Hang + "', '" + d.Kho1 + "', 6, 1500, 9000, 0), " +
+                              "('T" + d.Tag + "X', 1, '" + d.Hang + "', '" + d.Kho1 + "', 2, 0, 0, 0), ('T" + d.Tag + "X', 1, '" + d.Hang + "', '" + d.Kho1 + "', 1, 0, 0, 0), " +
+                              "('T" + d.Tag + "C', 2, '" + d.Hang + "', '" + d.Kho1 + "', 3, 0, 0, 0)");
+                Form f = StockData.Open(SydaraModType.Kho, "lblS404_1TinhGiaVon");
+                StockData.F<NumericUpDown>(f, "numNam").Value = 2001;
+                StockData.F<NumericUpDown>(f, "numTuThang").Value = 4;
+                StockData.F<NumericUpDown>(f, "numDenThang").Value = 4;
+                ScreenDriver.Click(f, "btnTinh_Click");
+                Assert.Equal(3900m, StockData.Dec("select TongTien from S01T_PhieuNXCKho_INFO where ID1 = 'T" + d.Tag + "X'"));
+                Assert.Equal(3900m, StockData.Dec("select TongTien from S01T_PhieuNXCKho_INFO where ID1 = 'T" + d.Tag + "C'"));
+            }
+        }
+
+        [Fact]
+        public void StockCountTakesTheCountedQuantityTypedInTheGridOnly()
+        {
+            using (StockData d = new StockData())
+            using (MsgAnswer m = new MsgAnswer())
+            {
+                StockData.Sql("insert into S01T_PhieuNXCKho_INFO (ID1, ID2, LoaiNX, LoaiCT, NgayHT, KhoNhap, Huy) values ('T" + d.Tag + "N', 'T', 0, 'NK', NOW() - INTERVAL 1 DAY, '" + d.Kho1 + "', 0)");
+                StockData.Sql("insert into S01T_PhieuNXCKho_ITEM (ID1, LoaiNX, MaHang, MaKho, SoLuong, GiaVon, ThanhTien, Huy) values ('T" + d.Tag + "N', 0, '" + d.Nvl1 + "', '" + d.Kho1 + "', 10, 100, 1000, 0)");
+                Form f = StockData.Open(SydaraModType.Kho, "lblS412_BCKiemKe");
+                StockData.F<AdalineComboBox>(f, "cboMaKho").aaValueCode = d.Kho1;
+                ScreenDriver.Click(f, "btnF6_Click_1");
+                C1FlexGrid g = StockData.F<C1FlexGrid>(f, "g");
+                int r = StockData.Rows(g, "MaHang", d.Nvl1).Single();
+                ScreenDriver.Type(g, r, "TonTT", "7");
+                Assert.Equal(-3m, Convert.ToDecimal(g[r, "ChenhLech"]));
+                g.StartEditing(r, g.Cols["TonLT"].Index);
+                Assert.Null(g.Editor);
+            }
+        }
+
+        [Fact]
         public void StockCountMakesSurplusReceiptAndShortageIssueAfterWhichNothingDiffers()
         {
             using (StockData d = new StockData())

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Data;
 using System.Linq;
 using PrineVo;
@@ -36,6 +38,29 @@ namespace EvnoNor.Tests
             finally
             {
                 Db.QueryNonQuery("drop table if exists T_RunScript");
+            }
+        }
+
+        [Fact]
+        public void Saved_connection_keeps_its_database_when_none_is_picked()
+        {
+            var file = XmlHelper.SettingFile;
+            var saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                DbManager.WriteSetting("Data Source=127.0.0.1,3310;Initial Catalog=EvnoNor;User ID=sa;Password=sa");
+                using (new MsgAnswer())
+                using (var frm = new FrmDbManager())
+                {
+                    frm.Show();
+                    frm.GetType().GetMethod("SaveSetting", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                }
+                Assert.Equal("EvnoNor", TalriRoData.DbConfig.ConnectionBuilder().InitialCatalog);
+            }
+            finally
+            {
+                if (saved == null) File.Delete(file);
+                else File.WriteAllText(file, saved);
             }
         }
 

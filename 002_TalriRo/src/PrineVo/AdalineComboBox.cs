@@ -284,6 +284,13 @@ namespace PrineVo
                 EnsureLoaded();
                 string code = (value ?? "").Trim();
                 int found = Find(code);
+                if (found < 0 && code.Length > 0 && storeName != null && storeReloadOnDropDown)
+                {
+                    // A list that reloads on drop-down may lack a code added since it was loaded.
+                    storeDirty = true;
+                    EnsureLoaded();
+                    found = Find(code);
+                }
                 // A code that is not (yet) in the list is kept and selected when the items arrive.
                 pendingCode = found < 0 && code.Length > 0 ? code : null;
                 if (found < 0)

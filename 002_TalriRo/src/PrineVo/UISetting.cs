@@ -23,9 +23,22 @@ namespace PrineVo
         {
         }
 
+        /// <summary>
+        /// Làm trống các ô nhập dữ liệu của màn hình như lúc mới mở (ô chữ rỗng, ô số 0, ô chọn và ô
+        /// đánh dấu bỏ chọn; ô có Tag chứa "N" và ô ngày giữ nguyên) để màn hình ghi giá trị mặc định
+        /// của bản ghi mới sau đó.
+        /// </summary>
         public static void RefreshDataOnControl( Control form )
         {
-            if ( form != null && !form.IsDisposed ) form.Refresh();
+            if ( form == null || form.IsDisposed ) return;
+            foreach ( var c in AllControls( form ) )
+            {
+                if ( DataUtil.KiemTraKyTuTrongChuoi( "N", Convert.ToString( c.Tag ) ) ) continue;
+                if ( c is AdaTextBox txt ) txt.Text = txt.aaOnlyNumber ? "0" : "";
+                else if ( c is AdalineComboBox cbo ) cbo.SetValueQuiet( "" );
+                else if ( c is CheckBox chk ) chk.Checked = false;
+            }
+            form.Refresh();
         }
 
         static IEnumerable<Control> AllControls( Control container )

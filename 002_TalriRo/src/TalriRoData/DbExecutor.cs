@@ -17,6 +17,8 @@ namespace TalriRoData
     {
         /// <summary>Tham số của thủ tục theo thứ tự khai báo, theo "database.thủ tục".</summary>
         static readonly ConcurrentDictionary<string, string[]> procParams = new ConcurrentDictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>Cột kiểu DATE của mỗi bảng, theo database (SQL Server so sánh cột date với chuỗi theo ngày).</summary>
+        static readonly ConcurrentDictionary<string, IDictionary<string, HashSet<string>>> dateColumns = new ConcurrentDictionary<string, IDictionary<string, HashSet<string>>>(StringComparer.OrdinalIgnoreCase);
         static readonly Regex identifier = new Regex(@"^(dbo\.)?([A-Za-z_][A-Za-z0-9_]*)$", RegexOptions.IgnoreCase);
 
         MySqlConnection connection;
@@ -162,7 +164,7 @@ namespace TalriRoData
 
         MySqlCommand TextCommand(string sql, IEnumerable<KeyValuePair<string, object>> pars)
         {
-            var cmd = NewCommand(SqlServerBridge.TSql.Translate(sql));
+            var cmd = NewCommand(SqlServerBridge.TSql.Translate(sql, DateColumns()));
             foreach (var p in pars)
             {
                 cmd.Parameters.AddWithValue("@" + p.Key.TrimStart('@'), p.Value);
@@ -213,6 +215,25 @@ namespace TalriRoData
                     }
                 }
                 return list.ToArray();
+            });
+        }
+
+        IDictionary<string, HashSet<string>> DateColumns()
+        {
+            return dateColumns.GetOrAdd(connection.Database ?? "", key =>
+            {
+                var map = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+                using (var cmd = NewCommand("SELECT TABLE_NAME, COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND DATA_TYPE = 'date'"))
+                using (var reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        HashSet<string> cols;
+                        if (!map.TryGetValue(reader.GetString(0), out cols)) map[reader.GetString(0)] = cols = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                        cols.Add(reader.GetString(1));
+                    }
+                }
+                return map;
             });
         }
 

@@ -161,6 +161,8 @@ namespace ToolDatabase
         private void SaveSetting()
         {
             var config = CurrentConfig();
+            // No database picked in the list: the saved connection keeps its current one.
+            if (string.IsNullOrEmpty(config.Database)) config.Database = TalriRoData.DbConfig.ConnectionBuilder().InitialCatalog;
             DbManager.WriteSetting(config.ServerConnectString());
             if (!string.IsNullOrEmpty(config.Database)) DbManager.UpdateDbName(config.FileName, config.Database);
             DbManager.UpdateLocalPipe(config.Server);

@@ -398,6 +398,8 @@ namespace S00_DanhMuc
                     db.ExecNonQuery("delete S00T_HangHoa_DVT where MaHang=@MaHang", "@MaHang", SqlDbType.NVarChar, MaHang);
                     db.ExecNonQuery("delete S00T_HangHoa_MaBo where MaHangCha=@MaHang", "@MaHang", SqlDbType.NVarChar, MaHang);
                     db.ExecNonQuery("delete S00T_DMGiaBan_Item where MaHang=@MaHang", "@MaHang", SqlDbType.NVarChar, MaHang);
+                    // The item row stays for the vouchers that hold its code, out of use.
+                    db.ExecNonQuery("update S00T_HangHoa set SuDung = 0,TinhTonKho = 0,HienThi = 0 where MaHang=@MaHang", "@MaHang", SqlDbType.NVarChar, MaHang);
                     db.Commit();
                 }
                 catch

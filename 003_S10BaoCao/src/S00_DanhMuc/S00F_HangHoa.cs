@@ -352,7 +352,6 @@ namespace S00_DanhMuc
         private void Delete()
         {
             BillDanhMuc.HangHoaDelete(txtMaHang.Text);
-            Db.QueryNonQuery("update S00T_HangHoa set SuDung = 0,TinhTonKho = 0,HienThi = 0 where MaHang=@MaHang", "@MaHang", SqlDbType.NVarChar, txtMaHang.Text);
         }
 
         private void NewMode()

@@ -378,6 +378,10 @@ namespace S00_DanhMuc
                 drInfo = dtInfo.NewRow();
                 Mode = Status_Form.AddNew;
                 dtInfo.Rows.Add(drInfo);
+                // A new record starts blank, in use.
+                UISetting.RefreshDataOnControl(this);
+                chkSuDung.Checked = true;
+                dtpSinhNhat.Value = AdaDateTimePicker.EmptyDate;
                 // This is only a preview shown to the user; Save fetches the value again inside
                 // the transaction when sdCT is set.
                 txtMaKH.Text = GetCongTo();

@@ -93,9 +93,9 @@ namespace S00_DanhMuc
         }
         void LayThongTinMayIn()
         {
-            // The printer list is read from the machine at load time, so printers installed later
-            // appear only after reopening the form.
-            System.Drawing.Printing.PrinterSettings.StringCollection strInstallPrinter = PrinterSettings.InstalledPrinters;
+            // The printer list is read at load time (installed printers, or the preview printer when
+            // none is installed), so printers installed later appear only after reopening the form.
+            System.Collections.ArrayList strInstallPrinter = AdalineSetting.LayDSMayIn();
             int dem = 0;
             while (dem <= strInstallPrinter.Count - 1)
             {

@@ -249,6 +249,11 @@ namespace S01_Kho
 		private void FormatGrid()
 		{
 			g.SetFormatGrid("S01F_BK_KiemKe.g", 3);
+			// The counted quantity is typed (and the row ticked as counted) in the grid; the other
+			// columns stay read-only.
+			g.AllowEditing = true;
+			for (int i = g.Cols.Fixed; i < g.Cols.Count; i++)
+				g.Cols[i].AllowEditing = g.Cols[i].Name == "TonTT" || g.Cols[i].Name == "DaKiemKe";
 		}
 
 		private void DoDLVaoLuoi()

@@ -235,9 +235,9 @@ namespace S04_BanHang
                 {
                     cnn.BeginTransaction();
                     // Cancelling is a status change: the row stays in S04T_DATPHONG with TrangThai
-                    // set to 2. On failure the transaction is rolled back and the exception
+                    // set to 1 (DA_HUY). On failure the transaction is rolled back and the exception
                     // rethrown, so btnF5 reports it through Msg.DeleteError.
-                    cnn.ExecNonQuery("Update S04T_DATPHONG set TrangThai = 2 where IDTuTang=@IDTuTang"
+                    cnn.ExecNonQuery("Update S04T_DATPHONG set TrangThai = 1 where IDTuTang=@IDTuTang"
                         , new object[] { "IDTuTang", SqlDbType.NVarChar, IDTuTang });
                     cnn.Commit();
                 }

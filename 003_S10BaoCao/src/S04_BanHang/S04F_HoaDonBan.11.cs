@@ -430,7 +430,7 @@ namespace S04_BanHang
         private void chkTinhGio_Click(object sender, EventArgs e)
         {
             // Nếu chưa chọn bàn thì không cho check vào chkTinhGio.
-            if (string.IsNullOrEmpty(this.txtID1.Text))
+            if (string.IsNullOrEmpty(this.txtID1.Text) || this.txtMaKV.Text == "" || this.txtMaBan.Text == "")
             {
                 Msg.Warning("Bạn chưa chọn phòng, nhấp chuột vào phòng để chọn!", null);
                 this.chkTinhGio.Checked = false;

@@ -22,6 +22,7 @@ namespace S04_BanHang
             this.btnMoRong = new System.Windows.Forms.Button();
             this.btnF4 = new System.Windows.Forms.Button();
             this.btnInCheBien = new System.Windows.Forms.Button();
+            this.btnInTemLy = new System.Windows.Forms.Button();
             this.LinkLabel5 = new System.Windows.Forms.LinkLabel();
             this.lnkThucHienChuyenBan = new System.Windows.Forms.LinkLabel();
             this.btnF8 = new System.Windows.Forms.Button();
@@ -325,6 +326,20 @@ namespace S04_BanHang
             this.ToolTip1.SetToolTip(this.btnInCheBien, "F3");
             this.btnInCheBien.UseVisualStyleBackColor = false;
             this.btnInCheBien.Click += new System.EventHandler(this.btnInCheBien_Click);
+            // 
+            // btnInTemLy
+            // 
+            this.btnInTemLy.BackColor = System.Drawing.Color.Transparent;
+            this.btnInTemLy.BackgroundImage = global::Bill_Modules.Properties.Resources.ToolStrip;
+            this.btnInTemLy.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnInTemLy.Location = new System.Drawing.Point(9, 155);
+            this.btnInTemLy.Margin = new System.Windows.Forms.Padding(4);
+            this.btnInTemLy.Name = "btnInTemLy";
+            this.btnInTemLy.Size = new System.Drawing.Size(116, 38);
+            this.btnInTemLy.TabIndex = 214;
+            this.btnInTemLy.Text = "In tem ly";
+            this.btnInTemLy.UseVisualStyleBackColor = false;
+            this.btnInTemLy.Click += new System.EventHandler(this.btnInTemLy_Click);
             // 
             // LinkLabel5
             // 
@@ -1449,6 +1464,7 @@ namespace S04_BanHang
             this.pnlLayoutTongCong.Controls.Add(this.txtTienCK);
             this.pnlLayoutTongCong.Controls.Add(this.txtTienThue);
             this.pnlLayoutTongCong.Controls.Add(this.btnInCheBien);
+            this.pnlLayoutTongCong.Controls.Add(this.btnInTemLy);
             this.pnlLayoutTongCong.Controls.Add(this.Label38);
             this.pnlLayoutTongCong.Controls.Add(this.btnF9);
             this.pnlLayoutTongCong.Controls.Add(this.Label39);

@@ -113,9 +113,9 @@ namespace S04_BanHang
                                     dr["GiaBan"] = TalriRo.Fields.ToDouble(BillBanHang.GetPrice(Convert.ToString(dr["MaHang"]), Convert.ToString(cboKhuVucChuyen.aaValueCode), new System.DateTime?(DateTime.Now).Value.Hour, DateTime.Now.Minute), 0);
 
                                 // Example: GiaBan 20000, SoLuong 3, CK 10 gives a line amount of
-                                // 60000. TienCK is then 6000 and ThanhTien is 54000. The TienHang
-                                // column itself is not updated on re-priced lines.
+                                // 60000. TienCK is then 6000 and ThanhTien is 54000.
                                 double tienHang = TalriRo.Fields.ToDouble(Microsoft.VisualBasic.CompilerServices.Operators.MultiplyObject(dr["GiaBan"], dr["SoLuong"]), 0);
+                                dr["TienHang"] = tienHang;
                                 dr["TienCK"] = Microsoft.VisualBasic.CompilerServices.Operators.DivideObject(Microsoft.VisualBasic.CompilerServices.Operators.MultiplyObject(tienHang, dr["CK"]), 100);
                                 dr["ThanhTien"] = Microsoft.VisualBasic.CompilerServices.Operators.SubtractObject(tienHang, dr["TienCK"]);
                             }

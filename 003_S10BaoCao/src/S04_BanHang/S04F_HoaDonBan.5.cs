@@ -48,7 +48,8 @@ namespace S04_BanHang
                 return;
             }
 
-            string sMaBanCu, sMaKVCu, sMaBanChuyen, sMaKVChuyen;
+            // The old table is read before the target bill is loaded into the controls.
+            string sMaBanCu = txtMaBan.Text, sMaKVCu = txtMaKV.Text, sMaBanChuyen, sMaKVChuyen;
 
             // Lấy lại danh sách món của bàn đang chọn ban đầu
             if (lblKhuVucChon.Text != Convert.ToString(cboKhuVucChuyen.aaValueCode)) //Dữ liệu tính từ bàn trước
@@ -130,6 +131,7 @@ namespace S04_BanHang
                             // 50, quantity 2, CK 10 gives TienCK 10 and ThanhTien 90.
                             double dTienHang =
                                 Fields.ToDouble(Operators.MultiplyObject(dr["GiaBan"], dr["SoLuong"]), 0);
+                            dr["TienHang"] = dTienHang;
                             dr["TienCK"] = Operators.DivideObject(Operators.MultiplyObject(dTienHang,
                                                                       dr["CK"]), 100);
                             dr["ThanhTien"] = Operators.SubtractObject(dTienHang, dr["TienCK"]);
@@ -159,10 +161,8 @@ namespace S04_BanHang
                     dtReturnInfo.Rows.Add(drRowNew);
                 }
 
-                // The old codes are captured before the text boxes are switched to the
-                // destination, so the move log records both sides.
-                sMaBanCu = txtMaBan.Text;
-                sMaKVCu = txtMaKV.Text;
+                // The destination codes are captured before the text boxes are switched to
+                // them, so the move log records both sides.
                 sMaBanChuyen = Convert.ToString(cboBanChuyen.aaValueCode);
                 sMaKVChuyen = Convert.ToString(cboKhuVucChuyen.aaValueCode);
 
@@ -183,8 +183,6 @@ namespace S04_BanHang
                 MergeTable(ref dtItem, dtItemNutTmp);
                 MergeTable(ref dtReturnItem, dtReturnItemNutTmp);
 
-                sMaBanCu = txtMaBan.Text;
-                sMaKVCu = txtMaKV.Text;
                 sMaBanChuyen = Convert.ToString(cboBanChuyen.aaValueCode);
                 // In the same-area branch the area is unchanged, so the destination area equals
                 // the current one.

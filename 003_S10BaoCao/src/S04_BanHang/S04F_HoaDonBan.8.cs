@@ -552,7 +552,7 @@ namespace S04_BanHang
         {
             try
             {
-                S00F_KhachHang f = new S00F_KhachHang("KH", "KH");
+                S00F_KhachHang f = new S00F_KhachHang("", "KH");
                 f.aaRefreshKhachHang += _aaRefreshKhachHang_aaRefreshKhachHang;
                 f.Show();
             }

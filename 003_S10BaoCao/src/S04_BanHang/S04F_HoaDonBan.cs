@@ -119,6 +119,7 @@ namespace S04_BanHang
         private Button btnF9;
         private Button btnMoRong;
         private Button btnInCheBien;
+        private Button btnInTemLy;
         private Label Label5;
         private Label Label4;
         private Label Label2;

@@ -397,6 +397,7 @@ namespace S04_BanHang
                     this.txtAreaName.Text = Convert.ToString(gTable[gTable.Row, "TenKV"]);
                     drInfo = dtInfo.Rows[0];
                     PrineVo.DataUtil.SetDataToControl(drInfo, this);
+                    MaTheVip = Convert.ToString(drInfo["MaTheVip"]);
                     this.txtTienTraLai.Text = "0";
 
                     lblGioVao.Text = "Giờ vào: " + Strings.Format(drInfo["Field3"], "dd/MM/yyyy HH:mm");

@@ -409,6 +409,16 @@ namespace S04_BanHang
 
 		private void chkTinhGio_Click(object sender, EventArgs e)
 		{
+			// A stay in a room with bookings starts from the booking list, which ticks the box: check
+			// in a booking or open the room for a walk-in; closing the list checks nothing in.
+			if (GetDatPhong(txtMaKV.Text, txtMaBan.Text) > 0)
+			{
+				chkTinhGio.Checked = false;
+				var frm = new ThuNgan.FrmDatPhong { MaKhuVuc = txtMaKV.Text, MaBan = txtMaBan.Text, DatPhongMode = ThuNgan.FrmDatPhongMode.CHECK_IN };
+				frm.OnSelectDatPhong += Frm_OnSelectDatPhong;
+				frm.ShowDialog(this);
+				return;
+			}
 			OnRadClick();
 		}
 

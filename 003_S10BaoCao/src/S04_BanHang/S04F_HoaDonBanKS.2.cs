@@ -628,6 +628,7 @@ namespace S04_BanHang
 
             if (Mode == adalib.Status_Form.New)
             {
+                drInfo["Field3"] = DateTime.Now; // the time the stay began, as the restaurant screen keeps it
                 hasChanged = LuuHoaDonNewMode(InHoaDon, hasChanged);
             }
 

@@ -75,12 +75,12 @@ namespace S04_BanHang
         {
             try
             {
-                int LoaiThue = TalriRo.Fields.ToRowInt(drInfo, "MaNVKD", 3);
+                int LoaiThue = TalriRo.Fields.ToRowInt(drInfo, "MaNVKD", 0);
 
-                radLoaiThueGio.Checked = LoaiThue == 0;
-                radLoaiThueDem.Checked = LoaiThue == 1;
-                radLoaiThueNgay.Checked = LoaiThue == 2;
-                radLoaiThueAuto.Checked = LoaiThue == 3;
+                radLoaiThueGio.Checked = LoaiThue == 1;
+                radLoaiThueDem.Checked = LoaiThue == 2;
+                radLoaiThueNgay.Checked = LoaiThue == 3;
+                radLoaiThueAuto.Checked = LoaiThue == 0;
             }
             catch { }
         }

@@ -41,9 +41,9 @@ namespace S04_BanHang
                 return;
             }
 
-            //Xử lý gộp 
-            string Table_ChuyenGop;
-            string KV_ChuyenGop;
+            //Xử lý gộp (the old room is read before the target bill is loaded into the controls)
+            string Table_ChuyenGop = txtMaBan.Text;
+            string KV_ChuyenGop = txtMaKV.Text;
             string Table_SauGop;
             string KV_SauGop;
             //Nếu chuyển gộp sang bàn khác
@@ -159,8 +159,6 @@ namespace S04_BanHang
                 }
 
                 //Lưu lại log chuyển - gộp bàn
-                Table_ChuyenGop = txtMaBan.Text;
-                KV_ChuyenGop = txtMaKV.Text;
                 Table_SauGop = Convert.ToString(pnlChuyenGop.cboBanChuyen.aaValueCode);
                 KV_SauGop = Convert.ToString(pnlChuyenGop.cboKhuVucChuyen.aaValueCode);
 
@@ -186,13 +184,12 @@ namespace S04_BanHang
                 MergeTable(ref dtReturnItem, dtReturnItemTempCK);
 
                 //Lưu lại log chuyển - gộp bàn
-                Table_ChuyenGop = txtMaBan.Text;
-                KV_ChuyenGop = txtMaKV.Text;
                 Table_SauGop = Convert.ToString(pnlChuyenGop.cboBanChuyen.aaValueCode);
                 KV_SauGop = txtMaKV.Text;
 
                 txtMaBan.Text = Convert.ToString(pnlChuyenGop.cboBanChuyen.aaValueCode);
             }
+            Label6.Text = txtMaBan.Text + @" - " + txtAreaName.Text;
 
             //Fill data vào grid
             gItem.Redraw = false;

@@ -299,6 +299,7 @@ using GlobalRequest = PrineVo.GlobalRequest;
             this.cboNVPVu.AddParams("@lang", SqlDbType.NVarChar, this.lg);
             this.cboNVChonMon.AddStore("S00S_GetCodeNhame_NhanVien", true);
             this.cboNVChonMon.AddParams("@lang", SqlDbType.NVarChar, this.lg);
+            this.cboMaNVLap.aaDataSource = BillDanhMuc.GetCodeName_NhanVien();
             this.cboMaNVLap.aaValueCode = BillBanHang.strNVDangNhap;
             this.cboThueSuat.DataSource = BillDanhMuc.GetCodeNameThueSuat();
             this.cboThueSuat.DisplayMember = "Name";

@@ -72,8 +72,15 @@ namespace S05T_ThuChiTien
             try
             {
 
- // A new voucher always opens as a receipt, preselecting the voucher type chosen in the filter.
- PrineVo.Views.Forms.Show(new S05F_PhieuThuTien("", Convert.ToString(cboLoaiPhieu.aaValueCode)));
+ // A new voucher opens as the type chosen in the filter implies (a payment type opens the payment
+ // form, any other the receipt form) with that type preselected, in cash or bank as the chosen
+ // payment method is (cash when none is chosen).
+ string loaiPhieu = Convert.ToString(cboLoaiPhieu.aaValueCode);
+ string hinhThuc = cboHinhThuc.aaValueCode == "" || PrineVo.DbFuncs.IsTienMat(cboHinhThuc.aaValueCode) ? "TM" : "NH";
+ if (S00_DanhMuc.BillDanhMuc.GetCodeName_LoaiPhieuChi().Select("Code = '" + loaiPhieu.Replace("'", "''") + "'").Length > 0)
+     PrineVo.Views.Forms.Show(new S05F_PhieuChiTien("", hinhThuc, loaiPhieu));
+ else
+     PrineVo.Views.Forms.Show(new S05F_PhieuThuTien("", hinhThuc, loaiPhieu));
 
             }
 

@@ -30,14 +30,16 @@ namespace S05T_ThuChiTien
         DataTable dtSearchKH;
         DataTable dtBoPhan;
         string strHinhThuc;
+        string strMaPT;
         bool isUpdate;
         FormSearch sfPhi;
         FormSearch sfHoaDon;
         FormSearch sfBoPhan;
         FormSearch sfKH;
 
-        public S05F_PhieuThuTien(string MaPhieu = "", string HinhThuc = "TM")
+        public S05F_PhieuThuTien(string MaPhieu = "", string HinhThuc = "TM", string strMaPT = null)
         {
+            this.strMaPT = strMaPT;
             InitializeComponent();
             Init(MaPhieu, HinhThuc);
         }
@@ -249,7 +251,7 @@ namespace S05T_ThuChiTien
             DataTable dtLoaiPhieu = S00_DanhMuc.BillDanhMuc.GetCodeName_LoaiPhieuThu();
             cboLoaiPhieu.aaDataSource = dtLoaiPhieu;
             if (dtLoaiPhieu.Rows.Count > 0)
-                cboLoaiPhieu.aaValueCode = Fields.ToText(dtLoaiPhieu.Rows[0][0], "");
+                cboLoaiPhieu.aaValueCode = string.IsNullOrEmpty(strMaPT) ? Fields.ToText(dtLoaiPhieu.Rows[0][0], "") : strMaPT;
 
             DataTable dtThueSuat = S00_DanhMuc.BillDanhMuc.GetCodeName_ThueSuat();
             cboThueSuat.aaDataSource = dtThueSuat;

@@ -846,6 +846,7 @@ namespace S07_KhuyenMai
                     else if (Mode == Status_Form.Add_New && !sdCT)
                     {
                         KMTangHang.IncreID1(db);
+                        KMTangHang.IncreID2(db);
                     }
 
                     db.Commit();

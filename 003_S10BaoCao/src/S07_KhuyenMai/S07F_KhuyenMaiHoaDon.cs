@@ -64,6 +64,11 @@ namespace S07_KhuyenMai {
                 // lines.
                 g.aaDeleteRowNull();
                 GetDataControl();
+                string errorMessage = CheckDataBeforeSave();
+                if (!string.IsNullOrEmpty(errorMessage)) {
+                    Msg.Warning(errorMessage);
+                    return;
+                }
                 Save();
                 SaveMode();
                 // Kept after saving so a later F2 reloads the record just saved, including a newly
@@ -71,8 +76,6 @@ namespace S07_KhuyenMai {
                 strID1 = txtID1.Text;
                 Msg.SaveOk();
             } catch (Exception ex) {
-
-                string errorMessage = CheckDataBeforeSave();
                 Msg.SaveError(ex);
             }
         }
@@ -232,9 +235,10 @@ namespace S07_KhuyenMai {
                     // rolls back before any increment happens.
                     if (Mode == Status_Form.Add & sdCT) {
                         ModCounter.KMHoaDon.IncreID1(db);
-                        ModCounter.KMHoaDon.IncreID2();
+                        ModCounter.KMHoaDon.IncreID2(db);
                     } else if (Mode == Status_Form.Add & !sdCT) {
                         ModCounter.KMHoaDon.IncreID1(db);
+                        ModCounter.KMHoaDon.IncreID2(db);
                     }
                     db.Commit();
                 }catch (Exception) {

@@ -330,6 +330,7 @@ namespace S07_KhuyenMai
                     else if (this.Mode == Status_Form.AddNew && sdCT == false)
                     {
                         ModCounter.KMMaHang.IncreID1(db);
+                        ModCounter.KMMaHang.IncreID2(db);
                     }
                     db.Commit();
                 }

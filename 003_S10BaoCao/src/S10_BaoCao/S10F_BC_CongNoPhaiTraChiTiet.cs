@@ -111,10 +111,9 @@ namespace S10_BaoCao
                     dbTongPSD = DataUtil.Sum_Col(table, "PSGiam", "");
                 }
 
-                // This is the movement over the range only, increases minus decreases, without the
-                // opening balance. For example, PSTang totals of 500 and PSGiam totals of 200 give
-                // 300.
-                tlstxt1.Text = (dbTongPSC - dbTongPSD).ToString();
+                // Closing payable is the opening balance plus increases minus decreases, e.g. 500 +
+                // 300 - 200 = 600.
+                tlstxt1.Text = Convert.ToString(Fields.ToDouble(Convert.ToDecimal(txtDauKy.Text)) + dbTongPSC - dbTongPSD);
                 // Redraw is off while the data source and format change, so the grid repaints
                 // once.
                 g.Redraw = false;

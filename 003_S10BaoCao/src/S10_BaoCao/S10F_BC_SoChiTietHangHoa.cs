@@ -23,9 +23,9 @@ namespace S10_BaoCao
             LoadData();
             UISetting.SetControl(this);
             g.GrandTotal("MaHang");
-            // Opening, in, out and closing quantities and amounts are summed; the totals row label
-            // sits in MaHang.
-            g.GrantTotalSumOn("SLDK", "TienDK", "SLNhap", "TienNhap", "SLXuat", "TienXuat", "SLTon", "TienTon");
+            // Opening, in and out quantities and amounts are summed (the closing ones are running
+            // balances); the totals row label sits in MaHang.
+            g.GrantTotalSumOn("SLDK", "TienDK", "SLNhap", "TienNhap", "SLXuat", "TienXuat");
         }
 
         IContainer components = null;

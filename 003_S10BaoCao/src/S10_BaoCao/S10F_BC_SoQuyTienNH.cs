@@ -37,10 +37,10 @@ namespace S10_BaoCao
         private void S10F_BC_SoQuyTienNH_Load(object sender, EventArgs e) {
             LoadData();
             UISetting.SetControl(this);
-            // The footer row is labelled on the document number column and sums the receipt,
-            // payment and balance columns.
+            // The footer row is labelled on the document number column and sums the receipt and
+            // payment columns (the balance is a running one, as in the cash book).
             g.GrandTotal("SoCT");
-            g.GrantTotalSumOn(new[] { "PSNo", "PSCo", "SoDu" });
+            g.GrantTotalSumOn(new[] { "PSNo", "PSCo" });
         }
         public S10F_BC_SoQuyTienNH() {
             InitializeComponent();

@@ -298,6 +298,10 @@ namespace Bill_Modules.Bill_KhuyenMai
                 Mode = Status_Form.IsNew;
                 // The new row joins dtInfo before binding, so UpdateTable inserts it.
                 dtInfo.Rows.Add(drInfo);
+                // A new card starts blank, in use.
+                UISetting.RefreshDataOnControl(this);
+                chkSuDung.Checked = true;
+                dtpSinhNhat.Value = AdaDateTimePicker.EmptyDate;
                 txtMaThe.Text = ModCounter.TheVip.GetID2();
 
                 SetEnableControl(true);
