@@ -224,6 +224,9 @@ namespace EvnoNor.Tests
                     Form card = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "FrmThongTinTheVip");
                     ScreenDriver.Field<AdalineComboBox>(card, "cboMaTheVip").aaValueCode = "ZQVIP";
                     Call(card, "btnF4_Click", null, EventArgs.Empty);
+                    // The card stays with the bill when its table is picked again.
+                    PickTable(f, "ZQB4");
+                    PickTable(f, "ZQB3");
                     Call(f, "btnF9_Click", null, EventArgs.Empty);
                     Call(f, "btnF4_Click", null, EventArgs.Empty);
                     PickTable(f, "ZQB4");
@@ -241,35 +244,6 @@ namespace EvnoNor.Tests
             finally
             {
                 Db.QueryNonQuery("delete from S07T_TheVip where MaThe = 'ZQVIP'");
-            }
-        }
-
-        [Fact]
-        public void Vip_card_stays_on_the_bill_when_its_table_is_picked_again()
-        {
-            Db.QueryNonQuery("insert into S07T_TheVip(MaThe, TenKH, NgayPhatHanh, NgayHetHan, DiemTichLuy, HeSoQuyDoiDiem, MucChietKhau, SuDung) " +
-                "values ('ZQVIP2', 'Khách ZQ', '2020-01-01', '2099-12-31', 0, 1000, 10, 1)");
-            try
-            {
-                using (var msg = new MsgAnswer(CloseDialogs))
-                using (Form f = Open())
-                {
-                    PickTable(f, "ZQB29");
-                    TypeDish(f, "ZQM2", "2");
-                    Call(f, "btnTheVip_Click", null, EventArgs.Empty);
-                    Form card = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "FrmThongTinTheVip");
-                    ScreenDriver.Field<AdalineComboBox>(card, "cboMaTheVip").aaValueCode = "ZQVIP2";
-                    Call(card, "btnF4_Click", null, EventArgs.Empty);
-                    PickTable(f, "ZQB30");
-                    PickTable(f, "ZQB29");
-                    Call(f, "btnF9_Click", null, EventArgs.Empty);
-                    Call(f, "btnF4_Click", null, EventArgs.Empty);
-                }
-                Assert.Equal("ZQVIP2", Bill("ZQB29").Rows[0]["MaTheVip"]);
-            }
-            finally
-            {
-                Db.QueryNonQuery("delete from S07T_TheVip where MaThe = 'ZQVIP2'");
             }
         }
 
@@ -551,8 +525,9 @@ namespace EvnoNor.Tests
         [Fact]
         public void Karaoke_hourly_charge_gives_one_line_per_band()
         {
-            // Hai khung giờ gặp nhau ở đầu giờ hiện tại; khách vào 90 phút trước.
-            int h = DateTime.Now.Hour;
+            // Khách vào 90 phút trước; hai khung giờ gặp nhau ở đầu giờ tròn đầu tiên sau giờ vào ít nhất 15 phút.
+            DateTime vao = DateTime.Now.AddMinutes(-90);
+            int h = (vao.AddMinutes(15).Hour + 1) % 24;
             object old = Db.QueryScalar("select GiaTri from S00T_HeThong where MaTS = 'TinhTienGio'");
             foreach (string t in new[] { "S00T_ThietLapTienGioNgayThuong", "S00T_ThietLapTienGioNgayLe_CuoiTuan" })
                 Db.QueryNonQuery("insert into " + t + "(MaKV, TuGio1, DenGio1, DonGia1, TuGio2, DenGio2, DonGia2) values ('ZQKV', @T1, @H, 60000, @H, @D2, 90000)",
@@ -565,7 +540,6 @@ namespace EvnoNor.Tests
                 {
                     PickTable(f, "ZQB10");
                     Call(f, "chkTinhGio_Click", null, EventArgs.Empty);
-                    DateTime vao = DateTime.Now.AddMinutes(-90);
                     Db.QueryNonQuery("update S04T_HOADONBAN_INFO_tmp set NgayVao1 = @V, GioVao = @G, PhutVao = @P where MaKV = 'ZQKV' and MaBan = 'ZQB10'",
                         "@V", SqlDbType.DateTime, vao, "@G", SqlDbType.Int, vao.Hour, "@P", SqlDbType.Int, vao.Minute);
                     ScreenDriver.Field<AdaTextBox>(f, "txtField2").Text = "0";
