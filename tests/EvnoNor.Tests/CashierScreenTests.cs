@@ -28,7 +28,7 @@ namespace EvnoNor.Tests
             Db.QueryNonQuery("insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQKV', 'Khu ZQ', 99, 1, @P)", "@P", SqlDbType.NVarChar, printer);
             foreach (string sql in new[]
             {
-                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 31).Select(i => "('ZQKV', 'ZQB" + i + "')")),
+                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 29).Select(i => "('ZQKV', 'ZQB" + i + "')")),
                 "insert into S00T_LienKetBG(MaKV, MaThoiDiem, MaBG) values ('ZQKV', 'TD01', 'BG01')",
                 "insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQK2', 'Khu ZQ2', 98, 1, '" + printer + "')",
                 "insert into S00T_Ban(MaKV, MaBan) values ('ZQK2', 'ZQ2B1')",
@@ -292,7 +292,7 @@ namespace EvnoNor.Tests
             using (var msg = new MsgAnswer(CloseDialogs))
             using (Form f = Open())
             {
-                PickTable(f, "ZQB31");
+                PickTable(f, "ZQB29");
                 DoubleClickDish(f, "ZQM1");
                 ScreenDriver.Field<Button>(f, "btnInTemLy").PerformClick();
                 Form labels = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "S04F_InLy");
