@@ -1271,11 +1271,11 @@ BEGIN
     SET p_TimKiemTheoGio = IFNULL(p_TimKiemTheoGio, 0);
     SELECT x.NgayHT, x.ID1, x.ID2, x.MaKV, x.TenKV, x.MaBan, x.MaNVLap, x.TenNV, x.MaHang, x.TenHang, x.DVT,
            x.SoLuong, x.GiaBan, x.TamTinh, x.CK, x.CKTienHang, x.ThanhTien,
-           ROUND(x.TienCKBill * x.TyLe, 4) AS CKBan,
-           ROUND(x.TienPVBill * x.TyLe, 4) AS PhucVu,
-           ROUND(x.TienThueBill * x.TyLe, 4) AS TienThue,
-           x.ThanhTien - ROUND(x.TienCKBill * x.TyLe, 4) + ROUND(x.TienPVBill * x.TyLe, 4)
-               + ROUND(x.TienThueBill * x.TyLe, 4) AS Total
+           ROUND(IFNULL(x.TienCKBill * x.ThanhTien / x.TongDong, 0), 4) AS CKBan,
+           ROUND(IFNULL(x.TienPVBill * x.ThanhTien / x.TongDong, 0), 4) AS PhucVu,
+           ROUND(IFNULL(x.TienThueBill * x.ThanhTien / x.TongDong, 0), 4) AS TienThue,
+           x.ThanhTien - ROUND(IFNULL(x.TienCKBill * x.ThanhTien / x.TongDong, 0), 4) + ROUND(IFNULL(x.TienPVBill * x.ThanhTien / x.TongDong, 0), 4)
+               + ROUND(IFNULL(x.TienThueBill * x.ThanhTien / x.TongDong, 0), 4) AS Total
     FROM (SELECT h.NgayHT, h.ID1, h.ID2, h.MaKV,
                  IF(vi, k.TenKV_V, IFNULL(NULLIF(k.TenKV_E, ''), k.TenKV_V)) AS TenKV, h.MaBan, h.MaNVLap,
                  nv.TenKH_V AS TenNV, i.MaHang,
@@ -1285,7 +1285,7 @@ BEGIN
                  IFNULL(i.ThanhTien, 0) AS ThanhTien,
                  IFNULL(h.TienCK, 0) AS TienCKBill, IFNULL(h.TienPhiPhucVu, 0) AS TienPVBill,
                  IFNULL(h.TienThue, 0) AS TienThueBill,
-                 IFNULL(IFNULL(i.ThanhTien, 0) / NULLIF(SUM(IFNULL(i.ThanhTien, 0)) OVER (PARTITION BY h.ID1), 0), 0) AS TyLe,
+                 NULLIF(SUM(IFNULL(i.ThanhTien, 0)) OVER (PARTITION BY h.ID1), 0) AS TongDong,
                  i.ID
           FROM S04T_HOADONBAN_INFO h
           JOIN S04T_HOADONBAN_ITEM i ON i.ID1 = h.ID1 AND IFNULL(i.Huy, 0) = 0

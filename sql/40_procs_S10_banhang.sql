@@ -72,10 +72,10 @@ BEGIN
            IFNULL(nh.MaNhomCha, '') AS MaNhomCha,
            IF(vi, nc.TenNhomCha_V, IFNULL(NULLIF(nc.TenNhomCha_E, ''), nc.TenNhomCha_V)) AS TenNhomCha,
            x.SoLuong, x.GiaBan, x.DoanhThu, x.ChietKhau, x.ChietKhau2, x.ThanhTien, x.TienVon,
-           ROUND(x.TienCKBill * x.TyLe, 4) AS CKHoaDon,
-           ROUND(x.TienPVBill * x.TyLe, 4) AS PhiPhucVu,
-           ROUND(x.TienThueBill * x.TyLe, 4) AS ThueGTGT,
-           x.ThanhTien - ROUND(x.TienCKBill * x.TyLe, 4) + ROUND(x.TienThueBill * x.TyLe, 4) AS TongTien
+           ROUND(IFNULL(x.TienCKBill * x.ThanhTien / x.TongDong, 0), 4) AS CKHoaDon,
+           ROUND(IFNULL(x.TienPVBill * x.ThanhTien / x.TongDong, 0), 4) AS PhiPhucVu,
+           ROUND(IFNULL(x.TienThueBill * x.ThanhTien / x.TongDong, 0), 4) AS ThueGTGT,
+           x.ThanhTien - ROUND(IFNULL(x.TienCKBill * x.ThanhTien / x.TongDong, 0), 4) + ROUND(IFNULL(x.TienThueBill * x.ThanhTien / x.TongDong, 0), 4) AS TongTien
     FROM (SELECT i.ID AS LineID, h.ID1, h.ID2, h.NgayHT, h.MaKH, h.MaKV, h.MaBan, h.MaNVLap, i.MaHang, i.MaKho,
                  i.TenHang AS TenHangDong,
                  IFNULL(i.SoLuong, 0) AS SoLuong, IFNULL(i.GiaBan, 0) AS GiaBan, IFNULL(i.TienHang, 0) AS DoanhThu,
@@ -84,7 +84,7 @@ BEGIN
                  CAST(IFNULL(i.SoLuong, 0) * IFNULL(i.GiaVon, 0) AS DECIMAL(18,4)) AS TienVon,
                  IFNULL(h.TienCK, 0) AS TienCKBill, IFNULL(h.TienPhiPhucVu, 0) AS TienPVBill,
                  IFNULL(h.TienThue, 0) AS TienThueBill,
-                 IFNULL(IFNULL(i.ThanhTien, 0) / NULLIF(SUM(IFNULL(i.ThanhTien, 0)) OVER (PARTITION BY h.ID1), 0), 0) AS TyLe
+                 NULLIF(SUM(IFNULL(i.ThanhTien, 0)) OVER (PARTITION BY h.ID1), 0) AS TongDong
           FROM S04T_HOADONBAN_INFO h
           JOIN S04T_HOADONBAN_ITEM i ON i.ID1 = h.ID1 AND IFNULL(i.Huy, 0) = 0
           WHERE IFNULL(h.Huy, 0) = 0

@@ -321,6 +321,7 @@ namespace EvnoNor.Tests
                 PickTable(f, "ZQB5");
                 DoubleClickDish(f, "ZQM1");
                 MoveTo(f, "ZQB6", false);
+                Assert.StartsWith("ZQB6 - ", ScreenDriver.Field<Label>(f, "lblCurrentBanKhuVuc").Text);
                 Assert.Empty(Lines("ZQB5"));
                 Assert.Equal(new[] { "ZQM1|1|0" }, Lines("ZQB6"));
 
@@ -367,6 +368,7 @@ namespace EvnoNor.Tests
                 PickTable(f, "ZQB19");
                 DoubleClickDish(f, "ZQM1");
                 MoveTo(f, "ZQB20", true);
+                Assert.StartsWith("ZQB20 - ", ScreenDriver.Field<Label>(f, "lblCurrentBanKhuVuc").Text);
             }
             Assert.Equal("ZQB19 ZQKV ZQB20 ZQKV", Db.QueryScalar("select concat_ws(' ', MaBanCu, KhuVucCu, MaBanMoi, KhuVucMoi) from S04T_LogChuyenGopBan where MaBanMoi = 'ZQB20' and Loai = 'GopBan'"));
         }
@@ -698,14 +700,16 @@ namespace EvnoNor.Tests
         }
 
         [Fact]
-        public void Hotel_bill_is_kept_under_the_cashier_and_a_merge_logs_the_old_room()
+        public void Hotel_bill_is_kept_under_the_cashier_and_a_merge_logs_the_old_room_and_keeps_the_target_rental_type()
         {
             using (new MsgAnswer(CloseDialogs))
             using (Form f = Open("HOTEL"))
             {
                 CheckInByHour(f, "ZQB27");
                 Assert.Equal(PrineVo.GlobalRequest.Request.User, Bill("ZQB27", "S04T_HOADONBAN_INFO_tmp").Rows[0]["MaNVLap"]);
-                CheckInByHour(f, "ZQB28");
+                PickTable(f, "ZQB28");
+                ScreenDriver.Field<RadioButton>(f, "radLoaiThueNgay").Checked = true;
+                Call(f, "radLoaiThueNgay_Click", null, EventArgs.Empty);
                 PickTable(f, "ZQB27");
                 var pnl = ScreenDriver.Field<S04F_HoaDonBanKS_ChuyenGopPhong>(f, "pnlChuyenGop");
                 pnl.rabGopBan.Checked = true;
@@ -715,7 +719,9 @@ namespace EvnoNor.Tests
                 pnl.cboBanChuyen.aaValueCode = "ZQB28";
                 Call(f, "lnkThucHienChuyenBan_LinkClicked", null, EventArgs.Empty);
                 Assert.StartsWith("ZQB28 - ", ScreenDriver.Field<Control>(f, "Label6").Text);
+                Assert.True(ScreenDriver.Field<RadioButton>(f, "radLoaiThueNgay").Checked);
             }
+            Assert.Equal(3, Convert.ToInt32(Bill("ZQB28", "S04T_HOADONBAN_INFO_tmp").Rows[0]["MaNVKD"]));
             Assert.Equal("ZQB27 ZQKV ZQB28 ZQKV", Db.QueryScalar("select concat_ws(' ', MaBanCu, KhuVucCu, MaBanMoi, KhuVucMoi) from S04T_LogChuyenGopBan where MaBanMoi = 'ZQB28' and Loai = 'GopBan'"));
         }
 

@@ -18,7 +18,8 @@ namespace EvnoNor.Tests
     /// <summary>
     /// Hóa đơn bán mẫu (mã ZB…, tháng 3/2033): ZBHD1 (khách ZBKH, 2 món + tiền giờ, chiết khấu 30, thuế 36),
     /// ZBHD2 (khách lẻ, thẻ VIP ZBVIP, phí phục vụ 15, thuế 30), ZBHD3 đã hủy; một lon bia trả lại của ZBHD1;
-    /// phiếu chi 50 (và một phiếu chi đã hủy). Ghi khi bắt đầu và xóa khi xong.
+    /// phiếu chi 50 (và một phiếu chi đã hủy); ZBHD4 (tháng 4/2033, món 60.000 và 50.000, chiết khấu 11.000).
+    /// Ghi khi bắt đầu và xóa khi xong.
     /// </summary>
     public class SalesReportFixture : IDisposable
     {
@@ -45,10 +46,12 @@ namespace EvnoNor.Tests
                 "insert into S04T_HOADONBAN_INFO(ID1, ID2, NgayHT, MaKV, MaBan, MaKH, MaNVLap, MaTheVip, TienHang, TienCK, TienPhiPhucVu, TienThue, TongTien, Huy) values " +
                 "('ZBHD1', 'ZBB1', '2033-03-10 12:00', 'ZBKV', 'B1', 'ZBKH', 'admin', null, 390, 30, 0, 36, 396, 0), " +
                 "('ZBHD2', 'ZBB2', '2033-03-11 19:30', 'ZBKV', 'B2', 'KhachLe', 'admin', 'ZBVIP', 300, 0, 15, 30, 345, 0), " +
-                "('ZBHD3', 'ZBB3', '2033-03-11 20:00', 'ZBKV', 'B1', 'ZBKH', 'admin', 'ZBVIP', 5000, 0, 0, 0, 5000, 1)",
+                "('ZBHD3', 'ZBB3', '2033-03-11 20:00', 'ZBKV', 'B1', 'ZBKH', 'admin', 'ZBVIP', 5000, 0, 0, 0, 5000, 1), " +
+                "('ZBHD4', 'ZBB4', '2033-04-05 12:00', 'ZBKV', 'B1', 'KhachLe', 'admin', null, 110000, 11000, 0, 0, 99000, 0)",
                 "insert into S04T_HOADONBAN_ITEM(ID1, MaHang, SoLuong, GiaBan, GiaVon, TienHang, TienCK, ThanhTien, MaKho, Huy) values " +
                 "('ZBHD1', 'ZBH1', 2, 100, 40, 200, 0, 200, 'KBH', 0), ('ZBHD1', 'ZBH2', 5, 20, 8, 100, 10, 90, 'KBH', 0), ('ZBHD1', 'TienGio', 2, 50, 0, 100, 0, 100, '', 0), " +
-                "('ZBHD2', 'ZBH1', 1, 100, 40, 100, 0, 100, 'KBH', 0), ('ZBHD2', 'ZBH2', 10, 20, 8, 200, 0, 200, 'KBH', 0), ('ZBHD3', 'ZBH1', 50, 100, 40, 5000, 0, 5000, 'KBH', 0)",
+                "('ZBHD2', 'ZBH1', 1, 100, 40, 100, 0, 100, 'KBH', 0), ('ZBHD2', 'ZBH2', 10, 20, 8, 200, 0, 200, 'KBH', 0), ('ZBHD3', 'ZBH1', 50, 100, 40, 5000, 0, 5000, 'KBH', 0), " +
+                "('ZBHD4', 'ZBH1', 1, 60000, 0, 60000, 0, 60000, 'KBH', 0), ('ZBHD4', 'ZBH2', 1, 50000, 0, 50000, 0, 50000, 'KBH', 0)",
                 "insert into S04T_PhieuTraHangKH_INFO(ID1, ID2, NgayHT, MaKH, TongTien, Huy) values ('ZBHD1', 'ZBB1', '2033-03-10 12:00', 'ZBKH', 20, 0)",
                 "insert into S04T_PhieuTraHangKH_ITEM(ID1, MaHang, SoLuong, GiaBan, ThanhTien, MaKho, Huy) values ('ZBHD1', 'ZBH2', 1, 20, 20, 'KBH', 0)",
                 "insert into S05T_ThuChiTien(ID1, ID2, ThuChi, LoaiPhieu, HinhThuc, NgayHT, TongTien, Huy) values ('ZBPC1', 'ZBC1', 'Chi', 'CTK', 'TM', '2033-03-12', 50, 0), ('ZBPC2', 'ZBC2', 'Chi', 'CTK', 'TM', '2033-03-12', 999, 1)",
@@ -134,6 +137,20 @@ namespace EvnoNor.Tests
                 if (module == SydaraModType.QuanTri)
                     ScreenDriver.Field<AdalineComboBox>(f, "cboTheVip").aaValueCode = "ZBVIP";
                 Assert.Equal((decimal)total, Sum(F6(f), column));
+            }
+        }
+
+        // The bill discount is spread over the lines exactly: 6,000 and 5,000, not 6,000.0001.
+        [Theory]
+        [InlineData("lblS211_BCChiTietHangPTLaiLo", "LaiGop")] // J042, S10 line procedure
+        [InlineData("lblS226_BCTongHopNhaHang", "Total")]      // J057, S00S_BaoCaoTongHop
+        public void Bill_discount_shares_leave_no_rounding_residue(string key, string column)
+        {
+            using (Form f = ScreenDriver.OpenMenuItem(SydaraModType.BanHang, key))
+            {
+                ScreenDriver.Field<AdaDateTimePicker>(f, "dtpTuNgay").Value = new DateTime(2033, 4, 1);
+                ScreenDriver.Field<AdaDateTimePicker>(f, "dtpDenNgay").Value = new DateTime(2033, 4, 30);
+                Assert.Equal(99000m, Sum(F6(f), column));
             }
         }
 

@@ -232,6 +232,7 @@ namespace S04_BanHang
                 banMoi = Convert.ToString(cboBanChuyen.aaValueCode);
                 khuVucMoi = txtMaKV.Text;
                 txtMaBan.Text = Convert.ToString(cboBanChuyen.aaValueCode);
+                lblCurrentBanKhuVuc.Text = txtMaBan.Text + " - " + txtAreaName.Text;
             }
             // The old cell is recoloured using the position found on the last search, before that
             // position is replaced by the search below.

@@ -190,6 +190,7 @@ namespace S04_BanHang
 
                 txtMaBan.Text = Convert.ToString(cboBanChuyen.aaValueCode);
             }
+            lblCurrentBanKhuVuc.Text = txtMaBan.Text + " - " + txtAreaName.Text;
 
             gItem.Redraw = false;
             gReturn.Redraw = false;

@@ -229,6 +229,7 @@ namespace S04_BanHang {
                         sKhuVucMoi = Convert.ToString(pnlChuyenGop.cboBanChuyen.aaValueCode);
                         sMaBanMoi = txtMaKV.Text;
                         txtMaBan.Text = Convert.ToString(pnlChuyenGop.cboBanChuyen.aaValueCode);
+                        Label6.Text = txtMaBan.Text + @" - " + txtAreaName.Text;
                     }
                     // The old grid cell is recoloured with -1 before iTableRow and iTableCol are
                     // moved to the new table. After the search below, these fields point

@@ -190,6 +190,7 @@ namespace S04_BanHang
                 txtMaBan.Text = Convert.ToString(pnlChuyenGop.cboBanChuyen.aaValueCode);
             }
             Label6.Text = txtMaBan.Text + @" - " + txtAreaName.Text;
+            LoadLoaiThue();
 
             //Fill data vào grid
             gItem.Redraw = false;
