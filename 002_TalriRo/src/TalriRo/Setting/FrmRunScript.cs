@@ -82,10 +82,10 @@ namespace TalriRo.Setting
                 "BEGIN\n    DROP PROC " + proc + ";\nEND;\n" +
                 "GO\n--------------------------\n");
             rtbEditor.AppendText("");
-            // Only type 'P' is matched, so a function picked in the list yields a null definition
-            // and only the drop header is shown.
-            string s = (string)Db.QueryScalar("select c.definition\n                    from sys.objects p JOIN sys.sql_modules c ON p.object_id = c.object_id\n                        where p.[type] = 'P'  and p.name ='" + proc.Replace("'", "''") + "'");
-            rtbEditor.AppendText(s);
+            // Procedures and functions are matched; an object with no stored definition yields
+            // only the drop header.
+            string s = (string)Db.QueryScalar("select c.definition\n                    from sys.objects p JOIN sys.sql_modules c ON p.object_id = c.object_id\n                        where p.[type] IN ('P', N'FN', N'IF', N'TF')  and p.name ='" + proc.Replace("'", "''") + "'");
+            rtbEditor.AppendText(s ?? "");
         }
 
         private void btn_GetFieldName_Click(object sender, EventArgs e)
@@ -138,11 +138,17 @@ namespace TalriRo.Setting
                 if (runSelect)
                 {
                     g.Redraw = false;
-                    using (DbExecutor dbExecutor = new DbExecutor())
+                    try
                     {
-                        g.DataSource = dbExecutor.ExecQuery_ReturnTable(rtbEditor.Text);
+                        using (DbExecutor dbExecutor = new DbExecutor())
+                        {
+                            g.DataSource = dbExecutor.ExecQuery_ReturnTable(rtbEditor.Text);
+                        }
                     }
-                    g.Redraw = true;
+                    finally
+                    {
+                        g.Redraw = true;
+                    }
                 }
                 else
                 {
