@@ -66,9 +66,9 @@ namespace TalriRo
         static string RunApp(string app, string args)
         {            
             Msg.LogInfo("Run app " + app + " " + args);
-            // The file name plus WorkingDirectory locate the executable; UseShellExecute must stay
+            // The full path locates the executable; UseShellExecute must stay
             // false for the output redirection to work.
-            var info = new ProcessStartInfo(Path.GetFileName(app), args);
+            var info = new ProcessStartInfo(app, args);
             info.WorkingDirectory = Path.GetDirectoryName(app);
 
             info.UseShellExecute = false;
