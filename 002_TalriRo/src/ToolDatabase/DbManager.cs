@@ -49,9 +49,18 @@ namespace ToolDatabase
                     try
                     {
                         scTemp.Start();
-                        // WaitForStatus has no timeout here, so this call blocks until the service
-                        // reports Running.
-                        scTemp.WaitForStatus(ServiceControllerStatus.Running);
+                        // Waits while the service is still starting, then checks that it reached
+                        // Running.
+                        scTemp.Refresh();
+                        while (scTemp.Status == ServiceControllerStatus.StartPending)
+                        {
+                            System.Threading.Thread.Sleep(250);
+                            scTemp.Refresh();
+                        }
+                        if (scTemp.Status != ServiceControllerStatus.Running)
+                        {
+                            throw new InvalidOperationException("Service status: " + scTemp.Status);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -232,7 +241,9 @@ namespace ToolDatabase
                 {
                     return "Không thể tạo dữ liệu " + conBuilder.InitialCatalog + ". Không có file dữ liệu nào";
                 }
-                var constr = conBuilder.ConnectionString;
+                var serverBuilder = new SqlConnectionStringBuilder(conBuilder.ConnectionString);
+                serverBuilder.InitialCatalog = "";
+                var constr = serverBuilder.ConnectionString;
                 using (SqlConnection con = new SqlConnection(constr))
                 {
                     con.Open();
