@@ -14,9 +14,9 @@ namespace Bill_Modules
         /// </summary>
         public static void Show(String loaiCT, String ID1)
         {
-            // This branch only constructs the form and does not pass it to Forms.Show, unlike the
+            // This branch constructs the form and passes it to Forms.Show, like the
             // other branches.
-            if (CoreCols.Is("HDBLe", loaiCT)) { S04F_ChiTietHoaDonBan hoaDonBan = new S04F_ChiTietHoaDonBan(ID1); }
+            if (CoreCols.Is("HDBLe", loaiCT)) { S04F_ChiTietHoaDonBan hoaDonBan = new S04F_ChiTietHoaDonBan(ID1); Forms.Show(hoaDonBan); }
             else if (CoreCols.Is("HDMH", loaiCT)) Forms.Show(new S03F_HoaDonMuaHang(ID1));
             else if (CoreCols.Is("TraHangNCC", loaiCT)) Forms.Show(new S03F_PhieuTraHangNCC(ID1));
             else if (CoreCols.Is("PNK", loaiCT) || TalriRo.CoreCols.Is("PNK_HH", loaiCT))
