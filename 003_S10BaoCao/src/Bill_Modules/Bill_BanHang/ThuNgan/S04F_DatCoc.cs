@@ -124,9 +124,9 @@ using GlobalRequest = PrineVo.GlobalRequest;
             this.btnF3.Enabled = them;
             this.btnF4.Enabled = luu;
             this.btnF5.Enabled = xoa;
-            // The amount box is read-only exactly when Save is enabled, so txtTienCoc is locked
-            // while adding or editing and editable otherwise.
-            this.txtTienCoc.aaReadOnly = luu;
+            // The amount box is editable exactly when Save is enabled, so txtTienCoc is open
+            // while adding or editing and locked otherwise.
+            this.txtTienCoc.aaReadOnly = !luu;
             // Receipt number and date are display-only; they are filled from the selected grid
             // row, never typed.
             this.txtID1.Enabled = false;
@@ -194,16 +194,16 @@ using GlobalRequest = PrineVo.GlobalRequest;
 
         private void g_Click(object sender, System.EventArgs e)
         {
+            // In Add mode a grid click must not change ID1 nor overwrite the amount being
+            // typed with a row's TongTien.
+            if (this.Mode == Status_Form.Add)
+                return;
+
             this.ID1 = this.g.ID;
             if (string.IsNullOrEmpty(this.ID1))
             {
                 return;
             }
-
-            // In Add mode a grid click still updates ID1 but must not overwrite the amount being
-            // typed with a row's TongTien.
-            if (this.Mode == Status_Form.Add)
-                return;
 
             this.txtID1.Text = this.g.GetValueString("ID2");
             this.dtpNgayLap.Value = Fields.ToDateTime(this.g.GetValue("NgayLap"));
@@ -246,10 +246,12 @@ using GlobalRequest = PrineVo.GlobalRequest;
             // btnF3
             // 
             this.btnF3.Location = new System.Drawing.Point(728, 7);
+            this.btnF3.Click += new System.EventHandler(this.btnF3_Click);
             // 
             // btnF2
             // 
             this.btnF2.Location = new System.Drawing.Point(814, 7);
+            this.btnF2.Click += new System.EventHandler(this.btnF2_Click);
             // 
             // btnF5
             // 
