@@ -448,7 +448,7 @@ namespace Bill_Modules.Bill_DanhMuc
                     dtKhoHang.Rows.Add(drNew);
                 }
                 //-- HANG HOA --
-                if (dtItem.Select(string.Format("MaHang = '{0}'", dr["MaHang"])).Length == 0)
+                if (dtItem.Select(string.Format("MaHang = '{0}' AND MaKho = '{1}' AND ISNULL(Nam, -1) = {2}", dr["MaHang"], dr["MaKho"], Fields.ToInt(dr["Nam"], -1))).Length == 0)
                 {
                     DataRow drNew = dtItem.NewRow();
                     drNew["Nam"] = dr["Nam"];
