@@ -148,6 +148,7 @@ namespace S00_DanhMuc
             var i = Db.ProcReturnTable("S00S_GetData_CongNoCT",
                                         "@lang", SqlDbType.NVarChar, this.lg, "@LoaiCN", SqlDbType.NVarChar, cboLoaiCN.SelectedValue);
             dtInfo = i;
+            Mode = Status_Form.New;
             g.Redraw = false;
             g.DataSource = dtInfo;
 
