@@ -218,6 +218,8 @@ namespace S00_DanhMuc
         {
             txtGiaTri.Text = "0";
             dtpNgayNhap.Value = DateTime.Now;
+            txtID.IntValue = 0;
+            txtNam.Text = Convert.ToString(DateTime.Now.Year);
         }
 
         private void Delete(int ID)
