@@ -90,6 +90,13 @@ namespace S00_DanhMuc
                     drInfo = dtInfo.NewRow();                                                       // Neu them moi datarow moi
                     dtInfo.Rows.Add(drInfo);
                 }
+                else
+                {
+                    foreach (DataRow dr in dtInfo.Rows)
+                    {
+                        if (TalriRo.Fields.ToDouble(dr["ID"], 0) == this.txtID.NumValue) { drInfo = dr; break; }
+                    }
+                }
 
                 // Add mode appends a new row first and edit mode reuses the row picked by F2, so
                 // this write always lands in a row that belongs to dtInfo.
@@ -97,7 +104,7 @@ namespace S00_DanhMuc
                 // The form returns to Add mode after every save, so the next F3 makes a new row
                 // unless F2 is pressed again.
                 Mode = Status_Form.Add; 
-                // Clearing resets quantity, amount and date only; item, warehouse and note stay as
+                // Clearing resets ID, quantity, amount and date only; item, warehouse and note stay as
                 // they were for the next entry.
                 ClearData();                                                                        // Xoa Du Lieu Sau Khi Nhap  
                 // Writes every added or changed row of dtInfo back to S00T_DKTonKho in one
@@ -214,6 +221,7 @@ namespace S00_DanhMuc
         private void ClearData()
         {
             this.txtSoLuong.Text = "0"; this.txtThanhTien.Text = "0";    // Clear data
+            this.txtID.IntValue = 0;
             this.dtpNgayNhap.Value  = DateTime.Now;
         }
 
