@@ -137,8 +137,11 @@ namespace S00_DanhMuc
         }
         private void g_StartEdit(object sender, RowColEventArgs e)
         {
-            // Every time editing starts on any cell of a row, SoLuong for that row is set to 1.
-            this.g[e.Row, "SoLuong"] = 1;
+            // When editing starts on any cell of a row that has no quantity yet, SoLuong for that row is set to 1.
+            if (string.IsNullOrEmpty(Convert.ToString(this.g[e.Row, "SoLuong"])))
+            {
+                this.g[e.Row, "SoLuong"] = 1;
+            }
         }
         private void btnF5_Click(object sender, EventArgs e)
         {
