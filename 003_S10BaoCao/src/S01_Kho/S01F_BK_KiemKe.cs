@@ -179,9 +179,9 @@ namespace S01_Kho
 
 		private void btnF8_Click(object sender, EventArgs e)
 		{
-			// Reloads with the current filters before exporting, so the file matches what the
-			// filters select now rather than an earlier load.
-			this.btnF6.PerformClick();
+			// Loads with the current filters only when nothing has been loaded, so counts entered
+			// in the grid are exported as they stand.
+			if (this.dtFind == null) { this.btnF6.PerformClick(); }
 			bool flag = this.dtFind == null || this.dtFind.Rows.Count == 0;
 			if (flag)
 			{
