@@ -105,7 +105,11 @@ namespace S01_Kho
                 g.Redraw = true;
                 g.StartEdittingGrid(1, 1);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                g.Redraw = true;
+                Msg.CommonError(ex);
+            }
         }
         private DataTable GetList(int Type = 0)
         {
