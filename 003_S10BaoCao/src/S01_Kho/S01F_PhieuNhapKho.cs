@@ -149,6 +149,7 @@ using GlobalRequest = PrineVo.GlobalRequest;
                     this.TinhTongTien();
                     this.GetDataControl();
                     this.Save();
+                    this.dtData.Clear();
                     this.SaveMode();
                     this.strMaPhieu = this.txtID1.Text;
                     Msg.SaveOk();
@@ -642,7 +643,10 @@ using GlobalRequest = PrineVo.GlobalRequest;
                     // unit price. Example: amount 1,200,000 with quantity 40 gives GiaVon 30,000.
                     if (Operators.ConditionalCompareObjectNotEqual(this.g[this.g.Row, "ThanhTien"], Operators.MultiplyObject(this.g[this.g.Row, "SoLuong"], this.g[this.g.Row, "GiaVon"]), false))
                     {
-                        this.g[this.g.Row, "GiaVon"] = Operators.DivideObject(this.g[this.g.Row, "ThanhTien"], this.g[this.g.Row, "SoLuong"]);
+                        if (Operators.ConditionalCompareObjectNotEqual(this.g[this.g.Row, "SoLuong"], 0, false))
+                        {
+                            this.g[this.g.Row, "GiaVon"] = Operators.DivideObject(this.g[this.g.Row, "ThanhTien"], this.g[this.g.Row, "SoLuong"]);
+                        }
                         this.g[this.g.Row, "STTien"] = true;
                         this.TinhTongTien();
                     }
