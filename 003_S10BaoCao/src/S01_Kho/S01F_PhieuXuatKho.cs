@@ -205,10 +205,10 @@ namespace S01_Kho
                 dtInfo = db.ExecProc_ReturnTable("S01S_GetDataInfo_PhieuXuatKho", "@ID1", SqlDbType.NVarChar, strMaPhieu, "@lang", SqlDbType.NVarChar, lg);
                 dtItem = db.ExecProc_ReturnTable("S01S_GetDataItem_PhieuXuatKho", "@ID1", SqlDbType.NVarChar, strMaPhieu, "@lang", SqlDbType.NVarChar, lg);
             });
-            // When rows were passed in, they replace whatever the item query returned.
+            // When rows were passed in, they replace whatever the item query returned for a new slip.
             // AcceptChanges followed by SetAdded marks every row as Added, so UpdateTable inserts
             // them instead of treating them as existing rows.
-            if (dtData.Rows.Count > 0)
+            if (dtData.Rows.Count > 0 && Mode == Status_Form.Mode_New)
             {
                 //TAO THEM MOI
                 dtItem = dtData.Copy();
