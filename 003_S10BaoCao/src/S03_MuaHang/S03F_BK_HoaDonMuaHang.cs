@@ -209,6 +209,7 @@ namespace S03_MuaHang
                 // The code is escaped by doubling single quotes so it can sit inside the
                 // DataTable.Select expression; only the first matching row is removed, and the
                 // bound grid reflects the removal without a requery.
+                if (dtFind == null) return;
                 DataRow[] drFind = dtFind.Select("ID1 = '" + (Code ?? "").Replace("'", "''") + "'");
                 if (drFind.Length == 0) return;
                 dtFind.Rows.Remove(drFind[0]);
