@@ -215,6 +215,7 @@ namespace S03_MuaHang
                 // Doubling each quote keeps a code containing an apostrophe from breaking the
                 // Select filter string. Only the first matching row is removed, and a code not in
                 // the list leaves it unchanged.
+                if (dtFind == null) return;
                 DataRow[] dr = dtFind.Select("ID1 = '" + (Code ?? "").Replace("'", "''") + "'");
                 if (dr.Length == 0) return;
                 dtFind.Rows.Remove(dr[0]);
