@@ -250,7 +250,7 @@ namespace S03_MuaHang
                     intFocus = 3;
             }
 
-            if (dtItem.Rows.Count == 0)
+            if (dtItem.Select("", "", DataViewRowState.CurrentRows).Length == 0)
                 MsgBack += "Chưa nhập hàng hoá.\r\n";
 
             switch (intFocus)
