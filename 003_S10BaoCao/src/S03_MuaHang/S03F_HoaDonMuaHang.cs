@@ -397,28 +397,11 @@ namespace S03_MuaHang
             int i;
             int iLast = dtItem.Rows.Count - 1;
             //xoa flexgrid
-            for (i = 0; i <= iLast; i++)
+            for (i = iLast; i >= 0; i--)
             {
                 if (!(dtItem.Rows[i].RowState == DataRowState.Deleted) && !(dtItem.Rows[i].RowState == DataRowState.Detached))
                 {
                     this.dtItem.Rows[i].Delete();
-                    i = i - 1;
-                    if (this.dtItem.Rows.Count != 0)
-                    {
-                        for (int a = i + 1; a <= (this.dtItem.Rows.Count - 1); a++)
-                        {
-                            if ((this.dtItem.Rows[a].RowState == DataRowState.Deleted) | (this.dtItem.Rows[a].RowState == DataRowState.Detached))
-                            {
-                                i = a;
-                            }
-                        }
-                        if (i == (dtItem.Rows.Count - 1))
-                        {
-                            break;
-                        }
-                    }
-                    else
-                        break;
                 }
             }
 
@@ -648,7 +631,8 @@ namespace S03_MuaHang
                 // Editing the amount back-computes the unit price. Example: amount 1000 with
                 // quantity 4 gives price 250, and the row stays flagged 0. When the division does
                 // not round-trip exactly, the flag becomes 1.
-                g[g.Row, "DonGia"] = Operators.DivideObject(g[g.Row, "ThanhTien"], g[g.Row, "SoLuong"]);
+                if (Fields.ToDouble(g[g.Row, "SoLuong"], 0) != 0)
+                    g[g.Row, "DonGia"] = Operators.DivideObject(g[g.Row, "ThanhTien"], g[g.Row, "SoLuong"]);
                 if (Operators.ConditionalCompareObjectEqual(g[g.Row, "ThanhTien"], Operators.MultiplyObject(g[g.Row, "SoLuong"], g[g.Row, "DonGia"]), false))
                     g[g.Row, "STTien"] = 0;
                 else
