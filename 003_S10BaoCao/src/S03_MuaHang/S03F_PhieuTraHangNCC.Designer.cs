@@ -1065,6 +1065,10 @@ namespace S03_MuaHang
 			{
 				txtTienThue.Text = Convert.ToString(Convert.ToDouble(txtTienHang.Text) * Convert.ToDouble(Interaction.IIf(Information.IsDBNull(cboThueSuat.aaValueName), 0, cboThueSuat.aaValueName)) / 100);
 			}
+			else
+			{
+				txtTienThue.Text = "0";
+			}
 			txtTongTien.Text = Convert.ToString(Convert.ToDecimal(txtTienHang.Text) + Convert.ToDecimal(txtTienThue.Text));
 		}
 
