@@ -142,9 +142,9 @@ namespace S04_BanHang
                                             , "@AreaID", SqlDbType.NVarChar, AreaID
                                             );
 
-                // Cleanup only runs when the returns header query gives back more than one row;
-                // with zero or one row every table is returned exactly as first read.
-                if (dtReturn_Info.Rows.Count > 1)
+                // Cleanup only runs when the sale or the returns header query gives back more than
+                // one row; otherwise every table is returned exactly as first read.
+                if (dtReturn_Info.Rows.Count > 1 || dtInfo.Rows.Count > 1)
                 {
                     // A duplicate sale header is only possible when more than one came back, so
                     // the purge of empty sale headers is skipped for a single header.
@@ -180,6 +180,7 @@ namespace S04_BanHang
 
                     // Runs whenever there is more than one return header, whether or not the sale
                     // header purge above ran.
+                    if (dtReturn_Info.Rows.Count > 1)
                     try
                     {
                         // Same rule as for sales: return headers of this table with no item rows
