@@ -130,7 +130,7 @@ namespace S04_BanHang
                 row01["Code"] = "";
                 row01["Name"] = ""; 
                 dtMaNV.Rows.InsertAt(row01, 0);
-                cboMaNVLap.aaDataSource = BillDanhMuc.GetCodeName_NhanVien();
+                cboMaNVLap.aaDataSource = dtMaNV;
                 // The staff filter can only be changed when the request's xemBCTheoNVLapPhieu flag
                 // is set.
                 cboMaNVLap.Enabled = GlobalRequest.Request.xemBCTheoNVLapPhieu;
