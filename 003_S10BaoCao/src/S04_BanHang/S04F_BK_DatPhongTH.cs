@@ -63,6 +63,7 @@ namespace S04_BanHang
         }
         void Frm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            GetList(0);
             DoDLVaoLuoi();
         }
 
@@ -131,6 +132,11 @@ namespace S04_BanHang
                     // Both fields point to the same DataTable, so anything done to the grid's data
                     // is also seen through dtExcel.
                     dtExcel = dtFind = BillBanHang.GetList_DatPhongTH(dtTuNgay, dtDenNgay, strMaKhuVuc, "v", 0);
+                    if (maPhong.Length > 0)
+                    {
+                        dtFind.DefaultView.RowFilter = "MaBan = '" + maPhong.Replace("'", "''") + "'";
+                        dtExcel = dtFind = dtFind.DefaultView.ToTable();
+                    }
                 }
             }
             catch (Exception ex)
