@@ -84,7 +84,7 @@ namespace S04_BanHang
 			drNV["Code"] = "";
 			drNV["Name"] = "";
 			dtNV.Rows.InsertAt(drNV, 0);
-			cboMaNVLap.aaDataSource = S00_DanhMuc.BillDanhMuc.GetCodeName_NhanVien();
+			cboMaNVLap.aaDataSource = dtNV.Copy();
 			cboMaNVLap.Enabled = PrineVo.GlobalRequest.Request.xemBCTheoNVLapPhieu;
 			cboMaNVKD.aaDataSource = dtNV;
 
