@@ -59,11 +59,11 @@ namespace S04_BanHang
                     // Set-1 runs before reset-0 on the same ReportID, so inside the transaction
                     // exactly the chosen template stays flagged. The two sys_Report updates below
                     // read that flag, so they must run after both.
-                    db.ExecNonQuery("Update dbo.sys_Report set FileReport = (Select top 1 FileReport from sys_CauHinhPhieuThanhToan where isnull(DefaultFlg,0) = 1 and isnull(BanSao,0) = 0) where LoaiBaoCao = 'S04F_HoaDonBan'");
+                    db.ExecNonQuery("Update dbo.sys_Report set FileReport = (Select top 1 FileReport from sys_CauHinhPhieuThanhToan where isnull(DefaultFlg,0) = 1 and isnull(BanSao,0) = 0) where LoaiBaoCao = 'S04F_HoaDonBan' and exists (Select 1 from sys_CauHinhPhieuThanhToan where isnull(DefaultFlg,0) = 1 and isnull(BanSao,0) = 0)");
                     // Detail reports take the copy row (BanSao = 1) and invoices above take the
-                    // non-copy row. If the default template lacks that row, the subquery returns
-                    // no row and FileReport becomes NULL.
-                    db.ExecNonQuery("Update dbo.sys_Report set FileReport = (Select top 1 FileReport from sys_CauHinhPhieuThanhToan where isnull(DefaultFlg,0) = 1 and isnull(BanSao,0) = 1) where LoaiBaoCao = 'S04F_ChiTietHoaDonBan'");
+                    // non-copy row. If the default template lacks that row, the update is skipped
+                    // and FileReport keeps its current value.
+                    db.ExecNonQuery("Update dbo.sys_Report set FileReport = (Select top 1 FileReport from sys_CauHinhPhieuThanhToan where isnull(DefaultFlg,0) = 1 and isnull(BanSao,0) = 1) where LoaiBaoCao = 'S04F_ChiTietHoaDonBan' and exists (Select 1 from sys_CauHinhPhieuThanhToan where isnull(DefaultFlg,0) = 1 and isnull(BanSao,0) = 1)");
                 },
                ex => Msg.SaveError(ex),
                () => Msg.SaveOk());
