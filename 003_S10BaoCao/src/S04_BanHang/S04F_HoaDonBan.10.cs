@@ -64,6 +64,8 @@ namespace S04_BanHang
 
                 // The percent drives again, so a price change rescales TienCK.
                 gItem[gItem.Row, "STCK"] = false;
+
+                TinhTien(chkSTTien.Checked, chkSTTienPVu.Checked);
             }
         }
 
