@@ -29,7 +29,7 @@ namespace S04_BanHang
             // Nếu nhấn click chuột trái thì out luôn, không xử lý gì cả !
             if (e.Button != MouseButtons.Right) return;
             // Nếu row <= 0 hoặc là mã hàng Tiền giò thì out luôn, không xử lý tiếp.
-            if (gItem.Row <= 0 | Convert.ToString(gItem[gItem.Row, "MaHang"]).ToLower() == "TienGio".ToLower() | Convert.ToString(gItem[gItem.Row, "MaHang"]).ToLower() == "TienGio2".ToLower()) return;
+            if (gItem.Row <= 0 || Convert.ToString(gItem[gItem.Row, "MaHang"]).ToLower() == "TienGio".ToLower() || Convert.ToString(gItem[gItem.Row, "MaHang"]).ToLower() == "TienGio2".ToLower()) return;
 
             string MaHang = Convert.ToString(gItem[gItem.Row, "MaHang"]);
             double SoLuong = Fields.ToDouble(gItem[gItem.Row, "SoLuong"]);
