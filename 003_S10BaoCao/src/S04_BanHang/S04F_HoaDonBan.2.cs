@@ -415,7 +415,7 @@ namespace S04_BanHang
                             else 
                                 if (chk.Rows.Count == 0)
                             {
-                                DataTable dt2 = dbExecutor.ExecQuery_ReturnTable("Select top 1 * from S04T_HOADONBAN_INFO where ID1 = @ID1", "@ID1", SqlDbType.NVarChar, txtID2.Text);
+                                DataTable dt2 = dbExecutor.ExecQuery_ReturnTable("Select top 1 * from S04T_HOADONBAN_INFO where ID1 = @ID1", "@ID1", SqlDbType.NVarChar, txtID1.Text);
                                 if (dt2.Rows.Count > 0)
                                 {
                                     TangID1(dbExecutor);
@@ -452,10 +452,10 @@ namespace S04_BanHang
                         dbExecutor.BeginTransaction();
                         dbExecutor.UpdateTable("select * from S04T_HOADONBAN_INFO_tmp", dtInfo);
                         
-                        // IDENT_CURRENT gives the last identity value issued for the table. The
+                        // @@IDENTITY gives the last identity value issued on this connection. The
                         // row is then read back by that IDTuTang so that its server-assigned
                         // values are available.
-                        object objScalar = dbExecutor.ExecQuery_Scalar("select IDENT_CURRENT('S04T_HOADONBAN_INFO_tmp')");
+                        object objScalar = dbExecutor.ExecQuery_Scalar("select @@IDENTITY");
                         intIDTuTang = TalriRo.Fields.ToLong(objScalar, 0);
                         dbExecutor.Commit();
                         dbExecutor.BeginTransaction();
