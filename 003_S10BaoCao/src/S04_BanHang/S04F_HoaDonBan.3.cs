@@ -273,8 +273,8 @@ namespace S04_BanHang
                 }
 
                 // The save works on copies, so the bound tables are untouched until the save
-                // finishes. They are then cleared whether or not the transaction succeeded,
-                // because ExecTran reports failure through its handler and does not throw.
+                // finishes. They are then cleared only when the transaction succeeded, because
+                // ExecTran reports failure through its handler and does not throw.
                 DataTable dataTable = dtInfo.Copy();
                 DataTable dataTable2 = dtItem.Copy();
                 DataTable dataTable3 = dtReturnInfo.Copy();
@@ -313,6 +313,7 @@ namespace S04_BanHang
                 {
                     dataRow6.SetAdded();
                 }
+                bool saved = true;
                 Db.ExecTran(delegate (DbExecutor db)
                 {
                     // A bill with no item rows and TrangThai 1 gets a fresh ID2 here, and the
@@ -359,8 +360,10 @@ namespace S04_BanHang
                     if (dataTable2.Rows.Count == 0 && Operators.ConditionalCompareObjectEqual(dataTable.Rows[0]["TrangThai"], 1, false)) TangID2(db);
                 }, delegate (Exception ex)
                 {
+                    saved = false;
                     Msg.SaveError(ex);
                 }, null);
+                if (!saved) return;
                 dtInfo.Rows.Clear();
                 dtItem.Rows.Clear();
                 dtReturnInfo.Rows.Clear();
