@@ -475,7 +475,8 @@ namespace S04_BanHang
                                     //Các thông tin cơ bản của Item
                                     drItem["ID1"] = txtID1.Text;                    //ID1
                                     drItem["MaHang"] = maMon;                       //MaHang
-                                    drItem["TenHang"] = txtDishID.aaValueName;                     //TenHang
+                                    DataRow[] drTenMon = dtNhomHangHangHoa.Select("MaHang = '" + maMon + "'");
+                                    drItem["TenHang"] = drTenMon.Length != 0 ? Convert.ToString(drTenMon[0]["TenHang"]) : Convert.ToString(txtDishID.aaValueName);                     //TenHang
                                     drItem["SoLuong"] = drGoiMonNhanh[i]["SoLuong"];               //Số lượng
                                     drItem["GiaBan"] = giaBan_GoiMon;                     //GiaBan
                                     drItem["GiaTruoc"] = 0;                         //GiaTruoc
