@@ -49,7 +49,7 @@ namespace S04_BanHang
             }
 
             // Xử lý khi chọn mặt hàng vào hóa đơn
-            if (gDish.Row > 0 & gDish.Rows[gDish.Row].IsNode != true)
+            if (gDish.Row > 0 && gDish.Rows[gDish.Row].IsNode != true)
             {
                 // Row 0 is the header and node rows are group headings, so only a real dish row
                 // adds anything.
@@ -96,10 +96,10 @@ namespace S04_BanHang
                             // Only a line with the same code, status 0 and the same unit price is
                             // reused. A line already past status 0, or one priced differently at
                             // another time of day, makes a new line instead. A reused combo
-                            // component grows by 1, while a new component line takes its quantity
-                            // from the combo row.
+                            // component grows by the combo row's quantity, and a new component
+                            // line takes its quantity from the combo row.
                             RowItem = dtItem.Rows.IndexOf(dr[0]);
-                            dtItem.Rows[RowItem]["SoLuong"] = Convert.ToDouble(dtItem.Rows[RowItem]["SoLuong"]) + 1;
+                            dtItem.Rows[RowItem]["SoLuong"] = Convert.ToDouble(dtItem.Rows[RowItem]["SoLuong"]) + Convert.ToDouble(drGoiMonNhanh[j]["SoLuong"]);
                             double TienHang = Fields.ToDouble(Convert.ToDouble(dtItem.Rows[RowItem]["GiaBan"]) * Convert.ToDouble(dtItem.Rows[RowItem]["SoLuong"]), 0);
 
                             dtItem.Rows[RowItem]["TienHang"] = TienHang;
