@@ -111,7 +111,7 @@ namespace S04_BanHang
                     set.Clear();
                     set.Tables.Add(tab2);
                     set.Tables.Add(dtPhieuTraMon);
-                    set.Tables.Add(tab3);
+                    set.Tables.Add(tab3.Copy());
                     FastReport.Report report = new FastReport.Report();
                     if (EditPhieu)
                     {
@@ -479,7 +479,7 @@ namespace S04_BanHang
 
         private void gDish_Click(object sender, EventArgs e)
         {
-            if (gDish.Row > 0 & gDish.Rows[gDish.Row].IsNode || gDish.Rows[gDish.Row].IsNode)
+            if (gDish.Row < 0 || gDish.Rows[gDish.Row].IsNode)
                 return;
             System.Data.DataRow[] drList = dtListPrice.Select("MaHang = '" + gDish[gDish.Row, "MaHang"] + "'");
             if (drList.Length == 0)
