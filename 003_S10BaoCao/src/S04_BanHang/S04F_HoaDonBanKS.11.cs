@@ -40,8 +40,8 @@ namespace S04_BanHang
             }
 
             // Row 0 is the header and node rows are group headings, so neither stands for a dish.
-            // The | operator still evaluates Rows[gDish.Row] when Row is 0 or less.
-            if (gDish.Row <= 0 |
+            // The || operator skips Rows[gDish.Row] when Row is 0 or less.
+            if (gDish.Row <= 0 ||
                 gDish.Rows[gDish.Row].IsNode)
             {
                 return;
@@ -90,9 +90,9 @@ namespace S04_BanHang
                     if (drcMatHangGoiMon.Length > 0)
                     {
                         RowItem = dtItem.Rows.IndexOf(drcMatHangGoiMon[0]);
-                        // A merge always adds 1 to the row's quantity, whatever SoLuong the
-                        // set-menu component itself carries.
-                        dtItem.Rows[RowItem]["SoLuong"] = Convert.ToDouble(dtItem.Rows[RowItem]["SoLuong"]) + 1;
+                        // A merge adds the SoLuong that the set-menu component itself carries to
+                        // the row's quantity.
+                        dtItem.Rows[RowItem]["SoLuong"] = Convert.ToDouble(dtItem.Rows[RowItem]["SoLuong"]) + Convert.ToDouble(drGoiMonNhanh[i]["SoLuong"]);
                         var tienhang1 = TalriRo.Fields.ToDouble(Convert.ToDouble(dtItem.Rows[RowItem]["GiaBan"]) * Convert.ToDouble(dtItem.Rows[RowItem]["SoLuong"]), 0);
                         dtItem.Rows[RowItem]["TienHang"] = tienhang1;
                         // STCK says which discount value is fixed. When it is false the percent CK
