@@ -37,7 +37,7 @@ namespace S04_BanHang
                 this.txtGioRa.Text = Convert.ToString(DateTime.Now.Hour);
                 // Checkout time is now plus the extra minutes from txtField2. The minute total may
                 // pass 59 here; the next lines carry it into hours and days.
-                var phut = Convert.ToString(checked(DateTime.Now.Minute + Convert.ToInt32(this.txtField2.Text)));
+                var phut = Convert.ToString(checked(DateTime.Now.Minute + Convert.ToInt32(this.txtField2.Text.ToDouble(0.0))));
                 this.txtPhutRa.Text = phut;
                 // Carry whole hours out of the minute total. For example, 23:50 plus 25 minutes
                 // gives PhutRa 75, so GioRa becomes 23 + 75/60 = 24.
