@@ -578,9 +578,8 @@ namespace S04_BanHang
                         }
                         else if (dt.Rows.Count == 0)
                         {
-                            // This lookup binds ID2 to the @ID1 parameter, so it checks the posted
-                            // invoice table for the current ID2 value under the ID1 column.
-                            DataTable dt2 = dbe.ExecQuery_ReturnTable("Select top 1 * from S04T_HOADONBAN_INFO where ID1 = @ID1", new object[] { "@ID1", SqlDbType.NVarChar, ID2 });
+                            // This lookup checks the posted invoice table for the current ID1 value.
+                            DataTable dt2 = dbe.ExecQuery_ReturnTable("Select top 1 * from S04T_HOADONBAN_INFO where ID1 = @ID1", new object[] { "@ID1", SqlDbType.NVarChar, ID1 });
                             if (dt2.Rows.Count > 0)
                             {
                                 TangID1();
