@@ -221,6 +221,7 @@ namespace S04_BanHang
                             iTableCol = j;
 
                             //Kết thúc vòng lặp
+                            this.isChuyenGop = true;
                             return;
                         }
                     }
