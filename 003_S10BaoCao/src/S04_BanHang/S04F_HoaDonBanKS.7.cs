@@ -501,12 +501,14 @@ namespace S04_BanHang
                                                                  "\r\nChọn Cancel: Bỏ qua 2 trường hợp trên.",
                                                                  ""))
                         {
-                            // Cancel, or any other answer, falls through and saves as paid without
-                            // printing; No leaves without saving.
+                            // No saves as paid without printing; Cancel, or any other answer,
+                            // leaves without saving.
                             case DialogResult.Yes:
                                 if (!WriteXML_PhieuThanhToan()) return;
                                 break;
                             case DialogResult.No:
+                                break;
+                            default:
                                 Cursor = Cursors.Default;
                                 return;
                         }
