@@ -141,7 +141,7 @@ namespace S04_BanHang
                             // With ThoiDiemLayGiaBan 0 the price is looked up at the bill's stored
                             // time (dtInfo Field3) when it holds a date. Otherwise, and for any
                             // other setting, the current clock time is used.
-                            r["GiaBan"] = Interaction.IIf(Bill_Modules.Bill_BanHang.BillThamSo.ThoiDiemLayGiaBan == 0, BillBanHang.GetPrice(dr2["MaHang"].ToString(), this.txtMaKV.Text, Conversions.ToInteger(Interaction.IIf(Information.IsDate(this.dtInfo.Rows[0]["Field3"]), Convert.ToDateTime(this.dtInfo.Rows[0]["Field3"]).Hour, DateTime.Now.Hour)), Conversions.ToInteger(Interaction.IIf(Information.IsDate(this.dtInfo.Rows[0]["Field3"]), Convert.ToDateTime(this.dtInfo.Rows[0]["Field3"]).Minute, DateTime.Now.Minute))), BillBanHang.GetPrice(dr2["MaHang"].ToString(), this.txtMaKV.Text, DateTime.Now.Hour, DateTime.Now.Minute));
+                            r["GiaBan"] = Interaction.IIf(Bill_Modules.Bill_BanHang.BillThamSo.ThoiDiemLayGiaBan == 0, BillBanHang.GetPrice(dr2["MaHang"].ToString(), this.txtMaKV.Text, (Information.IsDate(this.dtInfo.Rows[0]["Field3"]) ? Convert.ToDateTime(this.dtInfo.Rows[0]["Field3"]).Hour : DateTime.Now.Hour), (Information.IsDate(this.dtInfo.Rows[0]["Field3"]) ? Convert.ToDateTime(this.dtInfo.Rows[0]["Field3"]).Minute : DateTime.Now.Minute)), BillBanHang.GetPrice(dr2["MaHang"].ToString(), this.txtMaKV.Text, DateTime.Now.Hour, DateTime.Now.Minute));
                             r["GiaTruoc"] = 0;
                             r["GiaVon"] = 0;
                             r["KhuyenMai"] = true;
