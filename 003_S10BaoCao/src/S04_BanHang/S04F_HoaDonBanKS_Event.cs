@@ -62,9 +62,9 @@ namespace S04_BanHang
                         gItem[gItem.Row, "TienHang"] = dblTienHang3;
                         gItem[gItem.Row, "TienCK"] = Operators.DivideObject(Operators.MultiplyObject(dblTienHang3, gItem[gItem.Row, "CK"]), 100);
                         gItem[gItem.Row, "ThanhTien"] = Operators.SubtractObject(dblTienHang3, gItem[gItem.Row, "TienCK"]);
-                        // Unlike the other branches, this does not call TinhTien, so the invoice
-                        // totals are not refreshed after a percent edit.
+                        // Flag the line as percent-driven and refresh the invoice totals.
                         gItem[gItem.Row, "STCK"] = false;
+                        TinhTien(chkSTTien.Checked, chkSTTienPVu.Checked);
                         break;
                 }
         }
