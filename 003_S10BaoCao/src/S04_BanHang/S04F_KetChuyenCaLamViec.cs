@@ -65,6 +65,12 @@ namespace S04_BanHang
                 return;
             }
 
+            if (Convert.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(cboCaLamViecHienTai.aaValueCode, "", false), Operators.CompareObjectEqual(cboCaLamViecTiepTheo.aaValueCode, "", false))))
+            {
+                Msg.Warning(("Chưa chọn ca làm việc tiếp theo.").ToUpper(), null);
+                return;
+            }
+
             using (DbExecutor dbe = new DbExecutor())
             {
                 try
