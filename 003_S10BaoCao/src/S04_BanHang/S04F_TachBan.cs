@@ -199,7 +199,7 @@ namespace S04_BanHang
         private void TinhTongTien(ref DataTable Info, ref DataTable Item, ref DataTable ReturnInfo, ref DataTable ReturnItem)
         {
             Info.Rows[0]["TienHang"] = DataUtil.LamTronSo(DataUtil.Sum_Col(Item, "ThanhTien"), 2);
-            if (Convert.ToBoolean(Info.Rows[0]["CK"]) == false) Info.Rows[0]["TienCK"] = Fields.ToDouble(Info.Rows[0]["TienHang"], 0) * Fields.ToDouble(Info.Rows[0]["CK"], 0) / 100.0;
+            if (Convert.ToBoolean(Info.Rows[0]["STTien"]) == false) Info.Rows[0]["TienCK"] = Fields.ToDouble(Info.Rows[0]["TienHang"], 0) * Fields.ToDouble(Info.Rows[0]["CK"], 0) / 100.0;
             if (Convert.ToBoolean(Info.Rows[0]["STTienPVu"]) == false) Info.Rows[0]["TienPhiPhucVu"] = Fields.ToDouble(Info.Rows[0]["PhiPhucVu"], 0) * Fields.ToDouble(Info.Rows[0]["TienHang"], 0) / 100.0;
 
             Info.Rows[0]["STTien"] = Fields.ToDouble(Info.Rows[0]["TienCK"], 0) != (Fields.ToDouble(Info.Rows[0]["TienHang"], 0) * Fields.ToDouble(Info.Rows[0]["CK"], 0) / 100.0);
@@ -317,15 +317,15 @@ namespace S04_BanHang
                                                           : (!Information.IsDate(dtInfo2.Rows[0]["Field3"])) ? Fields.ToDouble(BillBanHang.GetPrice(Convert.ToString(gLeft[gLeft.Row, "MaHang"]), Convert.ToString(cboMaKV02.aaValueCode), DateTime.Now.Hour, DateTime.Now.Minute), 0)
                                                           : Fields.ToDouble(BillBanHang.GetPrice(Convert.ToString(gLeft[gLeft.Row, "MaHang"]), Convert.ToString(cboMaKV02.aaValueCode), Convert.ToDateTime(dtInfo2.Rows[0]["Field3"]).Hour, Convert.ToDateTime(dtInfo2.Rows[0]["Field3"]).Minute), 0);
                     }
-                    else if (intTinhGiaMoi == 1)
+                    else
                     {
                         Price = Fields.ToDouble(gLeft[gLeft.Row, "GiaBan"], 0);
                     }
 
                     // The filter looks for a target line with the same item, final price, status
                     // and discount, so a repeat move adds to that line's quantity rather than
-                    // making a new line. Price here is the value set by the last question answer,
-                    // or the previous one, and is written with the current culture's ToString into
+                    // making a new line. Price here is the new-area price when repricing, otherwise
+                    // the row's own price, and is written with the current culture's ToString into
                     // the filter expression.
                     DataRow[] drr = dtItem2.Select("MaHang = '" + gLeft[gLeft.Row, "MaHang"]
                                                         + "' and GiaBan = " + Price.ToString()
@@ -451,10 +451,13 @@ namespace S04_BanHang
 
             // Each call moves one unit of the selected row, so the loop keeps calling it until the
             // left grid has no selected row. If btlLeft_Click makes no progress, for example when
-            // the repricing question is cancelled, this loop does not end.
+            // the repricing question is cancelled, the move-all stops here.
             while (gLeft.Row > 0)
             {
+                int intSoDong = dtItem1.Rows.Count;
+                double dbSoLuong = Fields.ToDouble(DataUtil.Sum_Col(dtItem1, "SoLuong"), 0);
                 btlLeft_Click(null, null);
+                if ((dtItem1.Rows.Count == intSoDong) && (Fields.ToDouble(DataUtil.Sum_Col(dtItem1, "SoLuong"), 0) == dbSoLuong)) return;
             }
 
             // For bills charged by time that move to another area, the time used so far is billed
@@ -554,7 +557,7 @@ namespace S04_BanHang
                     // target table already has a bill: nothing left and no bill at the target
                     // means the whole bill moves, nothing left with a bill there means a merge,
                     // and items left on both sides means a split. Any other state saves nothing
-                    // but still sets isTachBan and closes the form.
+                    // and leaves the form open.
                     if ((dtItem1.Rows.Count == 0) & (dtInfo2.Rows.Count == 0)) // chuyển bàn
                     {
                         dtInfo1.Rows[0]["MaKV"] = cboMaKV02.aaValueCode;
@@ -727,13 +730,12 @@ namespace S04_BanHang
                             db.UpdateTable("Select * from S04T_HOADONBAN_INFO_tmp", dtInfo2);
 
                             // A new target bill is written first so the database can give it its
-                            // identity value; the row is then read back by IDENT_CURRENT, and ID1
+                            // identity value; the row is then read back by @@IDENTITY, and ID1
                             // is extended with "_" and that IDTuTang, so the target items get the
-                            // final key before they are saved. IDENT_CURRENT is per table rather
-                            // than per session, so another insert into the same table in the
-                            // meantime would return a different row.
+                            // final key before they are saved. @@IDENTITY is per session, so it
+                            // returns the row inserted on this connection.
                             long IDTuTang = Fields.ToLong(
-                                db.ExecQuery_Scalar("select IDENT_CURRENT('S04T_HOADONBAN_INFO_tmp')"), 0);
+                                db.ExecQuery_Scalar("select @@IDENTITY"), 0);
                             dtInfo2 = db.ExecQuery_ReturnTable("Select top 1 * from S04T_HOADONBAN_INFO_tmp where IDTuTang = @IDTuTang",
                                                         "@IDTuTang", SqlDbType.BigInt, IDTuTang);
                             TalriRo.ModCounter.HDBanLe.IncreID1(db);
@@ -766,6 +768,7 @@ namespace S04_BanHang
 
                         BillBanHang.GhiLogChuyenGopBan(Convert.ToString(dtInfo1.Rows[0]["ID1"]), Convert.ToString(dtInfo1.Rows[0]["ID2"]), txtMaBan.Text, cboMaKV01.SelectedValue, cboMaBan02.SelectedValue, cboMaKV02.SelectedValue, "TachBan", db);
                     }
+                    else return;
                     isTachBan = true;
                     Close();
                 }
