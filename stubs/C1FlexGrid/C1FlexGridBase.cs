@@ -1013,6 +1013,21 @@ namespace C1.Win.C1FlexGrid
             return true;
         }
 
+        internal DataRowView ViewOf(DataRow dr)
+        {
+            if (view != null)
+            {
+                foreach (DataRowView v in view)
+                {
+                    if (v.Row == dr)
+                    {
+                        return v;
+                    }
+                }
+            }
+            return null;
+        }
+
         /// <summary>
         /// Brings the rows in line with the view. NewSource makes new rows; Reset keeps the Row objects
         /// of rows still present but drops unbound rows (subtotal nodes); Changed keeps everything

@@ -107,6 +107,12 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
+        /// <summary>The DataRowView a bound row shows, null for unbound and node rows.</summary>
+        public object DataSource
+        {
+            get { return node == null && DataRow != null ? Grid.ViewOf(DataRow) : null; }
+        }
+
         /// <summary>The outline node of a node row, null otherwise.</summary>
         public Node Node
         {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using TalriRo;
 using TalriRoData;
@@ -154,12 +155,12 @@ namespace S04_BanHang
             try
             {
                 if (gLeft.Row <= 0 || (Fields.ToDouble(gLeft[gLeft.Row, "TrangThai"]) == 2 && LnkChoPhepIn.Enabled == false)) return;
-                DataRow[] a = dtItemRight.Select(System.Convert.ToString("MaHang = '" + System.Convert.ToString(gLeft[gLeft.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + gLeft[gLeft.Row, "GiaBan"] + " and TrangThai = " + gLeft[gLeft.Row, "TrangThai"]) + "");
+                DataRow[] a = dtItemRight.Select(System.Convert.ToString("MaHang = '" + System.Convert.ToString(gLeft[gLeft.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + System.Convert.ToString(gLeft[gLeft.Row, "GiaBan"], CultureInfo.InvariantCulture) + " and TrangThai = " + gLeft[gLeft.Row, "TrangThai"]) + "");
 
                 if (a.Length == 0)
                 {
                     DataRow dr_new = dtItemRight.NewRow();
-                    DataRow dr_old = dtItemLeft.Rows[gLeft.Row - 1];
+                    DataRow dr_old = ((DataRowView)gLeft.Rows[gLeft.Row].DataSource).Row;
                     dr_new.ItemArray = dr_old.ItemArray;
                     if (Fields.ToDouble(dr_old["SoLuong"]) > 1)
                     {
@@ -192,7 +193,7 @@ namespace S04_BanHang
                 else
                 {
                     int i, j; double tienHang, tienCK;
-                    i = dtItemLeft.Rows.IndexOf(dtItemLeft.Select("MaHang = '" + System.Convert.ToString(gLeft[gLeft.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + gLeft[gLeft.Row, "GiaBan"] + " and TrangThai = " + gLeft[gLeft.Row, "TrangThai"] + "")[0]);
+                    i = dtItemLeft.Rows.IndexOf(dtItemLeft.Select("MaHang = '" + System.Convert.ToString(gLeft[gLeft.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + System.Convert.ToString(gLeft[gLeft.Row, "GiaBan"], CultureInfo.InvariantCulture) + " and TrangThai = " + gLeft[gLeft.Row, "TrangThai"] + "")[0]);
                     j = dtItemRight.Rows.IndexOf(a[0]);
 
                     if (Fields.ToDouble(dtItemLeft.Rows[i]["SoLuong"]) > 1) { dtItemRight.Rows[j]["SoLuong"] = Fields.ToDouble(dtItemRight.Rows[j]["SoLuong"]) + 1; dtItemLeft.Rows[i]["SoLuong"] = Fields.ToDouble(dtItemLeft.Rows[i]["SoLuong"]) - 1; }
@@ -228,11 +229,11 @@ namespace S04_BanHang
             {
                 if (gRight.Row <= 0) return;
 
-                DataRow[] a = dtItemLeft.Select(System.Convert.ToString("MaHang = '" + System.Convert.ToString(gRight[gRight.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + gRight[gRight.Row, "GiaBan"] + " and TrangThai = " + gRight[gRight.Row, "TrangThai"] + ""));
+                DataRow[] a = dtItemLeft.Select(System.Convert.ToString("MaHang = '" + System.Convert.ToString(gRight[gRight.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + System.Convert.ToString(gRight[gRight.Row, "GiaBan"], CultureInfo.InvariantCulture) + " and TrangThai = " + gRight[gRight.Row, "TrangThai"] + ""));
                 if (a.Length == 0)
                 {
                     DataRow dr_new = dtItemLeft.NewRow();
-                    DataRow dr_old = dtItemRight.Rows[gRight.Row - 1];
+                    DataRow dr_old = ((DataRowView)gRight.Rows[gRight.Row].DataSource).Row;
                     dr_new.ItemArray = dr_old.ItemArray;
                     if (Fields.ToDouble(dr_old["SoLuong"]) > 1)
                     {
@@ -265,7 +266,7 @@ namespace S04_BanHang
                 else
                 {
                     int i, j;
-                    i = dtItemRight.Rows.IndexOf(dtItemRight.Select("MaHang = '" + System.Convert.ToString(gRight[gRight.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + gRight[gRight.Row, "GiaBan"] + " and TrangThai = " + gRight[gRight.Row, "TrangThai"] + "")[0]);
+                    i = dtItemRight.Rows.IndexOf(dtItemRight.Select("MaHang = '" + System.Convert.ToString(gRight[gRight.Row, "MaHang"]).Replace("'", "''") + "' and GiaBan = " + System.Convert.ToString(gRight[gRight.Row, "GiaBan"], CultureInfo.InvariantCulture) + " and TrangThai = " + gRight[gRight.Row, "TrangThai"] + "")[0]);
                     j = dtItemLeft.Rows.IndexOf(a[0]);
 
                     if (Fields.ToDouble(dtItemRight.Rows[i]["SoLuong"]) > 1) { dtItemLeft.Rows[j]["SoLuong"] = Fields.ToDouble(dtItemLeft.Rows[j]["SoLuong"]) + 1; dtItemRight.Rows[i]["SoLuong"] = Fields.ToDouble(dtItemRight.Rows[i]["SoLuong"]) - 1; }
@@ -313,6 +314,7 @@ namespace S04_BanHang
                 sdCT = false;
             }
             if (!PrintBC()) return;
+            object oldTrangThai = dtInfo.Rows[0]["TrangThai"];
             Db.ExeNoTran(db =>
             {
                 try
@@ -376,6 +378,7 @@ namespace S04_BanHang
                 catch (Exception ex)
                 {
                     db.Rollback();
+                    dtInfo.Rows[0]["TrangThai"] = oldTrangThai;
                     Views.Msg.CommonError(ex);
                 }
             });
