@@ -174,6 +174,7 @@ namespace S04_BanHang.ThuNgan
 
                 this.btnF3.Enabled = true;
                 this.gDSDatPhong.Enabled = true;
+                this.dtInfo = null;
                 this.LoadData();
             }
             catch (Exception exc)
@@ -208,7 +209,12 @@ namespace S04_BanHang.ThuNgan
             // DateTime.MinValue means the room has no booking yet. Otherwise the arrival must be
             // strictly later than the latest departure. For example, a departure of 10:00 on the
             // 5th blocks an arrival of 10:00 on the 5th.
-            if (MaxNgayRa != DateTime.MinValue)
+            DataRow drSua = this.dtInfo.Rows.Count == 1 ? this.dtInfo.Rows[0] : this.dtInfo.Rows[this.gDSDatPhong.Row - 1];
+            bool suaCungPhong = Fields.ToRowLong(drSua, "IDTuTang", 0) > 0
+                && Fields.ToRowText(drSua, "MaKV") == Convert.ToString(this.cboMaKV.aaValueCode)
+                && Fields.ToRowText(drSua, "MaBan") == Convert.ToString(this.cboMaBan.aaValueCode)
+                && Fields.ToDateTime(drSua["NgayRa"]) == MaxNgayRa;
+            if (MaxNgayRa != DateTime.MinValue && !suaCungPhong)
             {
                 if (dtpNgayVao.Value <= MaxNgayRa)
                 {
@@ -242,6 +248,7 @@ namespace S04_BanHang.ThuNgan
                 drInfo["TrangThai"] = 1;
                 BillBanHang.SaveDatPhong(idTuTang, this.dtInfo);
                 Msg.Info("Đã hủy đặt phòng thành công");
+                this.dtInfo = null;
                  
                 this.LoadData();
             }
@@ -384,10 +391,14 @@ namespace S04_BanHang.ThuNgan
                 this.gDSDatPhong.DataSource = this.dtInfo;
                 this.gDSDatPhong.Redraw = true;
 
+                this.btnF3.Enabled = true;
+                this.gDSDatPhong.Enabled = true;
                 if (this.dtInfo.Rows.Count <= 0)
                 {
                     AddNewPhong();
                 }
+                if (this.dtInfo.Rows.Count > 0)
+                    BindingDatPhong(this.dtInfo.Rows[0]);
             }
             catch { }
 
