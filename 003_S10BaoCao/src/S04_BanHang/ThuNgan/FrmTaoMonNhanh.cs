@@ -162,8 +162,8 @@ namespace S04_BanHang.ThuNgan
                         // inside the transaction, so a failed save leaves it unchanged.
                         ModCounter.GhiTangCounter("HangHoa", db);
                     }
-                    // This is cleared after the first save, so later saves from the same form
-                    // never advance the counter again.
+                    // This is cleared here and set again after the commit when a new counter
+                    // value is fetched.
                     sdCT = false;
                     db.Commit();
                     Msg.Info("Đã thêm hàng hóa thành công.", "");
@@ -171,6 +171,9 @@ namespace S04_BanHang.ThuNgan
                     txtTenHang_V.Text = "";
                     txtTenHang_E.Text = "";
                     txtDVT.Text = "";
+                    GetCongToHangHoa();
+                    sdCT = !string.IsNullOrEmpty(txtMaHang.Text);
+                    txtMaHang.Enabled = !sdCT;
                     AfterTaoMonNhanh?.Invoke(true);
                 }
                 catch (Exception e1)
