@@ -41,6 +41,7 @@ namespace S05T_ThuChiTien
             DataTable dtInfo = PrineVo.Db.ProcReturnTable("S05S_GetDataInfo_ThuTien", "@ID1", SqlDbType.NVarChar, ID1, "@lang", SqlDbType.NVarChar, lg);
             DataTable dtTM = PrineVo.Db.ProcReturnTable("S05S_GetData_ThuTien_TM", "@ID1", SqlDbType.NVarChar, ID1, "@lang", SqlDbType.NVarChar, lg);
             DataRow RowInfo = null;
+            bool taoMoi = dtInfo.Rows.Count <= 0;
             // New header only: IDs come from the counter now but the counter is advanced later,
             // inside the save transaction.
             if (dtInfo.Rows.Count <= 0)
@@ -114,7 +115,7 @@ namespace S05T_ThuChiTien
                 
                 // Counters advance only when a new voucher was created, matching the GetID1/GetID2
                 // calls above; an existing ID1 must not consume a number.
-                if(string.IsNullOrEmpty(ID1))
+                if(taoMoi)
                 {
                     TalriRo.ModCounter.PhieuThuTien.IncreID1(db);
                     TalriRo.ModCounter.PhieuThuTien.IncreID2(db);
