@@ -27,6 +27,7 @@ namespace S05T_ThuChiTien
 
 		DataTable dtExcel;
 		S05F_PhieuThuTien aaChungTuReload;
+		bool blnDeleteError;
 
 		#region Öôïc goïi khi man hinh duoc hien thi
 		private void ShowDetail(string maPhieu = "")
@@ -303,6 +304,7 @@ namespace S05T_ThuChiTien
 		{
 			// All four tables are marked cancelled inside one transaction, limited to receipt rows
 			// (ThuChi='Thu'). Failures go to DeleteError.
+			blnDeleteError = false;
 			Db.ExecTranError(delegate(DbExecutor db)
 			{
 				db.ExecNonQuery("Update S05T_ThuChiTien set Huy=1 where ID1=@ID1 and ThuChi='Thu'", "@ID1", SqlDbType.NVarChar, id);
@@ -311,6 +313,7 @@ namespace S05T_ThuChiTien
 				db.ExecNonQuery("Update S05T_ThuChiTien_TM set Huy=1 where ID1=@ID1 and ThuChi='Thu'", "@ID1", SqlDbType.NVarChar, id);
 			}, ex =>
 			{
+				blnDeleteError = true;
 				Views.Msg.DeleteError(ex);
 			});
 		}
@@ -328,7 +331,8 @@ namespace S05T_ThuChiTien
 			if (Views.Msg.ConfirmDelete(id) == DialogResult.Yes)
 			{
 				Delete(id);
-				Views.Msg.DeleteOk();
+				if (!blnDeleteError)
+					Views.Msg.DeleteOk();
 			}
 		}
 
