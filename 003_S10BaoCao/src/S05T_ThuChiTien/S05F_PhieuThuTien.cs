@@ -128,6 +128,9 @@ namespace S05T_ThuChiTien
         {
             try
             {
+                // Moving focus away from the grid is meant to end any cell edit that is still
+                // open, so that its value reaches the table before empty rows are removed.
+                txtNguoiNop.Focus();
                 gTM.aaDeleteRowNull();
                 gCN.aaDeleteRowNull();
                 gKH.aaDeleteRowNull();
@@ -147,9 +150,6 @@ namespace S05T_ThuChiTien
                     return;
                 }
 
-                // Moving focus away from the grid is meant to end any cell edit that is still
-                // open, so that its value reaches the table before the totals are computed.
-                txtNguoiNop.Focus();
                 TinhTongTien();
                 GetDataControl();
                 Save();
@@ -695,7 +695,7 @@ namespace S05T_ThuChiTien
         {
             for (int i = dtCN.Rows.Count - 1; i >= 0; i--)
             {
-                if (Convert.IsDBNull(dtCN.Rows[i]["TienTT"]) || Convert.ToDouble(dtCN.Rows[i]["TienTT"]) == 0)
+                if (dtCN.Rows[i].RowState != DataRowState.Deleted && (Convert.IsDBNull(dtCN.Rows[i]["TienTT"]) || Convert.ToDouble(dtCN.Rows[i]["TienTT"]) == 0))
                     dtCN.Rows[i].Delete();
             }
         }
@@ -995,11 +995,11 @@ namespace S05T_ThuChiTien
         }
 
         /// <summary>
-        /// The typed code is looked up in dtKH, the grid's own rows, not in dtSearchKH.
+        /// The typed code is looked up in dtSearchKH, the customer list.
         /// </summary>
         private void sfKH_aaFormClose()
         {
-            if (dtKH.Select("MaKH= '" + gKH.Editor.Text + "'").Length == 0)
+            if (dtSearchKH.Select("Code = '" + gKH.Editor.Text + "'").Length == 0)
             {
                 gKH.Editor.Text = "";
                 gKH[gKH.Row, "TenKH"] = "";
@@ -1176,6 +1176,7 @@ namespace S05T_ThuChiTien
                 double dblThanhToan = Fields.ToDouble(txtTienPhanBo.Text);
                 foreach (DataRow dr in dtCN.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     // The check for a positive amount also covers a negative entry, which the text
                     // box allows (aaNegative). With a negative amount neither branch assigns
                     // anything.
