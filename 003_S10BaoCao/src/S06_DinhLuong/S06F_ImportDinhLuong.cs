@@ -138,6 +138,8 @@ namespace S06_DinhLuong
             }
             catch (Exception ex)
             {
+                if (dtItem2 != null)
+                    dtItem2.Rows.Clear();
                 Msg.Warning("Định dạng file import không đúng, vui lòng kiểm tra lại.", ex);
             }
         }
@@ -145,14 +147,16 @@ namespace S06_DinhLuong
         private void btnF4_Click(object sender, EventArgs e)
         {
             
+            bool failed = false;
             Db.ExecTranError(db =>
             {
                 // New rows carry the Added state, so the update writes them into S06T_DinhLuong
                 // inside the transaction.
                 db.UpdateTable("Select * from S06T_DinhLuong", dtItem2);
-            }, ex => { Msg.CommonError(ex); }
+            }, ex => { failed = true; Msg.CommonError(ex); }
                 );
-            Msg.SaveOk();
+            if (!failed)
+                Msg.SaveOk();
         }
     }
 }
