@@ -473,6 +473,8 @@ namespace S06_DinhLuong
                 g.aaDeleteRowNull();
                 foreach (DataRow dr in dtItem.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted)
+                        continue;
                     // Every row left after aaDeleteRowNull is checked against the whole table, so
                     // a material code that appears twice stops the save before any database work;
                     // the first duplicate found is the one reported.
@@ -759,7 +761,7 @@ namespace S06_DinhLuong
             {
                 for (int i = 0; i <= dtItem.Rows.Count - 1; i++)
                 {
-                    if (Convert.ToString(dtItem.Rows[i]["ID"]) == txtID.Text && Convert.ToString(dtItem.Rows[i]["MaNVL"]) == Convert.ToString(cboMaNVL.aaValueCode))
+                    if (dtItem.Rows[i].RowState != DataRowState.Deleted && Convert.ToString(dtItem.Rows[i]["ID"]) == txtID.Text && Convert.ToString(dtItem.Rows[i]["MaNVL"]) == Convert.ToString(cboMaNVL.aaValueCode))
                         drSelect = dtItem.Rows[i];
                 }
             }
@@ -803,7 +805,7 @@ namespace S06_DinhLuong
                 return;
             foreach (DataRow dr in dtItem.Rows)
             {
-                if (Convert.ToString(dr["MaNVL"]) == Convert.ToString(g[g.Row, "MaNVL"]) && Convert.ToString(dr["ID"]) == Convert.ToString(g[g.Row, "ID"]))
+                if (dr.RowState != DataRowState.Deleted && Convert.ToString(dr["MaNVL"]) == Convert.ToString(g[g.Row, "MaNVL"]) && Convert.ToString(dr["ID"]) == Convert.ToString(g[g.Row, "ID"]))
                 {
                     // The first line with matching code and ID is loaded back into the entry
                     // panel, so pressing add again overwrites that line.
@@ -815,8 +817,10 @@ namespace S06_DinhLuong
 
         private void g_AfterEdit(object sender, RowColEventArgs e)
         {
-            // Any finished cell edit writes the hidden warehouse list's current choice into MaKho,
-            // not only edits in the TenKho column.
+            if (g.Cols[e.Col].Name != "TenKho")
+                return;
+            // A finished edit in the TenKho column writes the hidden warehouse list's current
+            // choice into MaKho.
             g[g.Row, "MaKho"] = cboKhoHang.SelectedValue;
         }
 
