@@ -121,6 +121,7 @@ namespace S07_KhuyenMai
         {
             // GetChanges(Unchanged) is null when no row is unchanged. Example: 5 rows with one
             // edited give 4 unchanged, not 5, so the user is asked. An empty table also asks.
+            if (dtInfo == null) return;
             if (dtInfo.GetChanges(DataRowState.Unchanged) == null || dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count != dtInfo.Rows.Count)
                 if (Msg.QuestionClose() == DialogResult.No)
                     e.Cancel = true;
