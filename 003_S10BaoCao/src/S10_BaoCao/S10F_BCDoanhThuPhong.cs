@@ -75,13 +75,22 @@ namespace S10_BaoCao
                 //Lấy các điều kiện lọc gán lại.
                 dTuNgay = dtpTuNgay.Value;
                 dDenNgay = dtpDenNgay.Value;
-                // These read SelectedValue even when the hour check box is off, so the hour and
-                // minute values are always sent to the procedure; the defaults cover the whole
-                // day.
-                iGioTu = Convert.ToInt32(cboGioTu.SelectedValue);
-                iPhutTu = Convert.ToInt32(cboPhutTu.SelectedValue);
-                iGioDen = Convert.ToInt32(cboGioDen.SelectedValue);
-                iPhutDen = Convert.ToInt32(cboPhutDen.SelectedValue);
+                // These read SelectedValue only when the hour check box is on; otherwise the
+                // whole day is sent to the procedure.
+                if (chkTimKiemTheoGio.Checked)
+                {
+                    iGioTu = Convert.ToInt32(cboGioTu.SelectedValue);
+                    iPhutTu = Convert.ToInt32(cboPhutTu.SelectedValue);
+                    iGioDen = Convert.ToInt32(cboGioDen.SelectedValue);
+                    iPhutDen = Convert.ToInt32(cboPhutDen.SelectedValue);
+                }
+                else
+                {
+                    iGioTu = 0;
+                    iPhutTu = 0;
+                    iGioDen = 23;
+                    iPhutDen = 59;
+                }
                 // cboKhuVuc is hidden in the designer, so this is whatever value its default data
                 // source leaves selected.
                 strKhuVuc = Convert.ToString(cboKhuVuc.aaValueCode);
@@ -244,7 +253,7 @@ namespace S10_BaoCao
 
         private void chkTimKiemTheoGio_CheckedChanged(object sender, EventArgs e)
         {
-            // Unchecking only disables the combo boxes, and their current values are still sent.
+            // Unchecking disables the combo boxes, and the whole day is then sent instead.
             cboGioTu.Enabled = chkTimKiemTheoGio.Checked;
             cboPhutTu.Enabled = chkTimKiemTheoGio.Checked;
             cboGioDen.Enabled = chkTimKiemTheoGio.Checked;
