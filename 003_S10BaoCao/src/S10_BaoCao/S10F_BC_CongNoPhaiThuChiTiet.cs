@@ -24,6 +24,7 @@ namespace S10_BaoCao
         private void S10F_BC_CongNoPhaiThuChiTiet_Load(object sender, EventArgs e)
         {
             LoadData();
+            if (Type == 1) cboMaKH.SelectedValue = MaKHMoForm;
             UISetting.SetControl(this, null);
             // load lai neu ton tai du lieu ngay trong man hinh
             if (Type != 1) return;
@@ -38,6 +39,7 @@ namespace S10_BaoCao
 
         #region Declare
         private int Type;
+        private string MaKHMoForm;
 
         public S10F_BC_CongNoPhaiThuChiTiet()
         {
@@ -73,6 +75,7 @@ namespace S10_BaoCao
             cboMaKH.SelectedValue = strMaKH_;
             dtpTuNgay.Value = dTuNgay_;
             dtpDenNgay.Value = dDenNgay_;
+            this.MaKHMoForm = strMaKH_;
             this.Type = 1;
         }
         #endregion
