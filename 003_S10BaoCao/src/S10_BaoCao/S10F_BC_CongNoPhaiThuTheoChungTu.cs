@@ -56,12 +56,19 @@ namespace S10_BaoCao
 
         private void btnF8_Click(object sender, EventArgs e)
         {
-            DataTable dt = GetList(0);
-            // With no rows, nothing is exported and no message is shown.
-            if (dt.Rows.Count <= 0)
-                return;
+            try
+            {
+                DataTable dt = GetList(0);
+                // With no rows, nothing is exported and no message is shown.
+                if (dt.Rows.Count <= 0)
+                    return;
 
-            XlsxExporter.DoExportBaoCao("S10F_BC_CongNoPhaiThuTheoChungTu.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value);
+                XlsxExporter.DoExportBaoCao("S10F_BC_CongNoPhaiThuTheoChungTu.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value);
+            }
+            catch (Exception ex)
+            {
+                Msg.CommonError(ex);
+            }
         }
 
         private void btnF9_Click(object sender, EventArgs e)
