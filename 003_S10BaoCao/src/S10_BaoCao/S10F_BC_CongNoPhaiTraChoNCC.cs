@@ -109,6 +109,7 @@ using Views = PrineVo.Views;
             this.btnF3.Visible = false;
             // g
             this.g.Rows.DefaultSize = 20;
+            this.g.DoubleClick += new System.EventHandler(this.g_DoubleClick);
             // btnF5
             this.btnF5.Visible = false;
             // dtpDenNgay
