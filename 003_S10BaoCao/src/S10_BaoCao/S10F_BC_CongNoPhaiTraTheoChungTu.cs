@@ -41,10 +41,17 @@ namespace S10_BaoCao
         }
         private void btnF8_Click(object sender, EventArgs e)
         {
-            DataTable tbl = GetList(0);
-            // An empty result exports nothing and shows no message.
-            if (tbl.Rows.Count == 0) return;
-            XlsxExporter.DoExportBaoCao("S10F_BC_CongNoPhaiTraTheoChungTu.xlsx", tbl, dtpTuNgay.Value, dtpDenNgay.Value, null);
+            try
+            {
+                DataTable tbl = GetList(0);
+                // An empty result exports nothing and shows no message.
+                if (tbl.Rows.Count == 0) return;
+                XlsxExporter.DoExportBaoCao("S10F_BC_CongNoPhaiTraTheoChungTu.xlsx", tbl, dtpTuNgay.Value, dtpDenNgay.Value, null);
+            }
+            catch (Exception ex)
+            {
+                Msg.CommonError(ex);
+            }
         }
 
         private void btnF9_Click(object sender, EventArgs e)
