@@ -176,10 +176,11 @@ namespace S10_BaoCao
                 DataRow r = dt.NewRow();
                 r["TuNgay"] = dtpTuNgay.Value;
                 r["DenNgay"] = dtpDenNgay.Value;
-                // Parsed from the text box, so printing needs F6 to have run. The closing balance
-                // below is only set by DoDLVaoLuoi and stays 0 until then.
-                r["TienDK"] = Convert.ToDecimal(txtTienDK.Text);
-                r["TienCK"] = duCuoiKy;
+                // Both balances are worked out from the current dates and bank, the same way
+                // DoDLVaoLuoi works them out.
+                double tienDK = LayTienDK();
+                r["TienDK"] = tienDK;
+                r["TienCK"] = lst.Rows.Count > 0 ? tienDK + lst.Sum_Col("PSNo") - lst.Sum_Col("PSCo") : tienDK;
                 r["MaNH"] = cboHinhThuc.SelectedValue;
                 r["TenNH"] = cboHinhThuc.aaValueName;
                 dt.Rows.Add(r);
