@@ -120,7 +120,7 @@ namespace S10_BaoCao
                 // Assumes the lookup returns at least one row; an unknown code throws and the
                 // catch below shows the error.
                 tlslbl2.Text = "Tên hàng: " + Convert.ToString(dtHangHoa.Rows[0]["TenHang"]);
-                tlslbl4.Text = "Kho hàng :" + Convert.ToString(dtKhoHang.Rows[0]["TenKho"]);
+                tlslbl4.Text = "Kho hàng :" + (dtKhoHang.Rows.Count > 0 ? Convert.ToString(dtKhoHang.Rows[0]["TenKho"]) : "");
             }
             catch (Exception err) { Msg.CommonError(err); }
         }
