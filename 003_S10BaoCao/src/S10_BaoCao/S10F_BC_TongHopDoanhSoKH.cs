@@ -138,13 +138,20 @@ namespace S10_BaoCao
 		/// </summary>
 		private void DoDLVaoLuoi()
 		{
-            // Unlike the other report there is no try/catch here, so an error loading data leaves
-            // Redraw off and goes to the caller.
-            g.Redraw = false;
-			g.DataSource = GetList();
-			FormatGrid();
-			g.Redraw = true;
-			g.StartEdittingGrid( 1, 1 );
+            // An error loading data is shown and Redraw is turned back on.
+            try
+            {
+                g.Redraw = false;
+                g.DataSource = GetList();
+                FormatGrid();
+                g.Redraw = true;
+                g.StartEdittingGrid( 1, 1 );
+            }
+            catch( Exception ex )
+            {
+                g.Redraw = true;
+                Msg.CommonError( ex );
+            }
 		}
 		#endregion
 
