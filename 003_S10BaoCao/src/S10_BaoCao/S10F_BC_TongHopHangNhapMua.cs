@@ -110,8 +110,10 @@ namespace S10_BaoCao
                 g.Redraw = true;
                 g.StartEdittingGrid(1,1);
             }
-            catch
+            catch (Exception ex)
             {
+                g.Redraw = true;
+                Msg.CommonError(ex);
             }
         }
         #endregion
