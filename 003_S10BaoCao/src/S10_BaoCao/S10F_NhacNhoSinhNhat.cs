@@ -16,6 +16,7 @@ namespace S10_BaoCao
     {
         DataTable dtItem = new DataTable();
         DataTable dtItemDoanhSo = new DataTable();
+        bool coNgayTruyenVao = false;
         public S10F_NhacNhoSinhNhat()
         {
             InitializeComponent();
@@ -26,6 +27,7 @@ namespace S10_BaoCao
             InitializeComponent();
             this.dtpTuNgay.Value = TuNgay;
             this.dtpDenNgay.Value = DenNgay;
+            coNgayTruyenVao = true;
         }
 
         #region Setup
@@ -33,8 +35,8 @@ namespace S10_BaoCao
         void setupform()
         {
             txtDoanhSoTuKhoang.Text = Convert.ToString(GetDoanhSoCanhBao());
-            // This overwrites any dates passed to the two-argument constructor, because Load runs
-            // after construction.
+            // Dates passed to the two-argument constructor are kept; otherwise the default range is set.
+            if (coNgayTruyenVao) return;
             dtpTuNgay.Value = DateTime.Now;
             // For example, a setting of 7 gives a range from today to today plus 7 days.
             dtpDenNgay.Value = DateTime.Now.AddDays(GetSoNgayNhacNhoSinhNhat());
@@ -204,6 +206,7 @@ namespace S10_BaoCao
 
         private void btnF4_Click(object sender, EventArgs e)
         {
+            bool coLoi = false;
             Db.ExecTranError(
                 delegate (TalriRoData.DbExecutor db)
                 {
@@ -218,11 +221,11 @@ namespace S10_BaoCao
                                     gDoanhSo[i, "MaKH"]});
                        
                 },
-                ex => Views.Msg.CommonError(ex));
+                ex => { coLoi = true; Views.Msg.CommonError(ex); });
 
-            // This runs after ExecTranError whatever the outcome, so a failed transaction shows
-            // the error and then the save message.
-            Views.Msg.SaveOk(null);
+            // The save message is shown only when the transaction did not fail.
+            if (!coLoi)
+                Views.Msg.SaveOk(null);
         }
     }
 }
