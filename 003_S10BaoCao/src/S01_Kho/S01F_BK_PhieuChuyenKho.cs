@@ -131,7 +131,7 @@ namespace S01_Kho
                 g.StartEdittingGrid(1, 1);
             }
             catch (Exception ex)
-            { Msg.CommonError(ex); }
+            { g.Redraw = true; Msg.CommonError(ex); }
         }
 
         /// <summary>

@@ -132,6 +132,7 @@ namespace S01_Kho
             }
             catch (Exception ex)
             {
+                g.Redraw = true;
                 Msg.CommonError(ex);
             }
 
