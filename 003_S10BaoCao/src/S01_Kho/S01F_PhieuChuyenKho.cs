@@ -1086,7 +1086,10 @@ using GlobalRequest = PrineVo.GlobalRequest;
                     //Người dùng thay đổi thành tiền cũng phải tính toán lại giá bán
                     if (Operators.ConditionalCompareObjectNotEqual(g[g.Row, "ThanhTien"], Operators.MultiplyObject(g[g.Row, "SoLuong"], g[g.Row, "GiaVon"]), false))
                     {
-                        g[g.Row, "GiaVon"] = Operators.DivideObject(g[g.Row, "ThanhTien"], g[g.Row, "SoLuong"]);
+                        if (Operators.ConditionalCompareObjectNotEqual(g[g.Row, "SoLuong"], 0, false))
+                        {
+                            g[g.Row, "GiaVon"] = Operators.DivideObject(g[g.Row, "ThanhTien"], g[g.Row, "SoLuong"]);
+                        }
                         g[g.Row, "STTien"] = true;
                         TinhTongTien();
                     }

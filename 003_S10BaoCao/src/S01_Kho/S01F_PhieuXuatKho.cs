@@ -604,7 +604,10 @@ namespace S01_Kho
                 {
                     if (Operators.ConditionalCompareObjectNotEqual(g[g.Row, "ThanhTien"], Operators.MultiplyObject(g[g.Row, "SoLuong"], g[g.Row, "GiaVon"]), false))
                     {
-                        g[g.Row, "GiaVon"] = Operators.DivideObject(g[g.Row, "ThanhTien"], g[g.Row, "SoLuong"]);
+                        if (Operators.ConditionalCompareObjectNotEqual(g[g.Row, "SoLuong"], 0, false))
+                        {
+                            g[g.Row, "GiaVon"] = Operators.DivideObject(g[g.Row, "ThanhTien"], g[g.Row, "SoLuong"]);
+                        }
                         g[g.Row, "STTien"] = true;
                         TinhTongTien();
                     }
