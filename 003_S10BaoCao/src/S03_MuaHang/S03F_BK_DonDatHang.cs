@@ -196,6 +196,7 @@ namespace S03_MuaHang
             {
                 // Quotes inside the code are doubled so the DataTable.Select filter stays a valid
                 // string literal; a null code becomes an empty string and matches no row.
+                if (dtFind == null) return;
                 DataRow[] dr1 = dtFind.Select("ID1 = '" + (Code ?? "").Replace("'", "''") + "'");
                 // A code no longer in the list is ignored; otherwise only the first matching row
                 // is removed from the bound table.

@@ -293,6 +293,7 @@ namespace S05T_ThuChiTien
             {
                 // Select returns an empty array when no row has this ID1, and then nothing is
                 // removed.
+                if (dtFind == null) return;
                 var node = dtFind.Select("ID1 = '" + Code + "'");
                 if (node.Length == 0)
                     return;

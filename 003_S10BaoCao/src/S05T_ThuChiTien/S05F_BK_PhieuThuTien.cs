@@ -285,6 +285,7 @@ namespace S05T_ThuChiTien
 			{
 				// Only the first matching row is removed; if the code is not in the list, nothing
 				// changes.
+				if (dtFind == null) return;
 				var mrow = dtFind.Select("ID1 = '" + Code + "'");
 				if (mrow.Length == 0)
 				{
