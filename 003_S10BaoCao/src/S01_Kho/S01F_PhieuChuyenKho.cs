@@ -799,7 +799,7 @@ using GlobalRequest = PrineVo.GlobalRequest;
                     iFocus = 4;
             }
             // No focus target for this case, since the grid is not among the focus choices.
-            if (dtItem.Rows.Count == 0)
+            if (dtItem.Select("", "", DataViewRowState.CurrentRows).Length == 0)
                 strMessage += "Chưa nhập hàng hoá.\r\n";
             switch (iFocus)
             {

@@ -338,7 +338,7 @@ using GlobalRequest = PrineVo.GlobalRequest;
                     num = 4;
                 }
             }
-            if (this.dtItem.Rows.Count == 0)
+            if (this.dtItem.Select("", "", DataViewRowState.CurrentRows).Length == 0)
 			{
 				text += "Chưa nhập hàng hoá và giá.\r\n";
 			}

@@ -300,7 +300,7 @@ namespace S01_Kho
             }
             // The item check looks only at the row count, so rows with zero quantity or cost still
             // pass.
-            if (dtItem.Rows.Count == 0)
+            if (dtItem.Select("", "", DataViewRowState.CurrentRows).Length == 0)
                 strError += "Chưa nhập hàng hoá và giá.\r\n";
             if (dtpNgayHT.IsEmpty)
             {

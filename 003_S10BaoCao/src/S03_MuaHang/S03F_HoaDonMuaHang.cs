@@ -266,7 +266,7 @@ namespace S03_MuaHang
                 if (type == 0) type = 4;
             }
 
-            if (dtItem.Rows.Count == 0)
+            if (dtItem.Select("", "", DataViewRowState.CurrentRows).Length == 0)
                 strErr += "Chưa nhập hàng hoá.\r\n";
 
             switch (type)

@@ -955,7 +955,7 @@ namespace S03_MuaHang
 					FocusVar = 4;
 				}
 			}
-			if (this.dtItem.Rows.Count == 0)
+			if (this.dtItem.Select("", "", DataViewRowState.CurrentRows).Length == 0)
 			{
 				MessCheck += "Chưa nhập hàng hoá.\r\n";
 			}
