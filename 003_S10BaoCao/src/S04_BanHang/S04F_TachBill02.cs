@@ -335,22 +335,12 @@ namespace S04_BanHang
                     ToMauLuoiRight();
 
                     //remove
-                    int i, j;
-                    for (i = 0; i <= (dtItem.Rows.Count - 1); i++)
+                    int i;
+                    for (i = dtItem.Rows.Count - 1; i >= 0; i--)
                     {
                         if (dtItem.Rows[i].RowState != DataRowState.Deleted && dtItem.Rows[i].RowState != DataRowState.Detached)
                         {
                             dtItem.Rows[i].Delete();
-                            i = i - 1;
-                            if (dtItem.Rows.Count != 0)
-                            {
-                                for (j = i + 1; j <= (dtItem.Rows.Count - 1); j++)
-                                {
-                                    if (dtItem.Rows[j].RowState == DataRowState.Deleted | dtItem.Rows[j].RowState == DataRowState.Detached) i = j;
-                                }
-                                if (i == (dtItem.Rows.Count - 1)) break;
-                            }
-                            else break;
                         }
                     }
 
