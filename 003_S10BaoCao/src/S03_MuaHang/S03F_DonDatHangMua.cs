@@ -391,8 +391,12 @@ namespace S03_MuaHang
             {
                 // Tax = goods total × rate ÷ 100. The rate is the combo box's display name, not
                 // its code, and a DBNull rate counts as 0. For example, 1,000,000 at a rate of 10
-                // gives 100,000. With no rate selected, the previous tax text is kept.
+                // gives 100,000. With no rate selected, the tax is 0.
                 txtTienThue.Text = Convert.ToString(Operators.DivideObject(Operators.MultiplyObject(Convert.ToDecimal(txtTienHang.Text), Interaction.IIf(Information.IsDBNull(cboThueSuat.aaValueName), 0, cboThueSuat.aaValueName)), 100));
+            }
+            else
+            {
+                txtTienThue.Text = "0";
             }
             // Amount payable = goods + tax − deposit, for example 1,000,000 + 100,000 − 200,000 =
             // 900,000. Convert.ToDecimal throws if any of these boxes holds non-numeric text.

@@ -375,14 +375,15 @@ namespace S03_MuaHang
         /// Recomputes the footer totals from dtItem. Goods value is the sum of ThanhTien, tax is
         /// that value times the rate name divided by 100, costs are the sum of ChiPhi, and the
         /// total adds all three. Example: goods 1,000,000 at rate 10 gives tax 100,000; with costs
-        /// 50,000 the total is 1,150,000. When no rate is chosen the tax box keeps its previous
-        /// text.
+        /// 50,000 the total is 1,150,000. When no rate is chosen the tax is 0.
         /// </summary>
         private void TinhTongTien()
         {
             this.txtTienHang.Text = Convert.ToString(DataUtil.Sum_Col(this.dtItem, "ThanhTien", ""));
             if (this.cboThueSuat.aaValueCode.ToString().Trim().Length > 0)
                 this.txtTienThue.Text = Convert.ToString(Operators.DivideObject(Operators.MultiplyObject(Convert.ToDecimal(this.txtTienHang.Text), Interaction.IIf(Information.IsDBNull(Convert.ToDecimal(this.cboThueSuat.aaValueName)), 0, Convert.ToDecimal(this.cboThueSuat.aaValueName))), 100));
+            else
+                this.txtTienThue.Text = "0";
             this.txtChiPhi.Text = Convert.ToString(DataUtil.Sum_Col(this.dtItem, "ChiPhi", ""));
             this.txtTongTien.Text = Convert.ToString(Convert.ToDecimal(this.txtTienHang.Text) + Convert.ToDecimal(this.txtTienThue.Text) + Convert.ToDecimal(this.txtChiPhi.Text));
         }
