@@ -87,8 +87,8 @@ namespace S04_BanHang
 
         private void Frm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // This rebinds the cached dtFind without running GetList again, so the rows shown come
-            // from the last query.
+            // The list is queried again, so a booking made in the entry form is shown.
+            GetList();
             DoDLVaoLuoi();
         }
         private void btnF9_Click(object sender, EventArgs e)
