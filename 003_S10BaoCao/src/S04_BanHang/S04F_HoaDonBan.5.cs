@@ -224,8 +224,8 @@ namespace S04_BanHang
                             {
                                 iTableRow = i;
                                 iTableCol = j;
-                                // Returning here skips setting isChuyenGop below. The flag is set
-                                // only when the destination table is not found in the grid.
+                                // The merge is done, so isChuyenGop is set here as it is below.
+                                isChuyenGop = true;
                                 return;
                             }
                         }
