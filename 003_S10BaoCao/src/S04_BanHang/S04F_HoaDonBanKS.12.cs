@@ -19,7 +19,7 @@ namespace S04_BanHang
 			// Only a right double-click on a data row acts. Row 0 is the grid header, and the
 			// hourly-charge lines TienGio and TienGio2 are excluded, compared without regard to
 			// case.
-			if (e.Button == MouseButtons.Right && gItem.Row > 0 & Operators.CompareString(gItem[gItem.Row, "MaHang"].ToString().ToLower(), "TienGio".ToLower(), false) != 0 & Operators.CompareString(gItem[gItem.Row, "MaHang"].ToString().ToLower(), "TienGio2".ToLower(), false) != 0)
+			if (e.Button == MouseButtons.Right && gItem.Row > 0 && Operators.CompareString(gItem[gItem.Row, "MaHang"].ToString().ToLower(), "TienGio".ToLower(), false) != 0 && Operators.CompareString(gItem[gItem.Row, "MaHang"].ToString().ToLower(), "TienGio2".ToLower(), false) != 0)
 			{
 				string maHang = Convert.ToString(gItem[gItem.Row, "MaHang"]);
 				double soLuong = Fields.ToDouble(gItem[gItem.Row, "SoLuong"], 0.0);
