@@ -127,9 +127,10 @@ namespace S04_BanHang
                             drItem["ID1"] = txtID1.Text;
                             // Mã, tên hàng hóa
                             drItem["MaHang"] = MaNguyenLieu;
-                            // The name comes from the double-clicked dish, so every component line
-                            // of a combo shows the combo's name.
-                            drItem["TenHang"] = gDish[gDish.Row, "TenHang"];
+                            // The name is the component's own, or the double-clicked dish's when
+                            // the component is not in the dish list.
+                            DataRow[] drTenMon = dtNhomHangHangHoa.Select("MaHang = '" + MaNguyenLieu + "'");
+                            drItem["TenHang"] = drTenMon.Length != 0 ? drTenMon[0]["TenHang"] : gDish[gDish.Row, "TenHang"];
                             // Số lượng, giá bán
                             drItem["SoLuong"] = drGoiMonNhanh[j]["SoLuong"];
                             drItem["GiaBan"] = GiaBan;

@@ -120,9 +120,10 @@ namespace S04_BanHang
 
                     drItem["ID1"] = ID1;
                     drItem["MaHang"] = maMon;
-                    // TenHang comes from the clicked grid row, so every component of a set menu is
-                    // named after the set, not after its own item.
-                    drItem["TenHang"] = gDish[gDish.Row, "TenHang"];
+                    // TenHang is the component's own, or the clicked grid row's when the component
+                    // is not in the dish list.
+                    DataRow[] drTenMon = dtNhomHangHangHoa.Select("MaHang = '" + maMon + "'");
+                    drItem["TenHang"] = drTenMon.Length != 0 ? drTenMon[0]["TenHang"] : gDish[gDish.Row, "TenHang"];
                     drItem["SoLuong"] = drGoiMonNhanh[i]["SoLuong"];
                     drItem["GiaBan"] = giaBan;
                     drItem["GiaTruoc"] = 0;

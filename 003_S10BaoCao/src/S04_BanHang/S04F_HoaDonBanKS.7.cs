@@ -90,7 +90,8 @@ namespace S04_BanHang
                         dtItem.Rows.Add(drItem);
                         drItem["ID1"] = ID1;
                         drItem["MaHang"] = mamon;
-                        drItem["TenHang"] = txtDishID.aaValueName;
+                        DataRow[] drTenMon = dtNhomHangHangHoa.Select("MaHang = '" + mamon + "'");
+                        drItem["TenHang"] = drTenMon.Length != 0 ? Convert.ToString(drTenMon[0]["TenHang"]) : Convert.ToString(txtDishID.aaValueName);
                         drItem["SoLuong"] = drGoiMonNhanh[i]["SoLuong"];
                         drItem["GiaBan"] = dGia;
                         drItem["GiaTruoc"] = 0;
