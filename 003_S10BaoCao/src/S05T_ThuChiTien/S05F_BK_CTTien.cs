@@ -210,8 +210,10 @@ namespace S05T_ThuChiTien
         /// Voiding sets Huy on the header and all three detail tables in one transaction; rows are
         /// kept, not removed.
         /// </summary>
+        bool blnDeleteError;
         private void Delete(string id)
         {
+            blnDeleteError = false;
             PrineVo.Db.ExecTranError(
                     delegate(TalriRoData.DbExecutor db)
                     {
@@ -219,7 +221,7 @@ namespace S05T_ThuChiTien
                         db.ExecNonQuery("Update S05T_ThuChiTien_CN set Huy=1 where ID1=@ID1", "@ID1", SqlDbType.NVarChar, id);
                         db.ExecNonQuery("Update S05T_ThuChiTien_KH set Huy=1 where ID1=@ID1", "@ID1", SqlDbType.NVarChar, id);
                         db.ExecNonQuery("Update S05T_ThuChiTien_TM set Huy=1 where ID1=@ID1", "@ID1", SqlDbType.NVarChar, id);
-                    }, ex => PrineVo.Views.Msg.DeleteError(ex));
+                    }, ex => { blnDeleteError = true; PrineVo.Views.Msg.DeleteError(ex); });
         }
 
         private void btnF5_Click(object sender, EventArgs e)
@@ -231,9 +233,10 @@ namespace S05T_ThuChiTien
                 return;
             
             Delete(sID);
-            // The success message is shown even if the transaction reported an error, and the grid
+            // The success message is shown only if the transaction reported no error, and the grid
             // is not refreshed.
-            PrineVo.Views.Msg.DeleteOk();
+            if (!blnDeleteError)
+                PrineVo.Views.Msg.DeleteOk();
         }
 
         #region Windows Form Designer generated code

@@ -306,8 +306,10 @@ namespace S05T_ThuChiTien
             }
         }
         #endregion
+        bool blnDeleteError;
         private void Delete(string id)
         {
+            blnDeleteError = false;
             // All four tables are flagged Huy=1 in one transaction, and only rows with
             // ThuChi='Chi' are touched. The rows are kept, not deleted.
             PrineVo.Db.ExecTranError(db =>
@@ -320,7 +322,7 @@ namespace S05T_ThuChiTien
                     "@ID1", System.Data.SqlDbType.NVarChar, id);
                 db.ExecNonQuery("Update S05T_ThuChiTien_TM set Huy=1 where ID1=@ID1 and ThuChi='Chi'",
                     "@ID1", System.Data.SqlDbType.NVarChar, id);
-            }, ex => Msg.DeleteError(ex));
+            }, ex => { blnDeleteError = true; Msg.DeleteError(ex); });
         }
 
         private void btnF5_Click(object sender, EventArgs e)
@@ -337,7 +339,8 @@ namespace S05T_ThuChiTien
                     return;
 
                 Delete(id);
-                Msg.DeleteOk();
+                if (!blnDeleteError)
+                    Msg.DeleteOk();
             }
             catch (Exception ex)
             {
