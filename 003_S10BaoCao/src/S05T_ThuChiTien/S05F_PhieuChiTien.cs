@@ -140,6 +140,9 @@ namespace S05T_ThuChiTien
         {
             try
             {
+                // Moving focus away from the grid ends any cell edit that is still open, so that
+                // its value reaches the table before empty rows are removed.
+                txtNguoiNop.Focus();
                 gTM.aaDeleteRowNull();
                 gCN.aaDeleteRowNull();
                 gKH.aaDeleteRowNull();
@@ -155,7 +158,6 @@ namespace S05T_ThuChiTien
                 if (Check != "") { Msg.Warning(Check, null); }
                 else
                 {
-                    txtNguoiNop.Focus();
                     // This must precede GetDataControl, which copies the control values, including
                     // the totals, into drInfo.
                     TinhTongTien();
@@ -779,7 +781,7 @@ namespace S05T_ThuChiTien
         {
             for (int i = dtCN.Rows.Count - 1; i >= 0; i--)
             {
-                if (Information.IsDBNull(dtCN.Rows[i]["TienTT"]) || Convert.ToDouble(dtCN.Rows[i]["TienTT"]) == 0)
+                if (dtCN.Rows[i].RowState != DataRowState.Deleted && (Information.IsDBNull(dtCN.Rows[i]["TienTT"]) || Convert.ToDouble(dtCN.Rows[i]["TienTT"]) == 0))
                     dtCN.Rows[i].Delete();
             }
 
@@ -1122,7 +1124,7 @@ namespace S05T_ThuChiTien
 
         private void sfKH_aaFormClose()
         {
-            if (dtKH.Select("MaKH = '" + gKH.Editor.Text + "'").Length == 0)
+            if (dtSearchKH.Select("Code = '" + gKH.Editor.Text + "'").Length == 0)
             {
                 gKH.Editor.Text = "";
                 gKH[gKH.Row, "TenKH"] = "";
@@ -1290,6 +1292,7 @@ namespace S05T_ThuChiTien
             double tienPhanBo = txtTienPhanBo.Text.ToDouble(0);
             foreach (DataRow drCN in dtCN.Rows)
             {
+                if (drCN.RowState == DataRowState.Deleted) continue;
                 // The tienPhanBo > 0 guard stops rows after the money runs out from being
                 // overwritten. Those rows keep whatever TienTT they already had.
                 if (tienPhanBo >= Fields.ToDouble(drCN["TienCL"], 0) && tienPhanBo > 0)
