@@ -256,10 +256,12 @@ using GlobalRequest = PrineVo.GlobalRequest;
             // btnF5
             // 
             this.btnF5.Location = new System.Drawing.Point(887, 7);
+            this.btnF5.Click += new System.EventHandler(this.btnF5_Click);
             // 
             // btnRefresh
             // 
             this.btnRefresh.Location = new System.Drawing.Point(626, 7);
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // lblLineHeader
             // 
