@@ -228,6 +228,7 @@ namespace S00_DanhMuc
             txtMota.Text = "";
             cboMaKH.aaValueCode = "";
             dtpNgayNhap.Value = DateTime.Now;
+            txtID.IntValue = 0;
         }
 
         private void Delete(int ID)

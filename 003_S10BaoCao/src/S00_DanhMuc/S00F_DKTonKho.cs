@@ -104,7 +104,7 @@ namespace S00_DanhMuc
                 // The form returns to Add mode after every save, so the next F3 makes a new row
                 // unless F2 is pressed again.
                 Mode = Status_Form.Add; 
-                // Clearing resets ID, quantity, amount and date only; item, warehouse and note stay as
+                // Clearing resets ID, year, quantity, amount and date only; item, warehouse and note stay as
                 // they were for the next entry.
                 ClearData();                                                                        // Xoa Du Lieu Sau Khi Nhap  
                 // Writes every added or changed row of dtInfo back to S00T_DKTonKho in one
@@ -222,6 +222,7 @@ namespace S00_DanhMuc
         {
             this.txtSoLuong.Text = "0"; this.txtThanhTien.Text = "0";    // Clear data
             this.txtID.IntValue = 0;
+            this.txtNam.Text = Convert.ToString(DateTime.Now.Year);
             this.dtpNgayNhap.Value  = DateTime.Now;
         }
 
