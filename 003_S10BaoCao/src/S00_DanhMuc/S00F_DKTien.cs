@@ -87,6 +87,13 @@ namespace S00_DanhMuc
                     this.drInfo = this.dtInfo.NewRow();
                     this.dtInfo.Rows.Add(drInfo);
                 }
+                else
+                {
+                    foreach (DataRow dr in this.dtInfo.Rows)
+                    {
+                        if (Fields.ToDouble(dr["ID"], 0) == this.txtID.NumValue) { drInfo = dr; break; }
+                    }
+                }
                 // Control values are copied into the row only after validation passes. In insert
                 // mode this is the newly added row; in edit mode it is the row found by ID in the
                 // edit handler.
