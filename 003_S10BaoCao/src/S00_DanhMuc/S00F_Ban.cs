@@ -72,6 +72,7 @@ namespace S00_DanhMuc
         private void S00F_Ban_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The close confirmation is asked unless every row of dtInfo is still unchanged.
+            if (dtInfo == null) return;
             if ((dtInfo.GetChanges(DataRowState.Unchanged) == null ||
                 dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count != dtInfo.Rows.Count) &&
                 Msg.QuestionClose() != DialogResult.Yes)               

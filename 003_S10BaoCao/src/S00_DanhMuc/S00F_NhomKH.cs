@@ -124,6 +124,7 @@ namespace S00_DanhMuc
             // The question is asked only when not every row is Unchanged. A null result means no
             // row is Unchanged, and a lower count means some row was added, modified or deleted.
             // Deleted rows stay in Rows, so they count too.
+            if (dtInfo == null) return;
             if ((dtInfo.GetChanges(DataRowState.Unchanged) == null ||
                 dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count != dtInfo.Rows.Count) &&
                 Msg.QuestionClose() == DialogResult.No)

@@ -170,6 +170,7 @@ namespace S00_DanhMuc
         {
             // Prompts when any row is not Unchanged. GetChanges returns null when no row is
             // Unchanged, for example on an empty table, so that case prompts too.
+            if (dtInfo == null) return;
             if (dtInfo.GetChanges(DataRowState.Unchanged) == null || dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count != dtInfo.Rows.Count)
             {
                 if (Msg.QuestionClose() == DialogResult.No)

@@ -119,6 +119,7 @@ namespace S00_DanhMuc
         private void S00F_NhomHangCha_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The same close check as the group form. Here any answer but Yes keeps the form open.
+            if (dtInfo == null) return;
             if (dtInfo.GetChanges(DataRowState.Unchanged) == null || dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count != dtInfo.Rows.Count)
             {
                 if (Msg.QuestionClose() != DialogResult.Yes)

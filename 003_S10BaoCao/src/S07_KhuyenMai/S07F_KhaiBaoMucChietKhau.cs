@@ -190,6 +190,7 @@ namespace S07_KhuyenMai
     {
       // Asks before closing when any row is not Unchanged, so added, edited or deleted rows all
       // count. GetChanges returns null when no row matches, which also covers an empty table.
+      if (dtInfo == null) return;
       if ((dtInfo.GetChanges(DataRowState.Unchanged) == null || dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count != dtInfo.Rows.Count) && PrineVo.Views.Msg.QuestionClose() == DialogResult.No)
                 e.Cancel = true;
     }
