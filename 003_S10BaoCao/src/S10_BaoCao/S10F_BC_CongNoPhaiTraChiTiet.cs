@@ -36,7 +36,9 @@ namespace S10_BaoCao
             cboMaNCC.SelectedValue = strMaKH_;
             dtpTuNgay.Value = dTuNgay_;
             dtpDenNgay.Value = dDenNgay_;
+            this.MaNCCMoForm = strMaKH_;
         }
+        private string MaNCCMoForm;
 
         #region override method
         private void S10F_BC_CongNoPhaiTraChiTiet_aaSaveFormatGrids(object sender, EventArgs e)
@@ -47,6 +49,7 @@ namespace S10_BaoCao
         private void S10F_BC_CongNoPhaiTraChiTiet_Load(object sender, EventArgs e)
         {
             LoadData();
+            if (MaNCCMoForm != null) cboMaNCC.SelectedValue = MaNCCMoForm;
             UISetting.SetControl(this);
             // The total row counts SoCT and sums the increase and decrease columns.
             g.GrandTotal("SoCT");
