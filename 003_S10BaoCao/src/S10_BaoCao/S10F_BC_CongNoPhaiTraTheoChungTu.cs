@@ -105,8 +105,7 @@ namespace S10_BaoCao
             try
             {
                 // Redraw stays off until the format is applied, so the grid does not paint the
-                // unformatted columns first. An exception skips the reset to true and is swallowed
-                // silently.
+                // unformatted columns first. An exception turns it back on and is shown.
                 g.Redraw = false;
                 // TypeBC 0 feeds the grid and the Excel export; the printed report asks the same
                 // procedure with 1.
@@ -115,7 +114,11 @@ namespace S10_BaoCao
                 g.Redraw = true;
                 g.StartEdittingGrid(1, 1);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                g.Redraw = true;
+                Msg.CommonError(ex);
+            }
         }
 
         #endregion

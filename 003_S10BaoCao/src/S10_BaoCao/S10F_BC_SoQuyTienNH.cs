@@ -120,8 +120,8 @@ namespace S10_BaoCao
         /// Đổ dữ liệu vào lưới
         /// </summary>
         private void DoDLVaoLuoi() {
-            // Any failure here is swallowed without a message. The grid and totals may then keep
-            // the previous query's values.
+            // Any failure here is shown. The grid and totals may then keep the previous query's
+            // values.
             try
             {
                 txtTienDK.Text = Convert.ToString(LayTienDK());
@@ -153,7 +153,11 @@ namespace S10_BaoCao
                 tlslbl4.Text = "Mã ngân hàng: " + cboHinhThuc.SelectedValue;
                 tlslbl1.Text = "Tên ngân hàng: " + cboHinhThuc.aaValueName;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                g.Redraw = true;
+                Views.Msg.CommonError(ex);
+            }
         }
         /// <summary>
         /// In báo cáo
