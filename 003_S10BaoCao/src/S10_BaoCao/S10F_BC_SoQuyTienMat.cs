@@ -202,11 +202,11 @@ namespace S10_BaoCao
                 var myRow = dt.NewRow();
                 myRow["TuNgay"] = this.dtpTuNgay.Value;
                 myRow["DenNgay"] = this.dtpDenNgay.Value;
-                // The printed opening balance is the box's current text, and the closing balance
-                // is the value from the last load, so printing before loading shows the box's
-                // value and a closing balance of zero.
-                myRow["TienDK"] = Convert.ToDecimal(this.txtTienDK.Text);
-                myRow["TienCK"] = duCuoiKy;
+                // Both balances are worked out from the current dates, the same way DoDLVaoLuoi
+                // works them out.
+                double tienDK = LayTienDK();
+                myRow["TienDK"] = tienDK;
+                myRow["TienCK"] = mydt.Rows.Count > 0 ? tienDK + DataUtil.Sum_Col(mydt, "PSNo", "") - DataUtil.Sum_Col(mydt, "PSCo", "") : tienDK;
                 dt.Rows.Add(myRow);
                 dt.TableName = "dtFind";
                 var dtThamSo = new DataTable();
