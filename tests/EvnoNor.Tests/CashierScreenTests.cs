@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using EvnoNor.Modules;
 using PrineVo;
 using S04_BanHang;
@@ -28,7 +29,7 @@ namespace EvnoNor.Tests
             Db.QueryNonQuery("insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQKV', 'Khu ZQ', 99, 1, @P)", "@P", SqlDbType.NVarChar, printer);
             foreach (string sql in new[]
             {
-                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 29).Select(i => "('ZQKV', 'ZQB" + i + "')")),
+                "insert into S00T_Ban(MaKV, MaBan) values " + string.Join(", ", Enumerable.Range(1, 30).Select(i => "('ZQKV', 'ZQB" + i + "')")),
                 "insert into S00T_LienKetBG(MaKV, MaThoiDiem, MaBG) values ('ZQKV', 'TD01', 'BG01')",
                 "insert into S00T_KhuVuc(MaKV, TenKV_V, STTu, SuDung, MayIn) values ('ZQK2', 'Khu ZQ2', 98, 1, '" + printer + "')",
                 "insert into S00T_Ban(MaKV, MaBan) values ('ZQK2', 'ZQ2B1')",
@@ -188,6 +189,23 @@ namespace EvnoNor.Tests
                 Assert.Equal(new[] { "ZQM1|1", "ZQM2|2" }, Db.QueryReturnTable("select MaHang, SoLuong from S04T_HOADONBAN_ITEM where ID1 = @ID1 order by MaHang",
                     "@ID1", SqlDbType.NVarChar, info.Rows[0]["ID1"]).Rows.Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDouble(r[1])));
                 Assert.Equal("Lưu dữ liệu thành công.", Assert.Single(msg.Texts).Trim());
+            }
+        }
+
+        [Fact]
+        public void Line_discount_percent_changes_the_bill_total()
+        {
+            using (new MsgAnswer(CloseDialogs))
+            using (Form f = Open())
+            {
+                PickTable(f, "ZQB30");
+                DoubleClickDish(f, "ZQM2");
+                var g = ScreenDriver.Field<AdaGrid>(f, "gItem");
+                g.Row = 1;
+                g.Col = g.Cols["CK"].Index;
+                g[1, "CK"] = 10;
+                Call(f, "gItem_AfterEdit", g, new RowColEventArgs(g.Row, g.Col));
+                Assert.Equal(22500d, ScreenDriver.Field<AdaTextBox>(f, "txtTongTien").NumValue);
             }
         }
 
@@ -484,6 +502,8 @@ namespace EvnoNor.Tests
                     Call(f, "LnkCauHinhReport_LinkClicked", null, null);
                     Assert.Equal("rptZQ.frx", Bill_Modules.Bill_BanHang.BillThamSo.PhieuTTMacDinh);
                     Assert.Equal("rptZQ.frx", Db.QueryScalar("select FileReport from sys_Report where LoaiBaoCao = 'S04F_HoaDonBan'"));
+                    // The template has no copy row, so the reprint keeps its layout.
+                    Assert.Equal(reports.Select("LoaiBaoCao = 'S04F_ChiTietHoaDonBan'")[0]["FileReport"], Db.QueryScalar("select FileReport from sys_Report where LoaiBaoCao = 'S04F_ChiTietHoaDonBan'"));
                     Assert.Equal(0L, Convert.ToInt64(Db.QueryScalar("select count(*) from sys_CauHinhPhieuThanhToan where DefaultFlg = 1 and ReportID <> 'ZQMau'")));
                 }
             }
@@ -561,7 +581,7 @@ namespace EvnoNor.Tests
         [Fact]
         public void Hotel_deposit_and_booking_are_saved()
         {
-            bool paid = false;
+            bool paid = false, amountOpen = false;
             using (var msg = new MsgAnswer(d =>
             {
                 if (d.GetType().Name != "S04F_DatCoc" || paid)
@@ -573,7 +593,8 @@ namespace EvnoNor.Tests
                 // Sau nhịp đồng hồ này, để nhịp sau trả lời thông báo "Đặt cọc thành công".
                 d.BeginInvoke(new Action(() =>
                 {
-                    Call(d, "btnF3_Click", null, EventArgs.Empty);
+                    ((Button)d.GetType().BaseType.GetField("btnF3", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(d)).PerformClick();
+                    amountOpen = !ScreenDriver.Field<AdaTextBox>(d, "txtTienCoc").aaReadOnly;
                     ScreenDriver.Field<AdaTextBox>(d, "txtTienCoc").Text = "200000";
                     ((Button)d.GetType().BaseType.GetField("btnF4", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(d)).PerformClick();
                     d.Close();
@@ -587,6 +608,7 @@ namespace EvnoNor.Tests
                 Call(f, "radLoaiThueGio_Click", null, EventArgs.Empty);
                 Call(f, "lblKhachDua_Click", null, EventArgs.Empty);
                 Assert.True(paid);
+                Assert.True(amountOpen);
                 string id1 = Convert.ToString(Bill("ZQB11", "S04T_HOADONBAN_INFO_tmp").Rows[0]["ID1"]);
                 DataRow coc = Db.QueryReturnTable("select * from S05T_ThuChiTien where Field4 = 'ZQKV'").Rows.Cast<DataRow>().Single();
                 Assert.Equal("TTK", coc["LoaiPhieu"]);
@@ -602,10 +624,14 @@ namespace EvnoNor.Tests
                 ScreenDriver.Field<AdaDateTimePicker>(booking, "dtpNgayRa").Value = DateTime.Today.AddDays(3);
                 ScreenDriver.Field<AdaDateTimePicker>(booking, "dtpNgayVao").Value = DateTime.Today.AddDays(2);
                 Call(booking, "btnF4_Click", null, EventArgs.Empty);
+                // The saved booking is edited and saved again, not refused as a clash with itself.
+                ScreenDriver.Field<AdaTextBox>(booking, "txtTienCoc").Text = "350000";
+                Call(booking, "btnF4_Click", null, EventArgs.Empty);
                 booking.Close();
+                Assert.DoesNotContain(msg.Texts, t => t.Contains("đã được đặt trước"));
                 DataRow dp = Db.QueryReturnTable("select * from S04T_DATPHONG where MaKV = 'ZQKV' and MaBan = 'ZQB12'").Rows.Cast<DataRow>().Single();
                 Assert.Equal("ZQB12", dp["MaBan"]);
-                Assert.Equal(300000m, Convert.ToDecimal(dp["TienCoc"]));
+                Assert.Equal(350000m, Convert.ToDecimal(dp["TienCoc"]));
             }
         }
 

@@ -33,6 +33,14 @@ namespace EvnoNor.Tests
                 string id1 = StockData.Text(f, "txtID1");
                 Assert.Equal(d.Ncc + " 624000 624000 False", Lines("S03T_DonDatHangMua_INFO", id1, "MaKH, TienHang, TongTien, Huy"));
                 Assert.Equal(d.Hang + " 48 11000 528000; " + d.Nvl1 + " 24 4000 96000", Lines("S03T_DonDatHangMua_ITEM", id1, "MaHang, SoLuong, DonGia, ThanhTien"));
+                // Every line deleted from the saved order: it is refused as an order without goods.
+                ScreenDriver.Click(f, "btnF2_Click");
+                foreach (DataRow r in StockData.F<DataTable>(f, "dtItem").Rows)
+                    r.Delete();
+                m.Texts.Clear();
+                ScreenDriver.Click(f, "btnF4_Click");
+                Assert.Contains(m.Texts, t => t.Contains("Chưa nhập hàng hoá"));
+                Assert.Equal(d.Hang + " 48 11000 528000; " + d.Nvl1 + " 24 4000 96000", Lines("S03T_DonDatHangMua_ITEM", id1, "MaHang, SoLuong, DonGia, ThanhTien"));
                 f.Close();
 
                 Form bk = StockData.Open(SydaraModType.MuaHang, "lblS304_BKDonDathang");

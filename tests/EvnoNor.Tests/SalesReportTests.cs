@@ -154,6 +154,20 @@ namespace EvnoNor.Tests
             }
         }
 
+        // With the hour box off the whole last day counts: a room bill at 23:30 is in.
+        [Fact]
+        public void Room_revenue_without_the_hour_filter_keeps_the_late_bill()
+        {
+            Db.QueryNonQuery("insert into S04T_HOADONBAN_INFO(ID1, ID2, NgayHT, MaKV, MaBan, MaKH, MaNVLap, TienHang, TienCK, TienPhiPhucVu, TienThue, TongTien, Huy) values ('ZBHD5', 'ZBB5', '2033-05-31 23:30', 'ZBKV', 'B1', 'KhachLe', 'admin', 100, 0, 0, 0, 100, 0)");
+            Db.QueryNonQuery("insert into S04T_HOADONBAN_ITEM(ID1, MaHang, SoLuong, GiaBan, GiaVon, TienHang, TienCK, ThanhTien, MaKho, Huy) values ('ZBHD5', 'TienGio', 2, 50, 0, 100, 0, 100, '', 0)");
+            using (Form f = ScreenDriver.OpenMenuItem(SydaraModType.BanHang, "lblS226_BCDoanhThuPhong"))
+            {
+                ScreenDriver.Field<AdaDateTimePicker>(f, "dtpTuNgay").Value = new DateTime(2033, 5, 1);
+                ScreenDriver.Field<AdaDateTimePicker>(f, "dtpDenNgay").Value = new DateTime(2033, 5, 31);
+                Assert.Equal(2m, Sum(F6(f), "SoGio"));
+            }
+        }
+
         [Fact]
         public void Line_shares_of_discount_fee_and_tax_add_up_to_each_bill_and_the_time_filter_keeps_the_evening_bill()
         {
