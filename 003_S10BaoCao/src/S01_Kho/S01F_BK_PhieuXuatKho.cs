@@ -199,6 +199,7 @@ namespace S01_Kho
             if (isDelete)
             {
                 DataTable data = g.Table;
+                if (data == null) return;
                 // Single quotes in Code are doubled because it is placed inside a DataTable.Select
                 // filter literal; a null Code matches the empty string.
                 DataRow[] rows = data.Select("ID1 = '" + (Code ?? "").Replace("'", "''") + "'");
