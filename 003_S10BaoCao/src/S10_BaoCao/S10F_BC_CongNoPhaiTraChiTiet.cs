@@ -90,6 +90,7 @@ namespace S10_BaoCao
 
         private void btnF9_Click(object sender, EventArgs e)
         {
+            btnF6_Click(sender, e);
             PrintBC();
         }
         private void btnF6_Click(object sender, EventArgs e)
