@@ -16,8 +16,8 @@ using Xunit;
 namespace EvnoNor.Tests
 {
     /// <summary>
-    /// Catalogue and system jobs of issue 11 (J011, J014, J018–J034, J038, J040, J122–J125), each through
-    /// the form its menu item, toolbar button or ModuleLoader call creates. Rows use codes ZD…, deleted after.
+    /// Catalogue and system jobs, each through the form its menu item, toolbar button or ModuleLoader call
+    /// creates. Rows use codes ZD…, deleted after.
     /// </summary>
     [Collection("Setting.xml")]
     public class CatalogueJobTests

@@ -110,26 +110,26 @@ namespace EvnoNor.Tests
 
         // One case per menu job: the column's total over the test bills (cancelled ZBHD3 left out).
         [Theory]
-        [InlineData(SydaraModType.BanHang, "lblS210_BCChiTietHangBan", "TienVon", 240)]            // J041: 3 x 40 + 15 x 8
-        [InlineData(SydaraModType.BanHang, "lblS211_BCChiTietHangPTLaiLo", "LaiGop", 420)]         // J042: 690 - 30 - 240
-        [InlineData(SydaraModType.BanHang, "lblS224_BCChiTietHangBanTheoNhomHang", "ThueGTGT", 66)] // J043
-        [InlineData(SydaraModType.BanHang, "lblS222_BCBanHangNhomTheoKhuVuc", "Total", 726)]        // J044: 741 less the 15 service fee
-        [InlineData(SydaraModType.BanHang, "lblS212_BCBanHangNhomKH", "TienCKHoaDon", 30)]          // J045
-        [InlineData(SydaraModType.BanHang, "lblS213_SoChiTietHangBan", "TongTien", 741)]            // J046
-        [InlineData(SydaraModType.BanHang, "lblS214_DoanhSoBH", "TienGio", 100)]                    // J047
-        [InlineData(SydaraModType.BanHang, "lblS215_TongHopBH", "Total", 741)]                      // J048
-        [InlineData(SydaraModType.BanHang, "lblS216_DoanhThuTheoNgay", "10/03/2033", 396)]          // J049: the day's column adds up to its bill
-        [InlineData(SydaraModType.BanHang, "lblS217_BCTraMon", "TongTien", 20)]                     // J050
-        [InlineData(SydaraModType.BanHang, "lblS224_BCDoanhThuNhomTheoNgay", "TongTien", 741)]      // J052
-        [InlineData(SydaraModType.BanHang, "lblS225_BCDoanhThuNhomTheoThang", "TienCK", 30)]        // J053
-        [InlineData(SydaraModType.BanHang, "lblS226_BCDoanhThuNhomTheoNam", "PhiPhucVu", 15)]       // J054
-        [InlineData(SydaraModType.BanHang, "lblS226_BCDoanhThuPhong", "SoGio", 2)]                  // J055
-        [InlineData(SydaraModType.BanHang, "lblS228_ExportChiTietBanHang", "TongTien", 741)]        // J056
-        [InlineData(SydaraModType.BanHang, "lblS226_BCTongHopNhaHang", "TienThue", 66)]             // J057: tax shares add up
-        [InlineData(SydaraModType.BanHang, "lblS226_BCTongSoGioHat", "ThanhTien", 100)]             // J058
+        [InlineData(SydaraModType.BanHang, "lblS210_BCChiTietHangBan", "TienVon", 240)]            // 3 x 40 + 15 x 8
+        [InlineData(SydaraModType.BanHang, "lblS211_BCChiTietHangPTLaiLo", "LaiGop", 420)]         // 690 - 30 - 240
+        [InlineData(SydaraModType.BanHang, "lblS224_BCChiTietHangBanTheoNhomHang", "ThueGTGT", 66)]
+        [InlineData(SydaraModType.BanHang, "lblS222_BCBanHangNhomTheoKhuVuc", "Total", 726)]        // 741 less the 15 service fee
+        [InlineData(SydaraModType.BanHang, "lblS212_BCBanHangNhomKH", "TienCKHoaDon", 30)]
+        [InlineData(SydaraModType.BanHang, "lblS213_SoChiTietHangBan", "TongTien", 741)]
+        [InlineData(SydaraModType.BanHang, "lblS214_DoanhSoBH", "TienGio", 100)]
+        [InlineData(SydaraModType.BanHang, "lblS215_TongHopBH", "Total", 741)]
+        [InlineData(SydaraModType.BanHang, "lblS216_DoanhThuTheoNgay", "10/03/2033", 396)]          // the day's column adds up to its bill
+        [InlineData(SydaraModType.BanHang, "lblS217_BCTraMon", "TongTien", 20)]
+        [InlineData(SydaraModType.BanHang, "lblS224_BCDoanhThuNhomTheoNgay", "TongTien", 741)]
+        [InlineData(SydaraModType.BanHang, "lblS225_BCDoanhThuNhomTheoThang", "TienCK", 30)]
+        [InlineData(SydaraModType.BanHang, "lblS226_BCDoanhThuNhomTheoNam", "PhiPhucVu", 15)]
+        [InlineData(SydaraModType.BanHang, "lblS226_BCDoanhThuPhong", "SoGio", 2)]
+        [InlineData(SydaraModType.BanHang, "lblS228_ExportChiTietBanHang", "TongTien", 741)]
+        [InlineData(SydaraModType.BanHang, "lblS226_BCTongHopNhaHang", "TienThue", 66)]             // tax shares add up
+        [InlineData(SydaraModType.BanHang, "lblS226_BCTongSoGioHat", "ThanhTien", 100)]
         [InlineData(SydaraModType.BanHang, "lblS229_TongHopDoanhSoKH", "SoTien", 741)]              // S10F_BC_TongHopDoanhSoKH
-        [InlineData(SydaraModType.QuanTri, "lblS701_BCChiPhiTheoBP", "TongTien", 345)]              // J117: card ZBVIP
-        [InlineData(SydaraModType.QuanTri, "lblS704_BKChungTuTheoMaPhi", "TongTien", 345)]          // J119
+        [InlineData(SydaraModType.QuanTri, "lblS701_BCChiPhiTheoBP", "TongTien", 345)]              // card ZBVIP
+        [InlineData(SydaraModType.QuanTri, "lblS704_BKChungTuTheoMaPhi", "TongTien", 345)]
         public void Report_loads_the_totals_of_the_test_bills(SydaraModType module, string key, string column, double total)
         {
             using (Form f = Open(module, key))
@@ -142,8 +142,8 @@ namespace EvnoNor.Tests
 
         // The bill discount is spread over the lines exactly: 6,000 and 5,000, not 6,000.0001.
         [Theory]
-        [InlineData("lblS211_BCChiTietHangPTLaiLo", "LaiGop")] // J042, S10 line procedure
-        [InlineData("lblS226_BCTongHopNhaHang", "Total")]      // J057, S00S_BaoCaoTongHop
+        [InlineData("lblS211_BCChiTietHangPTLaiLo", "LaiGop")] // S10 line procedure
+        [InlineData("lblS226_BCTongHopNhaHang", "Total")]      // S00S_BaoCaoTongHop
         public void Bill_discount_shares_leave_no_rounding_residue(string key, string column)
         {
             using (Form f = ScreenDriver.OpenMenuItem(SydaraModType.BanHang, key))
