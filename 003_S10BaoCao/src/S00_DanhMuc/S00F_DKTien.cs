@@ -95,8 +95,8 @@ namespace S00_DanhMuc
                     }
                 }
                 // Control values are copied into the row only after validation passes. In insert
-                // mode this is the newly added row; in edit mode it is the row found by ID in the
-                // edit handler.
+                // mode this is the newly added row; in edit mode it is the row with the form's ID,
+                // looked up again above.
                 GetDataControl();
                 // The form goes back to insert mode and its inputs are cleared before the save, so
                 // a failed save still leaves the form reset.

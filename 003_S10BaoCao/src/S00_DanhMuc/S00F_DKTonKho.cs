@@ -98,14 +98,14 @@ namespace S00_DanhMuc
                     }
                 }
 
-                // Add mode appends a new row first and edit mode reuses the row picked by F2, so
-                // this write always lands in a row that belongs to dtInfo.
+                // Add mode appends a new row first and edit mode looks the row up again by its ID,
+                // so this write always lands in a row that belongs to dtInfo.
                 GetDataControl();                                                                   // Lay du lieu tren cac control
                 // The form returns to Add mode after every save, so the next F3 makes a new row
                 // unless F2 is pressed again.
                 Mode = Status_Form.Add; 
-                // Clearing resets ID, year, quantity, amount and date only; item, warehouse and note stay as
-                // they were for the next entry.
+                // Clearing resets ID, year, quantity, amount and date only; item, warehouse and
+                // note stay as they were for the next entry.
                 ClearData();                                                                        // Xoa Du Lieu Sau Khi Nhap  
                 // Writes every added or changed row of dtInfo back to S00T_DKTonKho in one
                 // transaction. GetData_TonKho then reloads the table from the server, so the grid

@@ -38,6 +38,7 @@ namespace S10_BaoCao
             dtpDenNgay.Value = dDenNgay_;
             this.MaNCCMoForm = strMaKH_;
         }
+
         private string MaNCCMoForm;
 
         #region override method
