@@ -236,6 +236,14 @@ namespace EvnoNor.Tests
                 ScreenDriver.Click(f, "btnF4_Click");
                 Assert.Equal(d.Nvl1 + " " + d.Kho1 + " 0.02; " + d.Nvl2 + " " + d.Kho1 + " 0.1", StockData.Scalar(saved));
 
+                // The recipe list opens the double-clicked row's recipe.
+                Form bk = StockData.Open(SydaraModType.Kho, "lblS407_1BKKhaiBaoDL");
+                ScreenDriver.Click(bk, "btnF6_Click");
+                C1FlexGrid list = StockData.F<C1FlexGrid>(bk, "g");
+                list.Row = StockData.Rows(list, "MaMon", d.Mon).First();
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                Assert.Equal(d.Mon, StockData.F<AdalineComboBox>(StockData.F<Form>(bk, "aaReload"), "cboMaMon").aaValueCode);
+
                 ScreenDriver.Click(f, "btnF2_Click");
                 add(d.Nvl1, "0.03");
                 ScreenDriver.Click(f, "btnF4_Click");

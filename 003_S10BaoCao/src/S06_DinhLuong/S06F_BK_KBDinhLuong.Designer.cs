@@ -68,6 +68,7 @@ namespace S06_DinhLuong
             // g
             // 
             this.g.Rows.DefaultSize = 20;
+            this.g.DoubleClick += new System.EventHandler(this.g_DoubleClick);
             // 
             // btnMoRong
             // 
