@@ -124,6 +124,7 @@ namespace EvnoNor.Tests
             ScreenDriver.Click(f, "btnChonTatCaHoaDon_Click");
             F<AdaTextBox>(f, "txtTienPhanBo").Text = tien.ToString();
             ScreenDriver.Click(f, "btnPhanBoTien_Click");
+            ScreenDriver.Click(f, "btnRefresh_Click");
             ScreenDriver.Click(f, "btnF4_Click");
             return F<AdaTextBox>(f, "txtID1").Text;
         }

@@ -256,12 +256,14 @@ namespace S05T_ThuChiTien
             // Nếu là mới thêm thì lấy loại phiếu từ layout vào
             DataTable dt = S00_DanhMuc.BillDanhMuc.GetCodeName_LoaiPhieuChi();
             cboLoaiPhieu.aaDataSource = dt;
-            if (dt.Rows.Count > 0)
+            // A refresh (Type 1) keeps the voucher type and tax rate already chosen.
+            if (dt.Rows.Count > 0 && Type == 0)
                 cboLoaiPhieu.aaValueCode = string.IsNullOrEmpty(strMaPC) ? Fields.ToText(dt.Rows[0][0], "") : strMaPC;
 
             DataTable dt2 = S00_DanhMuc.BillDanhMuc.GetCodeName_ThueSuat();
             cboThueSuat.aaDataSource = dt2;
-            cboThueSuat.SelectFirstItem();
+            if (Type == 0)
+                cboThueSuat.SelectFirstItem();
             
             cboHinhThuc.aaDataSource = "NH".Equals(strHinhThuc) ? S00_DanhMuc.BillDanhMuc.GetCodeName_HinhThucTT_NH() :
                 "TM".Equals(strHinhThuc) ? S00_DanhMuc.BillDanhMuc.GetCodeName_HinhThucTT_TM() : S00_DanhMuc.BillDanhMuc.GetCodeName_HinhThucTT();

@@ -240,7 +240,7 @@ namespace S05T_ThuChiTien
 
         /// <summary>
         /// Type 0 is the first load and sets both dates to today. A refresh (Type 1) reloads the
-        /// lookup lists but keeps the dates.
+        /// lookup lists but keeps the dates, the voucher type and the tax rate.
         /// </summary>
         void LoadData(int Type)
         {
@@ -250,12 +250,13 @@ namespace S05T_ThuChiTien
 
             DataTable dtLoaiPhieu = S00_DanhMuc.BillDanhMuc.GetCodeName_LoaiPhieuThu();
             cboLoaiPhieu.aaDataSource = dtLoaiPhieu;
-            if (dtLoaiPhieu.Rows.Count > 0)
+            if (dtLoaiPhieu.Rows.Count > 0 && Type == 0)
                 cboLoaiPhieu.aaValueCode = string.IsNullOrEmpty(strMaPT) ? Fields.ToText(dtLoaiPhieu.Rows[0][0], "") : strMaPT;
 
             DataTable dtThueSuat = S00_DanhMuc.BillDanhMuc.GetCodeName_ThueSuat();
             cboThueSuat.aaDataSource = dtThueSuat;
-            cboThueSuat.SelectFirstItem();
+            if (Type == 0)
+                cboThueSuat.SelectFirstItem();
 
             // Only the "TM" form preselects a payment method. For other forms the user must pick
             // one, or validation fails.
