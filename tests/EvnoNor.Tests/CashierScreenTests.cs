@@ -656,6 +656,9 @@ namespace EvnoNor.Tests
             using (Form f = Open("HOTEL"))
             {
                 CheckInByHour(f, "ZQB21");
+                DataRow saved = Bill("ZQB21", "S04T_HOADONBAN_INFO_tmp").Rows[0];
+                Assert.Equal(Convert.ToString(saved["ID1"]), Convert.ToString(ScreenDriver.Field<DataTable>(f, "dtInfo").Rows[0]["ID1"]));
+                Assert.EndsWith("_" + saved["IDTuTang"], Convert.ToString(saved["ID1"]));
                 PickTable(f, "ZQB22");
                 PickTable(f, "ZQB21");
                 Assert.Equal("Giờ vào: " + Convert.ToDateTime(Bill("ZQB21", "S04T_HOADONBAN_INFO_tmp").Rows[0]["Field3"]).ToString("dd/MM/yyyy HH:mm"),

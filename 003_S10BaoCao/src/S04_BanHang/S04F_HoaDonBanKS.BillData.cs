@@ -649,24 +649,25 @@ namespace S04_BanHang
             {
                 dbe.BeginTransaction();
 
-                // IDENT_CURRENT returns the last identity value generated for the table by any
-                // session, so the suffix appended to ID1 below depends on rows other terminals
-                // have inserted, not only on this one.
-                intIDTuTang = Convert.ToInt64(dbe.ExecQuery_Scalar("select IDENT_CURRENT('S04T_HOADONBAN_INFO_tmp')"));
                 GetID1();
                 GetID2();
 
-                dtInfo.Rows[0]["IDTuTang"] = intIDTuTang;
-                // ID1 gets an underscore and the identity value appended. For example, an ID1 of
-                // "HD0005" with an identity of 123 becomes "HD0005_123". The items and the return
-                // slip saved afterwards take this suffixed value.
-                ID1 = ID1 + "_" + intIDTuTang.ToString();
                 drInfo["ID1"] = ID1;
                 drInfo["ID2"] = ID2;
 
                 dbe.UpdateTable("select * from S04T_HOADONBAN_INFO_tmp",
                     dtInfo
                     );
+
+                // @@IDENTITY is the identity this connection's insert was given, as in the
+                // restaurant cashier, so bills saved at once on two terminals keep their own.
+                intIDTuTang = Convert.ToInt64(dbe.ExecQuery_Scalar("select @@IDENTITY"));
+                // ID1 gets an underscore and the identity value appended. For example, an ID1 of
+                // "HD0005" with an identity of 123 becomes "HD0005_123". The items and the return
+                // slip saved afterwards take this suffixed value.
+                ID1 = ID1 + "_" + intIDTuTang.ToString();
+                drInfo["ID1"] = ID1;
+                dbe.UpdateTable("select * from S04T_HOADONBAN_INFO_tmp", dtInfo);
 
                 // The info row is committed in its own transaction before the items are written.
                 // If the second transaction rolls back, the header row stays in the tmp table
