@@ -27,7 +27,8 @@ namespace EvnoNor.Tests
         {
             counters = Db.QueryReturnTable("select MaCounter, SoID1, SoID2 from sys_Counter where MaCounter in ('" + string.Join("','", Counters) + "')");
             Clean();
-            Db.QueryNonQuery("insert into S00T_HangHoa(MaHang, TenHang_V, DVT, SuDung) values ('ZKH1', 'Cà phê ZK', 'Ly', 1), ('ZKH2', 'Trà ZK', 'Ly', 1), ('ZKH3', 'Bánh ZK', 'Cái', 1)");
+            Db.QueryNonQuery("insert into S00T_NhomHang(MaNhom, TenNhom_V) values ('ZKN', 'Bánh ZK')");
+            Db.QueryNonQuery("insert into S00T_HangHoa(MaHang, TenHang_V, DVT, NhomHang, SuDung) values ('ZKH1', 'Cà phê ZK', 'Ly', null, 1), ('ZKH2', 'Trà ZK', 'Ly', null, 1), ('ZKH3', 'Bánh ZK', 'Cái', 'ZKN', 1)");
         }
 
         public static void Clean()
@@ -41,7 +42,7 @@ namespace EvnoNor.Tests
                 "delete from S07T_KhuyenMai where TenKM_V like 'ZK%' or ID1 like 'ZK%'",
                 "delete from S04T_PhieuTraHangKH_INFO where MaTheVip like 'ZK%'", "delete from S04T_HOADONBAN_INFO where ID1 like 'ZK%'",
                 "delete from S07T_TheVip where MaThe like 'ZK%'", "delete from S07T_KhaiBaoMucChietKhau where MaLoaiThe like 'ZK%'",
-                "delete from S07T_LoaiTheVip where MaLoaiThe like 'ZK%'", "delete from S00T_HangHoa where MaHang like 'ZK%'"
+                "delete from S07T_LoaiTheVip where MaLoaiThe like 'ZK%'", "delete from S00T_HangHoa where MaHang like 'ZK%'", "delete from S00T_NhomHang where MaNhom like 'ZK%'"
             })
                 Db.QueryNonQuery(sql);
         }
@@ -301,6 +302,22 @@ namespace EvnoNor.Tests
                 ScreenDriver.Click(f, "btnF5_Click");
             }
             Assert.Equal(1, Convert.ToInt32(Scalar("select Huy from S07T_KhuyenMai where ID1 = @Ma", id1)));
+        }
+
+        [Fact]
+        public void ItemPromotionQuickPickByGroupWithAnEmptyAmountAddsPercentLines()
+        {
+            using (new MsgAnswer())
+            {
+                Form f = Open(SydaraModType.KhuyenMai, "lblS605_KMTheoHangHoa");
+                F<AdaTextBox>(f, "txtCK").Text = "5";
+                F<AdaTextBox>(f, "txtTienCK").Text = "";
+                F<AdalineComboBox>(f, "cboNhomHang").aaValueCode = "ZKN";
+                ScreenDriver.Click(f, "btnChonNhanh_Click");
+                Assert.Equal(new[] { "ZKH3:5:0:False" }, F<DataTable>(f, "dtItem").Rows.Cast<DataRow>()
+                    .Select(r => r["MaHang"] + ":" + Convert.ToDouble(r["CK"]) + ":" + Convert.ToDouble(r["TienCK"]) + ":" + r["STCK"]).ToArray());
+                f.Close();
+            }
         }
 
         [Fact]

@@ -145,12 +145,11 @@ namespace S07_KhuyenMai
                         newRow["SoLuong"] = 1;
                         // Every row added from the group takes the same %CK and amount from the
                         // header boxes; rows already in the grid keep their own values.
-                        newRow["CK"] = txtCK.Text;
-                        newRow["TienCK"] = txtTienCK.Text;
-                        // double.Parse throws on an empty or non-numeric txtTienCK; a value of 0
-                        // marks the row as a percent discount (STCK false), anything else as an
-                        // amount discount.
-                        newRow["STCK"] = ((double.Parse(txtTienCK.Text) == 0) ? false : true);
+                        newRow["CK"] = txtCK.NumValue;
+                        newRow["TienCK"] = txtTienCK.NumValue;
+                        // An empty or non-numeric txtTienCK counts as 0; a value of 0 marks the row
+                        // as a percent discount (STCK false), anything else as an amount discount.
+                        newRow["STCK"] = ((txtTienCK.NumValue == 0) ? false : true);
                         dtItem.Rows.Add(newRow);
                     }
                 }
