@@ -104,6 +104,21 @@ namespace EvnoNor.Tests
             Assert.Equal("2480", Load(SydaraModType.CongNo, "lblS321_BCCongNoPhaiTraCTiet", "cboMaNCC=ZTNCC", f => ScreenDriver.Field<Control>(f, "tlstxt1").Text));
         }
 
+        [Fact]
+        public void Stock_card_printed_after_another_warehouse_is_chosen_prints_that_warehouses_balances()
+        {
+            DataTable find = Load(SydaraModType.Kho, "lblS409_TheKho", "cboMaHang=ZTNVL", f =>
+            {
+                ScreenDriver.Field<AdalineComboBox>(f, "cboMaKho").aaValueCode = "ZTK2";
+                ScreenDriver.Click(f, "btnF9_Click");
+                var report = Application.OpenForms.OfType<POSReport.frmReport>().Last();
+                DataTable t = ScreenDriver.Field<DataSet>(report, "data").Tables["dtFind"];
+                report.Close();
+                return t;
+            });
+            Assert.Equal("0 4", Text(find.Rows[0]["TonDK"]) + " " + Text(find.Rows[0]["TonCK"]));
+        }
+
         // The totals row (the grid's last row) adds the movement column and leaves the running balance blank.
         [Theory]
         [InlineData(SydaraModType.ThuChi, "lblS111_SoQuyNganHang", "cboHinhThuc=ZTNH", "PSNo,SoDu", "400 ")]

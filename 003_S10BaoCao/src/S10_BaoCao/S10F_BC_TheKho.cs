@@ -91,6 +91,7 @@ namespace S10_BaoCao
 
         private void btnF9_Click(object sender, EventArgs e)
         {
+            btnF6_Click(sender, e);
             PrintBC();
         }
         private void btnF6_Click(object sender, EventArgs e)
@@ -203,9 +204,8 @@ namespace S10_BaoCao
                 // gets printed.
                 drFind["TonDK"] = txtTonDK.Text;
                 // Closing balance is opening plus the net movement summed by the last grid fill,
-                // e.g. opening 30, in 120, out 45 gives 105. slNhap and slXuat keep their values
-                // from the last F6 run while the printed rows come from a fresh query, so the two
-                // agree only if F6 was run with the same filters.
+                // e.g. opening 30, in 120, out 45 gives 105. F9 runs F6 first, so slNhap and
+                // slXuat come from the same filters as the printed rows.
                 drFind["TonCK"] = Fields.ToDouble(Convert.ToDecimal(txtTonDK.Text), 0) + slNhap - slXuat;
 
                 dtFind.Rows.Add(drFind);
