@@ -98,6 +98,10 @@ namespace S10_BaoCao
             {
                 XlsxExporter.DoExportBaoCao("S10F_BCDoanhSoNhaHang_KhuVuc.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value,null);
             }
+            else if (this.LoaiBaoCao == 4)
+            {
+                XlsxExporter.DoExportBaoCao("S10F_BCDoanhSoNhaHang_KhachHang.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value, null);
+            }
             else
             {
                 XlsxExporter.DoExportBaoCao("S10F_BCDoanhSoNhaHang_HTTToan.xlsx", dt, dtpTuNgay.Value, dtpDenNgay.Value, null);
