@@ -108,18 +108,18 @@ namespace S10_BaoCao
 
         DataTable GetData(DateTime TuNgay, DateTime DenNgay)
         {
-            // The query reads the pickers' SqlValue, not the TuNgay and DenNgay arguments. A
-            // caller that passes other dates, like aaKiemTraDanhSachSinhNhat, still gets the range
-            // shown on screen.
+            // The query takes the TuNgay and DenNgay arguments, so aaKiemTraDanhSachSinhNhat gets
+            // its own range on a form that is not loaded yet. A blank picker's date (1 Jan 1900)
+            // goes as no date, which the procedure reads as today.
             return Db.ProcReturnTable("S10S_SinhNhatTrongThang",
                                            new object[]
                                            {
                                                "@TuNgay",
                                                SqlDbType.NVarChar,
-                                               dtpTuNgay.SqlValue,
+                                               TuNgay.Date <= AdaDateTimePicker.EmptyDate ? null : DateUtils.SqlValue(TuNgay),
                                                "@DenNgay",
                                                SqlDbType.NVarChar,
-                                               dtpDenNgay.SqlValue
+                                               DenNgay.Date <= AdaDateTimePicker.EmptyDate ? null : DateUtils.SqlValue(DenNgay)
                                            });
         }
 
@@ -136,8 +136,7 @@ namespace S10_BaoCao
 
         bool aaKiemTraDanhSachSinhNhat()
         {
-            // Meant as today through today plus the reminder days. Because GetData ignores its
-            // arguments, the result depends on the pickers' current values.
+            // Today through today plus the reminder days, whatever the pickers show.
             DataTable dtTmp = GetData(DateTime.Now, DateTime.Now.AddDays(GetSoNgayNhacNhoSinhNhat()));
             return dtTmp.Rows.Count != 0;
         }
