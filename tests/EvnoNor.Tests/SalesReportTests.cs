@@ -212,6 +212,15 @@ namespace EvnoNor.Tests
                         Assert.Contains(wb.Worksheet(1).Row(1).CellsUsed(), c => c.DataType == XLDataType.Text && c.GetString() == "11/03/2033");
                     }
                 }
+                // grouped by customer, the sales report is exported under its own name
+                using (Form f = Open(SydaraModType.BanHang, "lblS214_DoanhSoBH"))
+                {
+                    string path = Path.Combine(ExportUtils.ExportFolder, "S10F_BCDoanhSoNhaHang_KhachHang.xlsx");
+                    File.Delete(path);
+                    ScreenDriver.Field<RadioButton>(f, "radKhachHang").Checked = true;
+                    ScreenDriver.Click(f, "btnF8_Click");
+                    Assert.True(File.Exists(path));
+                }
             }
         }
 
@@ -246,6 +255,26 @@ namespace EvnoNor.Tests
                 Assert.Equal(396m, Convert.ToDecimal(canhBao["DoanhSo"]));
                 ScreenDriver.Click(f, "btnF4_Click");
                 Assert.Equal(0, Convert.ToInt32(Db.QueryScalar("select isCanhBaoDoanhSo from S00T_KhachHang where MaKH = 'ZBKH'")));
+            }
+        }
+
+        [Fact]
+        public void Birthday_check_before_the_reminder_opens_looks_the_set_days_ahead()
+        {
+            Db.QueryNonQuery("insert into S00T_KhachHang(MaKH, TenKH_V, LoaiKH, SinhNhat, SuDung) values ('ZBKH2', 'Anh Nam ZB', 4, @D, 1)",
+                             "@D", SqlDbType.DateTime, DateTime.Today.AddDays(2).AddYears(-30));
+            Db.QueryNonQuery("update S00T_HeThong set GiaTri = '3' where MaTS = 'NhacNhoSinhNhat'");
+            ThamSoHeThong.Load();
+            try
+            {
+                using (var f = new S10_BaoCao.S10F_NhacNhoSinhNhat())
+                    Assert.True((bool)f.GetType().GetMethod("aaKiemTraDanhSachSinhNhat", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null));
+            }
+            finally
+            {
+                Db.QueryNonQuery("update S00T_HeThong set GiaTri = '0' where MaTS = 'NhacNhoSinhNhat'");
+                Db.QueryNonQuery("delete from S00T_KhachHang where MaKH = 'ZBKH2'");
+                ThamSoHeThong.Load();
             }
         }
     }
