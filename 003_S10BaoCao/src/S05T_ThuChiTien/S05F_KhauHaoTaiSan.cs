@@ -43,7 +43,7 @@ namespace S05T_ThuChiTien
             // Closing goes ahead without asking only when every row is still Unchanged; any added,
             // edited or deleted row brings up the close prompt, and answering No cancels the
             // close.
-            if ((dtInfo.GetChanges(DataRowState.Unchanged) != null && dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count == dtInfo.Rows.Count) || Msg.QuestionClose() != DialogResult.No)
+            if (dtInfo == null || (dtInfo.GetChanges(DataRowState.Unchanged) != null && dtInfo.GetChanges(DataRowState.Unchanged).Rows.Count == dtInfo.Rows.Count) || Msg.QuestionClose() != DialogResult.No)
                 return;
             e.Cancel = true;
         }
@@ -175,7 +175,7 @@ namespace S05T_ThuChiTien
                 // Monthly depreciation is total cost divided by months, and 0 when months is 0 so
                 // the division is never by zero. Example: 12,000,000 over 24 months gives 500,000
                 // per month.
-                g[g.Row, "TienKhauHao"] = Interaction.IIf(Operators.ConditionalCompareObjectEqual(g[g.Row, "SoThang"], 0, false), 0, Operators.DivideObject(g[g.Row, "TongTien"], g[g.Row, "SoThang"]));
+                g[g.Row, "TienKhauHao"] = Operators.ConditionalCompareObjectEqual(g[g.Row, "SoThang"], 0, false) ? 0 : Operators.DivideObject(g[g.Row, "TongTien"], g[g.Row, "SoThang"]);
             }
             else if (Operators.CompareString(g.Cols[g.Col].Name.ToLower(), "TenTS_V".ToLower(), false) == 0 && string.IsNullOrEmpty(g[g.Row, "TenTS_E"].ToString()))
             {
