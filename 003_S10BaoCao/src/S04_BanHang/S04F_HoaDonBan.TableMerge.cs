@@ -2,6 +2,7 @@
 
 using System;
 using System.Data;
+using System.Globalization;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using TalriRo;
@@ -247,11 +248,11 @@ namespace S04_BanHang
                 dtTemp.Rows)
             {
                 // Rows are merged only when item, state, price and discount amount all match. The
-                // filter is built by string concatenation, so a quote in MaHang or a
-                // culture-formatted decimal in GiaBan or TienCK changes the expression.
+                // filter is built by string concatenation, so a quote in MaHang changes the
+                // expression; GiaBan and TienCK are written in the invariant culture.
                 DataRow[] drExists =
                     dtMerge.Select("MaHang = '" + dr["MaHang"] + "' and TrangThai = " + dr["TrangThai"].ToString() +
-                                   " and GiaBan =" + dr["GiaBan"].ToString() + " and TienCK = " + dr["TienCK"].ToString() +
+                                   " and GiaBan =" + Convert.ToString(dr["GiaBan"], CultureInfo.InvariantCulture) + " and TienCK = " + Convert.ToString(dr["TienCK"], CultureInfo.InvariantCulture) +
                                    "");
 
                 if (drExists.Length > 0)

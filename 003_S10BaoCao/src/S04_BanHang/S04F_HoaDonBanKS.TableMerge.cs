@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using TalriRo;
 using PrineVo;
@@ -243,7 +244,7 @@ namespace S04_BanHang
             {
                 //Lọc xem dòng có hàng trên 2 bàn cùng 1 MaHang, Trạng Thái,Giá bán,CK
                 DataRow[] _dtMerge = dtMerge.Select("MaHang = '" + dr["MaHang"] + "' and TrangThai = " + dr["TrangThai"].ToString() +
-                                                            " and GiaBan =" + dr["GiaBan"].ToString() + " and TienCK = " + dr["TienCK"].ToString() + "");
+                                                            " and GiaBan =" + Convert.ToString(dr["GiaBan"], CultureInfo.InvariantCulture) + " and TienCK = " + Convert.ToString(dr["TienCK"], CultureInfo.InvariantCulture) + "");
 
                 if (_dtMerge.Length > 0)
                 {
