@@ -48,11 +48,11 @@ namespace PrineVo
                 var url = "";
                 if ( isPOS )
                 {
-                    url = "http://download.dbsource.example/dbsources/pos/pos_db.json";
+                    url = "https://download.dbsource.example/dbsources/pos/pos_db.json";
                 }
                 else
                 {
-                    url = "http://download.dbsource.example/dbsources/bill/bill_db.json";
+                    url = "https://download.dbsource.example/dbsources/bill/bill_db.json";
                 }
                 var content = GetUrlFile( url );
                 if ( !string.IsNullOrEmpty( content ) )
@@ -208,7 +208,7 @@ namespace PrineVo
                 if ( !System.IO.File.Exists( fileName ) )
                 {
                     var srcName = System.IO.Path.GetFileNameWithoutExtension( fileName ) + ".7z";
-                    var url = TalriRo.AppTypes.IsPos ? "http://download.dbsource.example/dbsources/pos/" + srcName : "http://download.dbsource.example/dbsources/bill/" + srcName;
+                    var url = TalriRo.AppTypes.IsPos ? "https://download.dbsource.example/dbsources/pos/" + srcName : "https://download.dbsource.example/dbsources/bill/" + srcName;
                     var dFile = System.IO.Path.Combine( DbSourcesPath, srcName );
                     var files = new List<DbDownloadFileInfo>() { new DbDownloadFileInfo() { Url = url, FileName = dFile } };
                     var dbDown = new PrineVo.AutoUpdate.DbDownloader( files, false );
