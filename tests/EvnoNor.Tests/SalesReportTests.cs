@@ -263,6 +263,7 @@ namespace EvnoNor.Tests
         {
             Db.QueryNonQuery("insert into S00T_KhachHang(MaKH, TenKH_V, LoaiKH, SinhNhat, SuDung) values ('ZBKH2', 'Anh Nam ZB', 4, @D, 1)",
                              "@D", SqlDbType.DateTime, DateTime.Today.AddDays(2).AddYears(-30));
+            object ngay = Db.QueryScalar("select GiaTri from S00T_HeThong where MaTS = 'NhacNhoSinhNhat'");
             Db.QueryNonQuery("update S00T_HeThong set GiaTri = '3' where MaTS = 'NhacNhoSinhNhat'");
             ThamSoHeThong.Load();
             try
@@ -272,7 +273,7 @@ namespace EvnoNor.Tests
             }
             finally
             {
-                Db.QueryNonQuery("update S00T_HeThong set GiaTri = '0' where MaTS = 'NhacNhoSinhNhat'");
+                Db.QueryNonQuery("update S00T_HeThong set GiaTri = @V where MaTS = 'NhacNhoSinhNhat'", "@V", SqlDbType.NVarChar, ngay);
                 Db.QueryNonQuery("delete from S00T_KhachHang where MaKH = 'ZBKH2'");
                 ThamSoHeThong.Load();
             }
